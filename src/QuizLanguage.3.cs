@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class QuizLanguage : MonoBehaviour
+public partial class QuizLanguage : MonoBehaviour
 {
     /// <summary>
     /// Fills the question, answer and label tables by writing string literals into fixed row and

@@ -59,3 +59,30 @@ _3_ARABIC,
 	}
 	#endregion normalQuestiontextId
 }
+
+public partial class QuizLanguage
+{
+	/// <summary>
+	/// Rows of localisedTextArray. Theme t (0-10) of category c (0-9) is named at
+	/// TEXTID_THEME_NAME_CAT(c+1)_TIER1 + t = 11 + 20c + t; titles start at TEXTID_TITLE_INITIAL_TITLE
+	/// (row 414 + QuizData.Titles value).
+	/// </summary>
+	public enum textId
+	{
+		TEXTID_CATEGORY_1 = 0,
+		TEXTID_THEME_NAME_CAT1_TIER1 = 11,
+		TEXTID_THEME_NAME_CAT2_TIER1 = 31,
+		TEXTID_THEME_NAME_CAT3_TIER1 = 51,
+		TEXTID_THEME_NAME_CAT4_TIER1 = 71,
+		TEXTID_THEME_NAME_CAT5_TIER1 = 91,
+		TEXTID_THEME_NAME_CAT6_TIER1 = 111,
+		TEXTID_THEME_NAME_CAT7_TIER1 = 131,
+		TEXTID_THEME_NAME_CAT8_TIER1 = 151,
+		TEXTID_THEME_NAME_CAT9_TIER1 = 171,
+		TEXTID_THEME_NAME_CAT10_TIER1 = 191,
+		TEXTID_DAILY_PUZZLE = 212,
+		TEXTID_DAILY_PUZZLE_0_THEME = 213,
+		TEXTID_TITLE_INITIAL_TITLE = 414,
+		MAX = maxStringsGeneral
+	}
+}

@@ -669,11 +669,11 @@ public partial class QuizScript : MonoBehaviour
 			
 			
 		case NewQuizState.PLAY_DOPUZZLE:
-			// Branches on the static dopuzzlestate field. Only SHOW_QUESTION sets offsets; other
+			// Branches on the static dopuzzlestate field. Only PLAY sets offsets; other
 			// substates animate slot 0 only.
 			switch( dopuzzlestate )
 			{
-			case dopuzzleSubtstate.SHOW_QUESTION:
+			case dopuzzleSubtstate.PLAY:
 				
 				
 				offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;

@@ -707,7 +707,7 @@ public partial class QuizScript : MonoBehaviour {
 		case NewQuizState.PLAY_DOPUZZLE:
 			switch(dopuzzlestate)
 			{
-				case dopuzzleSubtstate.INTRO:
+				case dopuzzleSubtstate.PLAY:
 					offsetsTargetPosX[1] = -Screen.width*2*mymult;
 					offsetsTargetPosX[2] = -Screen.width*2*mymult;
 					offsetsTargetPosX[3] = -Screen.width*2*mymult;

@@ -287,7 +287,7 @@ public partial class QuizScript : MonoBehaviour
     {
         for (int i = 0; i < mainnewsarray.Length; i++)
         {
-            if (mainnewsarray[i].lastAction != LastActionType.None)
+            if (mainnewsarray[i].lastAction != LastActionType.NONE)
             {
             }
         }

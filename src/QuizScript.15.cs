@@ -15,44 +15,6 @@ using Prime31;
 
 public partial class QuizScript : MonoBehaviour
 {
-	/// <summary>
-	/// Seconds in one day (1 * 24 * 60 * 60 = 86400); notification k is scheduled (k+1) days ahead,
-	/// so k=0 fires after 86400 and k=6 after 604800.
-	/// </summary>
-	private const Int32 PUSH_NOTIFICATION_TIME = 1 * 24 * 60 * 60;
-
-	// some records
-	// not to be stored
-	private static Badges[] badgeMachineRollers;		private static NewQuizState returnFromPurchaseQuizState;
-
-	private static bool themeCompleted;
-	private static bool doneRewardsParticle2;
-	private static float rewardTimer;
-	private static int badgeTokens;
-
-	public static int todaysDailyPuzzle;
-
-	//stored
-	// always replaced on login with data from server
-	public static LastActionStruct[] lastActionArray;
-
-	//stored
-	// always replaced on login with data from server
-	public static long[] dailyPuzzleUnlockedBitArray;
-
-	//stored
-	public static Int32[] dailyTimerId;
-	public static float[] dailyTimerTime;
-	public static Int32[] dailyCompleted;
-
-	//stored
-	private static PlayerDataStruct playerdata;
-
-	//stored
-	public static Int32[] badgeUnlockedBitArray;		public static Int32[] badgeUnlockedBitArrayBronze;
-	public static Int32[] badgeUnlockedBitArraySilver;		public static Int32[] badgeUnlockedBitArrayGold;
-
-	static int[] _fiveSecondNotificationId;
 
 	private static void InitialisePlayerProfile()
 	{

@@ -496,10 +496,10 @@ public partial class QuizScript : MonoBehaviour {
 		public BonusType bonusType;
 		public int chance;
 
-		public bonusPercentage(BonusType bonusType, int chance)
+		public bonusPercentage(BonusType bonusType, float chance)
 		{
 			this.bonusType = bonusType;
-			this.chance = chance;
+			this.chance = (int)chance;
 		}	
 	}
 }

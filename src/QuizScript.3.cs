@@ -253,7 +253,7 @@ private void GetGameResolution()
 	SetTimedItem("Awake\nSetup4D array");
 	// The dimensions 10, TWEETCHANCEPERCENTAGE, 5 and 3 must match the loop bounds in
 	// ResetPuzzlesCompletedByFriends, or its indexing goes out of range.
-	Setup4DArray(CategoryPuzzleFriendCompletions, 10,TWEETCHANCEPERCENTAGE,5,3);
+	Setup4DArray(ref CategoryPuzzleFriendCompletions, 10,TWEETCHANCEPERCENTAGE,5,3);
  }
 
 private void CreateQuizEditorObject()
@@ -399,9 +399,9 @@ private void AwakeInit()
 	// Each long holds 64 bits (sizeof(long) * 8), so the daily puzzle count must fit in the bit
 	// array. For example, a length of 4 allows 256 puzzles. If it does not fit, Awake stops with
 	// an exception before the player profile is set up.
-	if (QuizLanguage.numDailyPuzzles > (dailyPuzzleUnlockedBitArray.Length*sizeof(long)*8) )
+	if (QuizLanguage.NUMDAILYPUZZLES > (dailyPuzzleUnlockedBitArray.Length*sizeof(long)*8) )
 	{
-		print ("QuizLanguage.NUMDAILYPUZZLES = " + QuizLanguage.numDailyPuzzles + " unlocked size = " + (dailyPuzzleUnlockedBitArray.Length*sizeof(long)*8));
+		print ("QuizLanguage.NUMDAILYPUZZLES = " + QuizLanguage.NUMDAILYPUZZLES + " unlocked size = " + (dailyPuzzleUnlockedBitArray.Length*sizeof(long)*8));
 		throw new System.Exception();
 	}
 	

@@ -121,7 +121,7 @@ public partial class QuizScript : MonoBehaviour
                         if (tweetUpdateTimer > 2)
                         {
                             // Stage two waits for the reward to be given before pressing the
-                            // second button, and stage three waits for ATTEMPING_TO_TWEET, so each
+                            // second button, and stage three waits for WAIT_FOR_PRESS, so each
                             // press follows the screen the previous press opened.
                             if (rewardState == RewardState.REWARD_HAS_BEEN_GIVEN)
                             {
@@ -138,7 +138,7 @@ public partial class QuizScript : MonoBehaviour
 
                         if (tweetUpdateTimer > 2)
                         {
-                            if (rewardState == RewardState.ATTEMPING_TO_TWEET)
+                            if (rewardState == RewardState.WAIT_FOR_PRESS)
                             {
                                 Tweet_Button_3_Pressed = true;
                                 tweetUpdateTimer = 0;
@@ -653,9 +653,9 @@ public partial class QuizScript : MonoBehaviour
                         autobotlanguage++;
 
                         // Languages are stepped in enum order, and the bot is switched off after
-                        // HI; the language is still set one past it before the front page is
+                        // _6_FRENCH; the language is still set one past it before the front page is
                         // requested.
-                        if (autobotlanguage > QuizLanguage.Language.HI)
+                        if (autobotlanguage > QuizLanguage.Language._6_FRENCH)
                             AutoBot = false;
 
                         QuizLanguage.languageUsed = autobotlanguage;

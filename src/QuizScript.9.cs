@@ -10,48 +10,48 @@ public partial class QuizScript : MonoBehaviour {
 		float height = UnityEngine.Screen.height * 0.05f;
 		
 		QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleLeft;
-		QuizScript.questionButtonInvisStyle.padding.left = this.GetPaddingScalex(TWEETCHANCEPERCENTAGE);
+		QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
 		QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize5_extrasmall;
 		
 		// Each page shows 15 timers, and the page can range from 0 to 3, so timers must hold at
 		// least 60 entries.
-		for (int dd = this.timerpage * 15; dd < this.timerpage * 15 + 15; dd++)  {
+		for (int dd = timerpage * 15; dd < timerpage * 15 + 15; dd++)  {
 			// dd % 15 gives the row within the page, so each page starts again at the top of the
 			// screen.
 			float movement = UnityEngine.Screen.height * 0.05f * (float)(dd % 15);
-			QuizScript.questionButtonInvisStyle.padding.left = this.GetPaddingScalex(TWEETCHANCEPERCENTAGE);
-			UnityEngine.GUI.color = this.colourLevel3;
-			UnityEngine.GUI.color = this.colourNormal;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), this.timers[dd].name, QuizScript.questionButtonInvisStyle);
-			QuizScript.questionButtonInvisStyle.padding.left = this.GetPaddingScalex(0xa);
-			UnityEngine.GUI.color = this.colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), string.Empty, this.menuQuestionbar11Style);
-			UnityEngine.GUI.color = this.colourNormal;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), System.Math.Round((double)this.timers[dd].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
+			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
+			UnityEngine.GUI.color = colourLevel3;
+			UnityEngine.GUI.color = colourNormal;
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[dd].name, QuizScript.questionButtonInvisStyle);
+			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(0xa);
+			UnityEngine.GUI.color = colourLevel3;
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.color = colourNormal;
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), System.Math.Round((double)timers[dd].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
 		}
 		float width3 = UnityEngine.Screen.width * 0.4f;
 		
-		if (this.timerpage > 0) {
-			UnityEngine.GUI.color = this.colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.25f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, this.menuQuestionbar11Style);
-			UnityEngine.GUI.color = this.colourNormal;
+		if (timerpage > 0) {
+			UnityEngine.GUI.color = colourLevel3;
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.25f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.color = colourNormal;
 			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.25f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), "PREV", QuizScript.questionButtonInvisStyle)) {
 				// The clamps keep the page between 0 and 3, even if the same click is seen more
 				// than once.
-				this.timerpage--;
-				if (this.timerpage < 0) {
-					this.timerpage = 0;
+				timerpage--;
+				if (timerpage < 0) {
+					timerpage = 0;
 				}
 			}
 		}
-		if (this.timerpage < 3) {
-			UnityEngine.GUI.color = this.colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.75f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, this.menuQuestionbar11Style);
-			UnityEngine.GUI.color = this.colourNormal;
+		if (timerpage < 3) {
+			UnityEngine.GUI.color = colourLevel3;
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.75f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.color = colourNormal;
 			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.75f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), "NEXT", QuizScript.questionButtonInvisStyle)) {
-				this.timerpage++;
-				if (this.timerpage > 3) {
-					this.timerpage = 3;
+				timerpage++;
+				if (timerpage > 3) {
+					timerpage = 3;
 				}
 			}
 		}
@@ -63,9 +63,9 @@ public partial class QuizScript : MonoBehaviour {
 		// The daily puzzles for the current week are loaded only when leaving another state, so
 		// that a repeat call made while already on the select screen does not reload days first
 		// through first + 7.
-		if (this.wantedQuizState != QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT) {
-			this.SetWantedQuizState(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT);
-			int base_day = this.currentWeek * 7 + 1;
+		if (wantedQuizState != QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT) {
+			SetWantedQuizState(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT);
+			int base_day = currentWeek * 7 + 1;
 			QuizLoadSave.LoadAllDailyPuzzles(base_day, base_day + 7);
 		}
 		Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -74,93 +74,93 @@ public partial class QuizScript : MonoBehaviour {
 		Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
 		// Puzzle numbers up to 200 map to localised names starting at row 213. Larger numbers use
 		// a plain generated label, because the text table only covers that range.
-		if (this.wantToUnlockPuzzle <= 200) {
-			dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[213 + this.wantToUnlockPuzzle, 0].ToString());
+		if (wantToUnlockPuzzle <= 200) {
+			dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[213 + wantToUnlockPuzzle, 0].ToString());
 		}
 		else {
-			dictionary2.Add("DailyPuzzle", "DAILY PUZZLE " + this.wantToUnlockPuzzle);
+			dictionary2.Add("DailyPuzzle", "DAILY PUZZLE " + wantToUnlockPuzzle);
 		}
 
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.UNLOCK_Dailypuzzle.ToString(), dictionary2);
 		QuizScript.FlagVideoviewEvent("Video_DailyPuzzle");
-		this.UnlockDailyPuzzle(this.wantToUnlockPuzzle);
-		this.PlayPuzzleUnlockPuzzleSound();
-		this.noButtonPressTimer = 0f;
+		UnlockDailyPuzzle(wantToUnlockPuzzle);
+		PlayPuzzleUnlockPuzzleSound();
+		noButtonPressTimer = 0f;
 		// A single-player daily puzzle is queued to start right away. A multi puzzle instead
 		// switches both current and wanted state to the generate-multi state and resets the
 		// networking generation flags, so that the build in DoMultiPuzzleGenerate starts fresh.
-		if (!this.isThisDailyPuzzleAMulti(this.wantToUnlockPuzzle)) {
-			this.wantToStartDailyPuzzle = true;
-			this.wantToStartDailyPuzzleUnlocked = this.wantToUnlockPuzzle;
+		if (!isThisDailyPuzzleAMulti(wantToUnlockPuzzle)) {
+			wantToStartDailyPuzzle = true;
+			wantToStartDailyPuzzleUnlocked = wantToUnlockPuzzle;
 		}
-		if (this.isThisDailyPuzzleAMulti(this.wantToUnlockPuzzle)) {
-			this.doingDailyPuzzles = true;
-			this.activeDailyPuzzle = this.wantToUnlockPuzzle;
-			this.currentQuizState = QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
-			this.wantedQuizState = QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
-			this.PostedTwitterImage = false;
+		if (isThisDailyPuzzleAMulti(wantToUnlockPuzzle)) {
+			doingDailyPuzzles = true;
+			activeDailyPuzzle = wantToUnlockPuzzle;
+			currentQuizState = QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
+			wantedQuizState = QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
+			PostedTwitterImage = false;
 			QuizScriptNetworking.ResetMultiPuzzleGenVars();
 		}
 		// num3 is the puzzle's slot in the current week, from 0 to 6. For example, with
 		// currentWeek = 2 the first day is 15, so unlocking puzzle 18 gives slot 3. Values below
 		// the week's first day are set to 0, and slots above 6 add no particles.
-		int base_day2 = this.currentWeek * 7 + 1;
-		int num3 = this.wantToUnlockPuzzle - base_day2;
+		int base_day2 = currentWeek * 7 + 1;
+		int num3 = wantToUnlockPuzzle - base_day2;
 		if (num3 < 0) {
 			num3 = 0;
 		}
 		float spmyIncrement = 1.15f;
-		this.noButtonPressTimer = 0f;
+		noButtonPressTimer = 0f;
 		// Slot 0 sits at the top, and each pair of slots below it alternates between x = 0 and x =
 		// 1.2 while dropping 1.15 per row. For example, slot 4 gives y = 5.25 - 2.3 = 2.95.
 		switch (num3) {
 		case 0:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 0.65f, 5.25f, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 0.65f, 5.25f, -5.2f, 1f);
 			break;
 		case 1:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement, -5.2f, 1f);
 			break;
 		case 2:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement, -5.2f, 1f);
 			break;
 		case 3:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement * 2f, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement * 2f, -5.2f, 1f);
 			break;
 		case 4:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement * 2f, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement * 2f, -5.2f, 1f);
 			break;
 		case 5:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement * 3f, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 0f, 5.25f - spmyIncrement * 3f, -5.2f, 1f);
 			break;
 		case 6:
-			this.AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement * 3f, -5.2f, 1f);
+			AddParticles(QuizScript.ParticleType.ShieldLeaves, 1.2f, 5.25f - spmyIncrement * 3f, -5.2f, 1f);
 			break;
 		}
 	}	
 	private void DoParticleCalibrationTest() {
-		this.particleCalibrationTimer += UnityEngine.Time.deltaTime;
+		particleCalibrationTimer += UnityEngine.Time.deltaTime;
 		// Every 2 seconds one test star is spawned. particleCycle is reset to 0 before the switch,
 		// so only case 0 ever runs.
-		if (this.particleCalibrationTimer > 2f) {
-			this.particleCalibrationTimer = 0f;
-			this.particleCycle = 0;
-			switch (this.particleCycle) {
+		if (particleCalibrationTimer > 2f) {
+			particleCalibrationTimer = 0f;
+			particleCycle = 0;
+			switch (particleCycle) {
 			case 0:
-				this.AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, HINT_APPEAR_TIME, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, HINT_APPEAR_TIME, 0f);
 				break;
 			case 1:
-				this.AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, HINT_APPEAR_TIME, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, HINT_APPEAR_TIME, 0f);
 				break;
 			case 2:
-				this.AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, -1.2f, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, -1.2f, 0f);
 				break;
 			case 3:
-				this.AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, -1.2f, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, -1.2f, 0f);
 				break;
 			}
-			this.particleCycle++;
-			if (this.particleCycle > 3) {
-				this.particleCycle = 0;
+			particleCycle++;
+			if (particleCycle > 3) {
+				particleCycle = 0;
 			}
 			MonoBehaviour.print(string.Concat(new object[]
 				{
@@ -174,16 +174,16 @@ public partial class QuizScript : MonoBehaviour {
 	private void DoHintAdsSuccess() {
 		QuizScript.FlagVideoviewEvent("Video_Hint");
 		QuizScript.DebugPrint("AD WATCH SUCCEED in HINTS", QuizScript.debugprintType.ADS);
-		this.playerdata.numHintsUsed++;
+		playerdata.numHintsUsed++;
 		QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Hints_Used, 1);
-		this.DoFlurryHintEvent();
+		DoFlurryHintEvent();
 		Dictionary<string, string> dictionary = new Dictionary<string, string>();
 		dictionary.Add("Type", "Hint");
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), dictionary);
 		// The hint is applied only after the ad counts as watched. Both ad result flags are then
 		// cleared, so this success is not handled again on the next frame.
-		this.DoPuzzleHint(this.currentHintWanted);
-		this.dopuzzlestate = QuizScript.dopuzzleSubtstate.PLAY;
+		DoPuzzleHint(currentHintWanted);
+		dopuzzlestate = QuizScript.dopuzzleSubtstate.PLAY;
 		QuizAds.ResetViewAdSuccess();
 		QuizAds.ResetViewAdFailed();
 	}
@@ -192,51 +192,51 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private void TwitterResetFlags() {
 		QuizTwitter.twitterFailedLoggedIn = false;
-		this.twitterWaitTimer = 0f;
-		this.doTwitterBrag = true;
-		this.PostedTwitterImage = false;
-		this.TwitterPostSuccessful = false;
-		this.TwitterPostFailed = false;
+		twitterWaitTimer = 0f;
+		doTwitterBrag = true;
+		PostedTwitterImage = false;
+		TwitterPostSuccessful = false;
+		TwitterPostFailed = false;
 		QuizTwitter.wantCaptureScreenShot = false;
-		this.donePostMessage = false;
-		this.PostedTwitterImage = false;
-		this.wantposttwitterimage = false;
-		this.initiateSingleImageCapture = false;
+		donePostMessage = false;
+		PostedTwitterImage = false;
+		wantposttwitterimage = false;
+		initiateSingleImageCapture = false;
 	}	
 	private void DrawBackdropImage(bool drawUpdate) {
-		if (drawUpdate && this.uiPics[5] != null) {
-			UnityEngine.GUI.color = this.colourLevel1;
-			this.uiPics[5].wrapMode = TextureWrapMode.Repeat;
+		if (drawUpdate && uiPics[5] != null) {
+			UnityEngine.GUI.color = colourLevel1;
+			uiPics[5].wrapMode = TextureWrapMode.Repeat;
 			float num = (float)UnityEngine.Screen.width;
 			float num2 = (float)UnityEngine.Screen.height;
 			Rect rect = new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.5f - num2 / 2f, num, num2);
 			float num3 = 1f;
 			// Every branch gives a target alpha of 1, so the fade always goes toward fully opaque
 			// at 0.03 per drawn frame. Starting from 0, that takes about 34 frames.
-			if (this.currentQuizState == QuizScript.NewQuizState.PLAY_CATEGORY_SELECT || this.currentQuizState == QuizScript.NewQuizState.PLAY_THEME_SELECT || this.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CATEGORY_SELECT || this.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_THEME_SELECT || this.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CHALLENGE_SELECT) {
+			if (currentQuizState == QuizScript.NewQuizState.PLAY_CATEGORY_SELECT || currentQuizState == QuizScript.NewQuizState.PLAY_THEME_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CATEGORY_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_THEME_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CHALLENGE_SELECT) {
 				num3 = 1f;
 			}
-			if (this.currentAlpha < num3) {
-				this.currentAlpha += 0.03f;
-				if (this.currentAlpha > num3) {
-					this.currentAlpha = num3;
+			if (currentAlpha < num3) {
+				currentAlpha += 0.03f;
+				if (currentAlpha > num3) {
+					currentAlpha = num3;
 				}
 			}
-			else if (this.currentAlpha > num3) {
-				this.currentAlpha -= 0.03f;
-				if (this.currentAlpha < num3) {
-					this.currentAlpha = num3;
+			else if (currentAlpha > num3) {
+				currentAlpha -= 0.03f;
+				if (currentAlpha < num3) {
+					currentAlpha = num3;
 				}
 			}
-			Color color = this.colourLevel1;
-			color.a = this.currentAlpha;
+			Color color = colourLevel1;
+			color.a = currentAlpha;
 			UnityEngine.GUI.color = color;
 			// In calibration mode the backdrop is drawn black, so the test particles stand out.
-			if (this.particleCalibration) {
-				UnityEngine.GUI.color = new Color(0f, 0f, 0f, this.currentAlpha);
+			if (particleCalibration) {
+				UnityEngine.GUI.color = new Color(0f, 0f, 0f, currentAlpha);
 			}
-			UnityEngine.GUI.DrawTexture(rect, this.uiPics[5], ScaleMode.ScaleAndCrop);
-			UnityEngine.GUI.color = this.colourNormal;
+			UnityEngine.GUI.DrawTexture(rect, uiPics[5], ScaleMode.ScaleAndCrop);
+			UnityEngine.GUI.color = colourNormal;
 		}		
 	}
 	public static bool IsMultiPuzzleGenerated() {
@@ -292,19 +292,19 @@ public partial class QuizScript : MonoBehaviour {
 		}
 	}    
 	private void DoTwitterPostFinishPuzzleSetup() {
-		this.doneTwitterBrag = true;
-		this.doneFacebookBrag = false;
-		this.PostedTwitterImage = false;
-		this.TwitterPostSuccessful = false;
-		this.TwitterPostFailed = false;
-		this.donePostMessage = false;
-		this.initiateCaptureTimer = 0f;
-		if (this.doingDailyPuzzles) {
-			int seconds = (int)this.dailyPuzzleTimer;
+		doneTwitterBrag = true;
+		doneFacebookBrag = false;
+		PostedTwitterImage = false;
+		TwitterPostSuccessful = false;
+		TwitterPostFailed = false;
+		donePostMessage = false;
+		initiateCaptureTimer = 0f;
+		if (doingDailyPuzzles) {
+			int seconds = (int)dailyPuzzleTimer;
 			// The time is split into whole minutes from the integer seconds, plus seconds within
 			// the minute rounded to 2 decimals. For example, 75.456 gives "1m 15.46s", while 42.1
 			// gives "42.1s" with no minutes part.
-			double msecs = System.Math.Round((double)(this.dailyPuzzleTimer % 60f), 2);
+			double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 			string timeText = string.Empty;
 			if (seconds / 60 == 0) {
 				timeText = msecs + "s";
@@ -312,19 +312,19 @@ public partial class QuizScript : MonoBehaviour {
 			else {
 				timeText = seconds / 60 + "m " + msecs + "s";
 			}
-			this.twitterTextString = "Can you beat my " + QuizTwitter.GetHashtagForFinishDailypuzzle(this.activeDailyPuzzle) + " time " + timeText + "? Get " + ThisGamesHashtagRelease + " to see! iPhone " + ViralAddress_Finishdailypuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishdailypuzzle_Link_TwitterAndroid;
-			QuizTwitter.SetTwitterTextItems(this.twitterTextString, string.Empty);
-			QuizScript.DebugPrint("HASHTAG = " + this.twitterTextString, QuizScript.debugprintType.MULTIPLAYER);
+			twitterTextString = "Can you beat my " + QuizTwitter.GetHashtagForFinishDailypuzzle(activeDailyPuzzle) + " time " + timeText + "? Get " + ThisGamesHashtagRelease + " to see! iPhone " + ViralAddress_Finishdailypuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishdailypuzzle_Link_TwitterAndroid;
+			QuizTwitter.SetTwitterTextItems(twitterTextString, string.Empty);
+			QuizScript.DebugPrint("HASHTAG = " + twitterTextString, QuizScript.debugprintType.MULTIPLAYER);
 		}
 		else {
-			this.twitterTextString = "I'm a " + QuizTwitter.GetHashtagForFinishPuzzle((int)QuizScript.currentCategory, (int)QuizScript.currentTheme) + " expert, are you? Download " + ThisGamesHashtagRelease + " to find out!  iPhone " + ViralAddress_Finishpuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishpuzzle_Link_TwitterAndroid;
-			QuizTwitter.SetTwitterTextItems(this.twitterTextString, string.Empty);
+			twitterTextString = "I'm a " + QuizTwitter.GetHashtagForFinishPuzzle((int)QuizScript.currentCategory, (int)QuizScript.currentTheme) + " expert, are you? Download " + ThisGamesHashtagRelease + " to find out!  iPhone " + ViralAddress_Finishpuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishpuzzle_Link_TwitterAndroid;
+			QuizTwitter.SetTwitterTextItems(twitterTextString, string.Empty);
 		}
 		Dictionary<string, string> dictionary = new Dictionary<string, string>();
 		dictionary.Add("Area", "ThemeCompleted");
 		dictionary.Add("Type", "Twitter");
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.VIRAL_Spreader.ToString(), dictionary);
-		this.initiateSingleImageCapture = true;
+		initiateSingleImageCapture = true;
 		QuizScript.DebugPrint("initiateSingleImageCapture = ", QuizScript.debugprintType.TWITTER);
 	}	
 	private void ShowAwardScreen(bool drawUpdate, bool doingMultiplayer, int multiplayerLevel) {
@@ -338,77 +338,77 @@ public partial class QuizScript : MonoBehaviour {
 			// While waiting for a Twitter login, a login failure or a wait longer than
 			// LOGIN_TIMEOUT_TIME switches to the failed reward state. Only a successful login
 			// moves on to posting.
-			if (this.dopuzzlestate == QuizScript.dopuzzleSubtstate.SHOW_AWARD_SCREEN_POSTING_TWITTERLOGIN) {
+			if (dopuzzlestate == QuizScript.dopuzzleSubtstate.SHOW_AWARD_SCREEN_POSTING_TWITTERLOGIN) {
 				if (QuizTwitter.twitterFailedLoggedIn) {
-					this.doneTwitterBrag = false;
-					this.wantposttwitterimage = false;
-					this.rewardState = QuizScript.RewardState.REWARD_TWITTER_FAILED;
+					doneTwitterBrag = false;
+					wantposttwitterimage = false;
+					rewardState = QuizScript.RewardState.REWARD_TWITTER_FAILED;
 				}
 				else if (!QuizTwitter.twitterLoggedIn) {
 					// The timer builds up only across drawing passes, so the timeout is measured
 					// in real frame time spent waiting.
-					this.twitterWaitTimer += UnityEngine.Time.deltaTime;
-					if (this.twitterWaitTimer > LOGIN_TIMEOUT_TIME) {
-						this.doneTwitterBrag = false;
-						this.wantposttwitterimage = false;
-						this.rewardState = QuizScript.RewardState.REWARD_TWITTER_FAILED;
+					twitterWaitTimer += UnityEngine.Time.deltaTime;
+					if (twitterWaitTimer > LOGIN_TIMEOUT_TIME) {
+						doneTwitterBrag = false;
+						wantposttwitterimage = false;
+						rewardState = QuizScript.RewardState.REWARD_TWITTER_FAILED;
 					}
 				}
 				else {
 					QuizScript.DebugPrint("Ive logged in to twitter - post the twitter setup", QuizScript.debugprintType.TWITTER);
-					this.dopuzzlestate = QuizScript.dopuzzleSubtstate.SHOW_AWARD_SCREEN_POSTING;
-					this.DoTwitterPostFinishPuzzleSetup();
-					this.resumedFromPause = false;
-					this.rewardState = QuizScript.RewardState.REWARD_TWITTER_WAIT;
+					dopuzzlestate = QuizScript.dopuzzleSubtstate.SHOW_AWARD_SCREEN_POSTING;
+					DoTwitterPostFinishPuzzleSetup();
+					resumedFromPause = false;
+					rewardState = QuizScript.RewardState.REWARD_TWITTER_WAIT;
 				}
 			}
-			else if (!this.doneTwitterBrag) {
-				UnityEngine.GUI.color = this.colourLevel4;
-				UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num / 2f + this.offsetsPosY[3] + num6, num, num), this.uiPics[38]);
-				UnityEngine.GUI.color = this.colourNormal;
+			else if (!doneTwitterBrag) {
+				UnityEngine.GUI.color = colourLevel4;
+				UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num / 2f + offsetsPosY[3] + num6, num, num), uiPics[38]);
+				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 				QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-				UnityEngine.GUI.color = this.colourNormal;
+				UnityEngine.GUI.color = colourNormal;
 				int num7 = 0;
-				if (!this.doingDailyPuzzles) {
+				if (!doingDailyPuzzles) {
 					// Text ids for categories and themes start at 0xb, with a row of
 					// TWEETCHANCEPERCENTAGE entries per category. This must match the same formula
 					// in GetDailyPuzzleBaseTextId.
 					num7 = 0xb + (int)QuizScript.currentCategory * TWEETCHANCEPERCENTAGE + (int)QuizScript.currentTheme;
 				}
 				else {
-					num7 = 0 + this.activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+					num7 = 0 + activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
 				}
 				int fontsize = QuizScript.fontSize3;
 
 				if (doingDailyPuzzles == false && doingMultiplayer == false) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 				}
 				else if (doingDailyPuzzles == false && doingMultiplayer == true) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
 				}
 				else {
 					float num8 = (float)UnityEngine.Screen.width * 0.35f;
 					float num9 = UnityEngine.Screen.height * 0.175f;
-					UnityEngine.GUI.color = this.colourNormal;
+					UnityEngine.GUI.color = colourNormal;
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					int dailyTextId = QuizScript.GetDailyTextId(this.activeDailyPuzzle);
+					int dailyTextId = QuizScript.GetDailyTextId(activeDailyPuzzle);
 					string newString = QuizLanguage.localisedTextArray[dailyTextId, (int)QuizLanguage.languageUsed];
 					newString = newString.Replace(" ", string.Empty);
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.25f - num9 / 2f + num6, num8, num9), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
-					int seconds = (int)this.dailyPuzzleTimer;
-					double msecs = System.Math.Round((double)(this.dailyPuzzleTimer % 60f), 2);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.25f - num9 / 2f + num6, num8, num9), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					int seconds = (int)dailyPuzzleTimer;
+					double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 					if (seconds / 60 == 0) {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 					else {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + this.offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 				}
 			}
@@ -416,7 +416,7 @@ public partial class QuizScript : MonoBehaviour {
 		// The reward chest is shown only when some network is reachable, on both draw and input
 		// passes.
 		if (UnityEngine.Application.internetReachability != NetworkReachability.NotReachable) {
-			this.DoRewardChest(num4, drawUpdate, num5, true, doingMultiplayer, true);
+			DoRewardChest(num4, drawUpdate, num5, true, doingMultiplayer, true);
 		}
 	}
 	private bool CanIShowVersionNumber() {
@@ -444,12 +444,12 @@ public partial class QuizScript : MonoBehaviour {
 	private void DisplayVersionInfo() {
 		QuizScript.questionButtonInvisStyle.fontSize = 12;
 		QuizScript.questionButtonInvisStyle.alignment = TextAnchor.UpperLeft;
-		UnityEngine.GUI.color = this.colourLevel4;
+		UnityEngine.GUI.color = colourLevel4;
 		UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0f, (float)UnityEngine.Screen.height * 0.82f, (float)UnityEngine.Screen.width * 0.33f, (float)UnityEngine.Screen.height * 0.05f), "Version:" + 1.48f, QuizScript.questionButtonInvisStyle);
 		UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.85f, (float)UnityEngine.Screen.width * 0.5f, (float)UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
-			"Saved:  D: ", this.playerdata.lastDailyRewardDay,
-			"  M: ", this.playerdata.lastDailyRewardMonth,
-			"  Y: ", this.playerdata.lastDailyRewardYear
+			"Saved:  D: ", playerdata.lastDailyRewardDay,
+			"  M: ", playerdata.lastDailyRewardMonth,
+			"  Y: ", playerdata.lastDailyRewardYear
 		}));
 		UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0f, (float)UnityEngine.Screen.height * 0.85f, (float)UnityEngine.Screen.width * 0.5f, (float)UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
 			"GP date:  D: ", QuizLeaderboards.todaysDay,
@@ -458,12 +458,12 @@ public partial class QuizScript : MonoBehaviour {
 		}));		
 	}
 	private bool CanIShowDebugMenuItem() {
-		return this.currentQuizState == QuizScript.NewQuizState.OPTIONS_PAGE;
+		return currentQuizState == QuizScript.NewQuizState.OPTIONS_PAGE;
 	}
 	private void DisplayDebugMenuButton() {
 	}
 	private bool CanIShowQuitButtons() {
-		return this.backButtonPressed && this.currentQuizState == QuizScript.NewQuizState.FRONT_PAGE;
+		return backButtonPressed && currentQuizState == QuizScript.NewQuizState.FRONT_PAGE;
 	}
 	private bool CanLettersBePressed() {
 		// Letters become active once tutorial flag 1 is set. If flag 3 is set, they stay blocked
@@ -490,7 +490,7 @@ public partial class QuizScript : MonoBehaviour {
 		// Only the first TWEETCHANCEPERCENTAGE highlight slots are cleared, so
 		// lettersHintHighlight must have at least that many entries.
 		for (int i = 0; i < TWEETCHANCEPERCENTAGE; i++) {
-			this.lettersHintHighlight[i] = false;
+			lettersHintHighlight[i] = false;
 		}
 	}
 	private void DisplayQuitButtonPrompt(bool drawUpdate) {
@@ -500,45 +500,45 @@ public partial class QuizScript : MonoBehaviour {
 		float num4 = (float)UnityEngine.Screen.height * 0.1f;
 		// The quit analytics are sent only once per prompt, guarded by endingFlurrySession.
 		// Pressing "no" clears that guard, so a later quit will send them again.
-		if (drawUpdate && !this.endingFlurrySession) {
-			this.endingFlurrySession = true;
-			this.wantQuitTimer = 6f;
+		if (drawUpdate && !endingFlurrySession) {
+			endingFlurrySession = true;
+			wantQuitTimer = 6f;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
 			dictionary.Add("Method", "manually");
 			FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.QuitGame.ToString(), dictionary);
-			this.DoFlurryResourcesUpdate();
-			this.DoConnectionStatusEvent();
-			this.DoLoginStatusEvent();
+			DoFlurryResourcesUpdate();
+			DoConnectionStatusEvent();
+			DoLoginStatusEvent();
 			// The Flurry session is kept alive for 5000 ms, so a quick return counts as the same
 			// session.
 			Prime31.FlurryAnalytics.setContinueSessionMillis(5000L);
 		}
 		if (drawUpdate) {
-			UnityEngine.GUI.color = this.colourLevel4;
-			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, this.menuQuestionbar11Style);
-			UnityEngine.GUI.color = this.colourNormal;
+			UnityEngine.GUI.color = colourLevel4;
+			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.UpperCenter;
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
 			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.325f - num2 / 2f, num, num2), QuizLanguage.localisedTextArray[648, (int)QuizLanguage.languageUsed] + string.Empty, QuizScript.questionButtonInvisStyle);
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariol;
-			UnityEngine.GUI.color = this.colourNormal;
+			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.7f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), this.uiPics[44]);
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.3f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), this.uiPics[45]);
+			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.7f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), uiPics[44]);
+			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.3f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), uiPics[45]);
 		}
 		else {
-			UnityEngine.GUI.color = this.colourNormal;
+			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.7f - num3 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num3, num4), string.Empty, QuizScript.questionButtonInvisStyle)) {
-				this.wantQuitGuide = true;
-				this.PlayMenuClickSound();
+				wantQuitGuide = true;
+				PlayMenuClickSound();
 			}
 			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.3f - num3 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num3, num4), string.Empty, QuizScript.questionButtonInvisStyle)) {
-				this.backButtonPressed = false;
-				this.endingFlurrySession = false;
-				this.PlayBackMenuClickSound();
+				backButtonPressed = false;
+				endingFlurrySession = false;
+				PlayBackMenuClickSound();
 			}
 		}
 	}
@@ -546,36 +546,36 @@ public partial class QuizScript : MonoBehaviour {
 		// The notice shows only when a newer version than 1.48 is reported, it has not been
 		// dismissed, and the state value is at least 9. One tap anywhere on the three bars
 		// dismisses it.
-		bool flag = !this.doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)this.currentQuizState >= 9;
+		bool flag = !doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)currentQuizState >= 9;
 		if (flag) {
 			float num = (float)UnityEngine.Screen.width * 0.6f;
 			float num2 = (float)UnityEngine.Screen.height * 0.08f;
 			if (drawUpdate) {
-				UnityEngine.GUI.color = this.colourDailyButton;
+				UnityEngine.GUI.color = colourDailyButton;
 				if (QuizScript.useNewColourScheme) {
-					UnityEngine.GUI.color = this.colourLevel4;
+					UnityEngine.GUI.color = colourLevel4;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, this.menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
 				if (QuizScript.useNewColourScheme) {
-					UnityEngine.GUI.color = this.colourLevel2;
+					UnityEngine.GUI.color = colourLevel2;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 / 2f, num, num2), string.Empty, this.menuQuestionbar11Style);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.45f - num2 / 2f, num, num2), string.Empty, this.menuQuestionbar3Style);
-				UnityEngine.GUI.color = this.colourNormal;
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.45f - num2 / 2f, num, num2), string.Empty, menuQuestionbar3Style);
+				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
 				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), "NEW VERSION AVAILABLE", QuizScript.questionButtonInvisStyle);
 				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 / 2f, num, num2), "Version " + QuizLeaderboards.versionUpdatedNumber + " has been released", QuizScript.questionButtonInvisStyle);
 				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.45f - num2 / 2f, num, num2), "Get it from the store", QuizScript.questionButtonInvisStyle);
 				// The shared style is put back to its first values, so the changed font size does
 				// not carry over to later labels.
-				this.ResetButtonStyle(QuizScript.questionButtonInvisStyle, QuizScript.questionButtonInvisStyleInitial);
-				if (!this.doneVersionMessage) {
-					this.doingVersionMessage = true;
+				ResetButtonStyle(QuizScript.questionButtonInvisStyle, QuizScript.questionButtonInvisStyleInitial);
+				if (!doneVersionMessage) {
+					doingVersionMessage = true;
 				}
 			}
-			else if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 * 3f / 2f, num, num2 * 3f), string.Empty, this.menuQuestionbar11Style)) {
-				this.doneVersionMessage = true;
-				this.doingVersionMessage = false;
+			else if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 * 3f / 2f, num, num2 * 3f), string.Empty, menuQuestionbar11Style)) {
+				doneVersionMessage = true;
+				doingVersionMessage = false;
 			}
 		}
 	}
@@ -584,9 +584,9 @@ public partial class QuizScript : MonoBehaviour {
 		return QuizScript.startLoopInteration >= 2;
 	}
 	private bool CanIShowLogo() {
-		return (int)this.currentQuizState >= 1 && (int)this.currentQuizState < 6;
+		return (int)currentQuizState >= 1 && (int)currentQuizState < 6;
 	}
 	private bool CanIShowProgressBar() {
-		return this.canIShowProgressBar;
+		return canIShowProgressBar;
 	}	
 }

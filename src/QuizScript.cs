@@ -28,22 +28,15 @@ public partial class QuizScript : MonoBehaviour
 	/// Private consts work the same way: changing one changes nothing until the code is rebuilt.
 	/// </summary>
 	private const bool ALWAYS_DO_MULTI_REWARD = false;
-	/// <summary>
-	/// Read as a chance out of 100: 20 is one roll in five.
-	/// </summary>
-	private const int TWEETCHANCEPERCENTAGE = 20;
 	private const bool WRITEVERSIONNUMBER = true;
 	private const bool SHOW_ADS_DEBUG = false;
 	private const bool GAME_SERVICES_LOGGING_ENABLED = false;
 	private const bool TAPJOY_LOGGING_ENABLED = false;
-	private const float HINT_APPEAR_TIME = 10f;
 	private const int TWEETBOT_MAX_TWEETS = 10;
-	private const float pageTransitionTime = 0.15f;
 	public const bool DEBUGON = true;
 	public const int MAX_TITLE_NEWS = 10;
 	public const int MAX_BADGE_NEWS = 10;
 	private const int TUTORIAL_COIN_BONUS = 500;
-	private const float PLAYER_INTRO_TIME = 15f;
 	/// <summary>
 	/// Sets the count for the hint offset arrays.
 	/// </summary>
@@ -74,10 +67,6 @@ public partial class QuizScript : MonoBehaviour
 	/// </summary>
 	public const int SETUPNEWCHALLANGE = -1;
 	/// <summary>
-	/// Equals the 18 entries in catcolours. Change both together.
-	/// </summary>
-	private const int MAXCOLOURS = 18;
-	/// <summary>
 	/// Same 480 × 800 size as the base resolution above.
 	/// </summary>
 	private const float PARTICLE_WIDTH = 480f;
@@ -95,7 +84,6 @@ public partial class QuizScript : MonoBehaviour
 	private const int MAX_SEED_ATTEMPTS = 300;
 	private const int STARTING_RANDOM_SEED = 1001;
 	private const int APP_RATING_LEVEL = 10;
-	private const int TwitterShareFontSize = 22;
 
 	/// <summary>
 	/// All QuizScript state in this file is static. Every QuizScript component and every scene load
@@ -259,7 +247,6 @@ public partial class QuizScript : MonoBehaviour
 	private static int particleCycle = 0;
 	
 	// local generation per cat
-	private static dopuzzleSubtstate dopuzzlestate = dopuzzleSubtstate.setuprandomseeds;
 	
 	// global flags for initalisation of puzzles
 	private static bool doneAutoBotNormalPuzzles = false;
@@ -307,8 +294,8 @@ public partial class QuizScript : MonoBehaviour
 	private static float tweetTimer = 0;
 	private static float tweetUpdateTimer = 0;
 	
-	private static QuizData.Category tweetCategory = QuizData.Category.fairytail;
-	private static QuizData.Theme tweetTheme = QuizData.Theme.chickenliverten;
+	private static QuizData.Category tweetCategory = QuizData.Category.GEOGRAPHY_1;
+	private static QuizData.Theme tweetTheme = QuizData.Theme.TIER_1;
 	
 	private static bool TweetDoManualTweet;
 	
@@ -329,7 +316,7 @@ public partial class QuizScript : MonoBehaviour
 		
 	// badge machine 1
 	
-	private static badgeMachineSubState badgemachinestate  = badgeMachineSubState.idle;
+	private static badgeMachineSubState badgemachinestate  = badgeMachineSubState.NORMAL;
 	private static float badgeRollTimer = 0;
 	private static float badgePauseTimer = 0;
 	
@@ -366,8 +353,8 @@ public partial class QuizScript : MonoBehaviour
 	private static bool canIShowProgressBar;
 	
 	// state checking for authenticating
-	private static authenticateSubstate currentAuthenticateState = authenticateSubstate.notAuthenticated;	
-	private static authenticateSubstate wantedAuthenticateState = authenticateSubstate.notAuthenticated;	
+	private static authenticateSubstate currentAuthenticateState = authenticateSubstate.INIT;	
+	private static authenticateSubstate wantedAuthenticateState = authenticateSubstate.INIT;	
 	
 	// various flags for playerdatastruct data
 	private static bool showUnlockPuzzleDialog  = false;
@@ -408,7 +395,7 @@ public partial class QuizScript : MonoBehaviour
 	public static int doneLoadUnityPuzzleAndPlayerDataCounter = 0;
 	
 	private static float exitTimer;
-	private static float[] buttonScaleTimer;
+	private static float[] buttonScaleTimer = new float[NUMOFFSETS];
 	private static float buttonScaleTimerDirection;
 	private static int buttonScaleToUse;
 	private static float delayTime;
@@ -465,7 +452,7 @@ public partial class QuizScript : MonoBehaviour
 	/// value instead of going below zero.
 	/// </summary>
 	public static ulong wantSingleLeaderboardValue;
-	private static TimedItem[] timers;
+	private static TimedItem[] timers = new TimedItem[64];
 	private static int currentTimedItem;
 	private static int timerpage;
 	public static bool ReadyToGetTodaysDate;
@@ -535,23 +522,10 @@ public partial class QuizScript : MonoBehaviour
 	private static int fontSizecoins;
 	
 	// offsets for the hints
-	private static float[] offsetsPosX;
-	/// <summary>
-	/// The start, target, current and time arrays are read per offset, so all of them need
-	/// NUMOFFSETS entries.
-	/// </summary>
-	private static float[] offsetsStartPosX;
-	private static float[] offsetsTargetPosX;
 	
-	private static float[] offsetsPosY;
-	private static float[] offsetsStartPosY;
-	private static float[] offsetsTargetPosY;
-	private static float[] offsetsStartTime;
 	
-	private static float offsetTime;
 	
 	// back button on android - exit app
-	private static bool backbuttonExit;
 	
 	// should we post to twitter?
 	
@@ -613,7 +587,7 @@ public partial class QuizScript : MonoBehaviour
 	private static bool loadedMultiData1;
 	private static bool loadedMultiData2;
 	
-	public static Texture2D[] uiPics; 
+	public static Texture2D[] uiPics = new Texture2D[64]; 
 	
 	/// <summary>
 	/// Starts at -1, below any real count, until it is worked out.
@@ -632,7 +606,7 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static int currentBadgePage = 0;
 	
-	private static Badges rewardbadge = Badges.powderroomsuperstar;
+	private static Badges rewardbadge = Badges.BADGE_INITITAL;
 
 	// confirmation box for unlocking and starting puzzle to play
 	private static int wantToUnlockPuzzle;
@@ -1077,7 +1051,7 @@ public partial class QuizScript : MonoBehaviour
 
 	private static int wantedxSize;
 	
-	public static purchaseState buyState = purchaseState.canbuy;
+	public static purchaseState buyState = purchaseState.SHOWING_ITEMS;
 
 	private static string goalString = "GOAL"; 
 	private static string answerText = "";
@@ -1259,7 +1233,7 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static bool challengesSetup;
 
-	private static debugprintType ignoreDebugType = debugprintType.none;
+	private static debugprintType ignoreDebugType = debugprintType.MAX;
 
 	// Initial Alpha
 	private static float currentAlpha = 1.0f; 
@@ -1561,19 +1535,19 @@ public partial class QuizScript : MonoBehaviour
 	private static Color cbluegreynews = ColorFromHTML("c4ccd0");
 	
 	// level colours
-	private static Color colourLevel1 = ColorFromHTML("f7c815");
-	private static Color colourLevel2 = ColorFromHTML("4b9b23");
-	private static Color colourLevel3 = ColorFromHTML("363e9f");
-	private static Color colourLevel4 = ColorFromHTML("d90a15"); 	
-	private static Color colourLevel5 = ColorFromHTML("751e97"); 
+	internal static Color colourLevel1 = ColorFromHTML("f7c815");
+	internal static Color colourLevel2 = ColorFromHTML("4b9b23");
+	internal static Color colourLevel3 = ColorFromHTML("363e9f");
+	internal static Color colourLevel4 = ColorFromHTML("d90a15"); 	
+	internal static Color colourLevel5 = ColorFromHTML("751e97"); 
 
-	private static Color colourLevelHighlight = ColorFromHTML("ba760a"); 
-	private static Color colourNewsHighlight = ColorFromHTML("08655e"); 		
+	internal static Color colourLevelHighlight = ColorFromHTML("ba760a"); 
+	internal static Color colourNewsHighlight = ColorFromHTML("08655e"); 		
 
 	/// <summary>
 	/// Null until something allocates it. Reads before that throw NullReferenceException.
 	/// </summary>
-	private static Color[,] colourArray;
+	internal static Color[,] colourArray;
 	
 	/// <summary>
 	/// Starts at -1, below any zero-based index, so no slot counts as chosen until it is set.
@@ -1696,11 +1670,11 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static QuizLanguage.Language generatingLanguage;
 	
-	public static GenerateMultiPuzzleState genmultipuzzlestate = GenerateMultiPuzzleState.setupdata;
+	public static GenerateMultiPuzzleState genmultipuzzlestate = GenerateMultiPuzzleState.MAX;
 
 	// ask for a new review, ask for achievements bound to multiplayer levelling - because it is last game event for user, apart from badges/daily puzzles
 	
-	private static voteState currentVoteState = voteState.doinitialcheck;
+	private static voteState currentVoteState = voteState.WAITING_FOR_VOTE;
 	
 	private static bool doneAskForReview;
 	
@@ -1764,7 +1738,7 @@ public partial class QuizScript : MonoBehaviour
 
 	public static string[] LocalTweetSequence = new string[] 
 	{
-					Puzzle.GetDailyThemeTitleandKey("visit",QuizLanguage.Language.english,true),
+					Puzzle.GetDailyThemeTitleandKey("visit",QuizLanguage.Language.English,true),
 					"choose a category and try to complete a theme",
 					"as you get to know the mind you will unlock more categories with more themes."
 	};

@@ -1,0 +1,58 @@
+// Stand-in for the Prime31 Flurry Analytics plugin (event logging). Nothing is sent:
+// each logged event is recorded with its parameters so tests can read what was logged.
+using System.Collections.Generic;
+
+namespace Prime31
+{
+	public static class FlurryAnalytics
+	{
+		public class LoggedEvent
+		{
+			public string name;
+			public Dictionary<string, string> parameters;
+			public bool timed;
+		}
+
+		public static readonly List<LoggedEvent> loggedEvents = new List<LoggedEvent>();
+		public static long continueSessionMillis = 10000L;
+
+		public static void setContinueSessionMillis(long milliseconds)
+		{
+			continueSessionMillis = milliseconds;
+		}
+
+		public static void logEvent(string eventName)
+		{
+			logEvent(eventName, null, false);
+		}
+
+		public static void logEvent(string eventName, Dictionary<string, string> parameters, bool isTimed)
+		{
+			LoggedEvent e = new LoggedEvent();
+			e.name = eventName;
+			// A copy, so later changes to the caller's dictionary do not alter the record.
+			e.parameters = parameters == null ? new Dictionary<string, string>() : new Dictionary<string, string>(parameters);
+			e.timed = isTimed;
+			loggedEvents.Add(e);
+		}
+
+		public static int CountOf(string eventName)
+		{
+			int n = 0;
+			foreach (LoggedEvent e in loggedEvents)
+			{
+				if (e.name == eventName)
+				{
+					n++;
+				}
+			}
+			return n;
+		}
+
+		public static void Reset()
+		{
+			loggedEvents.Clear();
+			continueSessionMillis = 10000L;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.FontStyle (Unity engine): text weight of a GUIStyle.
+namespace UnityEngine
+{
+	public enum FontStyle
+	{
+		Normal,
+		Bold,
+		Italic,
+		BoldAndItalic
+	}
+}
