@@ -79,6 +79,13 @@ public partial class QuizLanguage : MonoBehaviour
 		
 	}
 	
+	// the text tables hold their rows, and the puzzles built from them, before anything reads them
+	void Awake()
+	{
+		QuizLanguageInitNames();
+		QuizData.BuildPuzzleData();
+	}
+
 	void Update()
 	{
 	

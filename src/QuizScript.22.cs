@@ -71,6 +71,22 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The tier badge of each category and tier: BADGE_CATc_TIERt sits at (c - 1) * 20 + t.
+	/// </summary>
+	private static Badges[,] CategoryBadges()
+	{
+		Badges[,] badges = new Badges[10, TWEETCHANCEPERCENTAGE];
+		for (int category = 0; category < 10; category++)
+		{
+			for (int tier = 0; tier < TWEETCHANCEPERCENTAGE; tier++)
+			{
+				badges[category, tier] = Badges.BADGE_CAT1_TIER1 + category * TWEETCHANCEPERCENTAGE + tier;
+			}
+		}
+		return badges;
+	}
+
+	/// <summary>
 	/// Reads "rrggbb" or "rrggbbaa", with or without a leading '#'.
 	/// </summary>
 	public static Color ColorFromHTML(string hex)

@@ -142,13 +142,13 @@ public partial class QuizScript : MonoBehaviour
 		
 	private static string[] puzzleHeading;
 		
-	private static string[] lettersSplits;
+	private static string[] lettersSplits = new string[20];
 		
-	private static bool[] lettersSelected;
+	private static bool[] lettersSelected = new bool[20];
 	
-	private static float[] lettersSelectedTimer;
+	private static float[] lettersSelectedTimer = new float[20];
 	
-	private static bool[] lettersHintHighlight;
+	private static bool[] lettersHintHighlight = new bool[20];
 	
 	private static int currentHintsInARow = 0;
 	
@@ -156,17 +156,17 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static NewsStruct tempnewsStruct;
 	
-	private static string[] templettersSplits;
+	private static string[] templettersSplits = new string[20];
 
-	private static string[] wordAnswerWithSpaces;
+	private static string[] wordAnswerWithSpaces = new string[10];
 
-	private static string[] wordAnswerNoSpaces;
+	private static string[] wordAnswerNoSpaces = new string[10];
 	
-	private static bool[] templettersSelected;
+	private static bool[] templettersSelected = new bool[20];
 	
-	private static string[] questionUsed;
+	private static string[] questionUsed = new string[10];
 
-	private static int[] questions;
+	private static int[] questions = new int[10];
 
 	private static string currentAnswer;
 
@@ -377,17 +377,17 @@ public partial class QuizScript : MonoBehaviour
 	/// None of the news arrays is sized here. They are null until allocated, and the arrays that go
 	/// together must be given the same length.
 	/// </summary>
-	public static NewsStruct[] mainnewsarray;
-	public static NewsStruct[] tempmainnewsarray;
-	public static int[] mainnewsarraysort;
-	public static bool[] mainnewsarrayused;
+	public static NewsStruct[] mainnewsarray = new NewsStruct[30];
+	public static NewsStruct[] tempmainnewsarray = new NewsStruct[30];
+	public static int[] mainnewsarraysort = new int[30];
+	public static bool[] mainnewsarrayused = new bool[30];
 	
 	public static int currentNewsCounter = 0;
 	
-	public static NewsStruct[] friendsnewsarray;
-	public static NewsStruct[] othernewsarray;
+	public static NewsStruct[] friendsnewsarray = new NewsStruct[10];
+	public static NewsStruct[] othernewsarray = new NewsStruct[10];
 	
-	private static int[] questionFontSize;
+	private static int[] questionFontSize = new int[10];
 	private static bool doneQuestionFontSizeSetup;
 	
 	public static bool doneLoadUnityPuzzleAndPlayerData = false;
@@ -457,9 +457,9 @@ public partial class QuizScript : MonoBehaviour
 	private static int timerpage;
 	public static bool ReadyToGetTodaysDate;
 	
-	private static QuizData.Titles[] TitleNews;
+	private static QuizData.Titles[] TitleNews = new QuizData.Titles[MAX_TITLE_NEWS];
 	
-	private static Badges[] BadgeNews;
+	private static Badges[] BadgeNews = new Badges[MAX_BADGE_NEWS];
 
 	// this is used to store friend puzzle completion - but only read when leaderboard shows
 	// they have given a score > 0, which means it was completed
@@ -885,25 +885,25 @@ public partial class QuizScript : MonoBehaviour
 	public static int[] languagearray = { 14, 15, 16, 17, 35, 36, 37, 38, 43, 44, 45, 46, 47, 48, 49, 50, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61 };
 
 	// we read in an array of time and place data
-	public static LastActionStruct[] lastActionArray = null;
+	public static LastActionStruct[] lastActionArray = new LastActionStruct[10];
 
 	// did we buy this puzzle?
 
-	public static long[] dailyPuzzleUnlockedBitArray;
+	public static long[] dailyPuzzleUnlockedBitArray = new long[QuizLanguage.NUMDAILYPUZZLES / 64 + 1];
 	/// <summary>
 	/// Each long holds 64 flags, so 100 puzzles need two elements. When building a mask, shift 1L
 	/// rather than 1: an int shift only uses the low five bits of its count, so 1 &lt;&lt; 40 gives
 	/// 1 &lt;&lt; 8.
 	/// </summary>
-	public static long[] normalPuzzleUnlockedBitArray;
+	public static long[] normalPuzzleUnlockedBitArray = new long[(int)QuizData.Category.MAX];
 
 	// did we complete this daily puzzle now
 	
-	public static int[] dailyTimerId;
-	public static float[] dailyTimerTime;
+	public static int[] dailyTimerId = new int[7];
+	public static float[] dailyTimerTime = new float[7];
 	
-	public static int[] dailyCompleted;
-	public static int[] tempdailyCompleted;
+	public static int[] dailyCompleted = new int[7];
+	public static int[] tempdailyCompleted = new int[7];
 	
 	 //which leaderboard to update today
 	private static int dailyPuzzleLeaderboardToShow;
@@ -1200,7 +1200,7 @@ public partial class QuizScript : MonoBehaviour
 	// Badge Array
 	// --------------
 
-	public static Badges[,] badgeArray;
+	public static Badges[,] badgeArray = CategoryBadges();
 	public static int[] badgesToBadgePic;
 	// badge lists
 	public static List<Badges> badgesGained; 
@@ -1212,14 +1212,14 @@ public partial class QuizScript : MonoBehaviour
 	public static List<Badges> badgesGainedShow; 
 	
 	// use bit arrays - first 64 for puzzles unlocked, next end bit for badge name, next bit to stop blank data from saving
-	public static int[] badgeUnlockedBitArray;
+	public static int[] badgeUnlockedBitArray = new int[(int)Badges.MAX / 32 + 1];
 	/// <summary>
 	/// Each int holds 32 flags, half what a long holds, so the same number of badges needs twice as
 	/// many elements as a long array would.
 	/// </summary>
-	public static int[] badgeUnlockedBitArrayBronze;
-	public static int[] badgeUnlockedBitArraySilver;
-	public static int[] badgeUnlockedBitArrayGold;
+	public static int[] badgeUnlockedBitArrayBronze = new int[(int)Badges.MAX / 32 + 1];
+	public static int[] badgeUnlockedBitArraySilver = new int[(int)Badges.MAX / 32 + 1];
+	public static int[] badgeUnlockedBitArrayGold = new int[(int)Badges.MAX / 32 + 1];
 
 	// Badge forward and back viewer
 	private static BadgeSelected badgeviewer;
@@ -1616,7 +1616,7 @@ public partial class QuizScript : MonoBehaviour
 	/// <summary>
 	/// Null until created. Adding to it before then throws.
 	/// </summary>
-	private static List<ParticleObjects> Particlelist = null;
+	private static List<ParticleObjects> Particlelist = new List<ParticleObjects>();
 			
 	private static ParticleObjects tempparticle;
 	
@@ -1624,7 +1624,7 @@ public partial class QuizScript : MonoBehaviour
 
 	// hack for google notifications
 
-	private static int[] _fiveSecondNotificationId;
+	private static int[] _fiveSecondNotificationId = new int[7];
 	
 	// immediate puzzle
 	
@@ -1682,9 +1682,9 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static bool isRewardSequenceOver = false;
 	
-	public static string[] BadgeTwitterHashtag;
+	public static string[] BadgeTwitterHashtag = new string[(int)Badges.MAX];
 
-	public static string[] DailyPuzzleTwitterHashtag;
+	public static string[] DailyPuzzleTwitterHashtag = new string[201];
 	
 	public static string [,] NormalPuzzleTwitterHashtag;
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -44,4 +45,38 @@ public static class Game
 	}
 
 	public static QuizScript Script;
+
+	/// <summary>
+	/// A fresh start on a new, empty player-prefs file (or the given one): the scene is built as
+	/// the example builds it, and every static of the game is set back to its first value.
+	/// </summary>
+	public static void Start(string prefsFile = null)
+	{
+		if (prefsFile == null)
+		{
+			prefsFile = Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
+		}
+		PlayerPrefs.FilePath = prefsFile;
+		// a restart of the app: every static field of the game back to its default, then its initialiser
+		// and the service stand-ins back to their first state; the engine has its own reset
+		foreach (Type type in typeof(QuizScript).Assembly.GetTypes().Concat(typeof(Prime31.PlayGameServices).Assembly.GetTypes()))
+		{
+			if (type.ContainsGenericParameters || type.IsEnum || type.Namespace == "UnityEngine")
+				continue;
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			{
+				if (!field.IsLiteral && !field.IsInitOnly)
+					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+			}
+			// Invoke on a type initializer does nothing once the type is set up, so its code is called directly
+			if (type.TypeInitializer != null)
+				unsafe { ((delegate*<void>)type.TypeInitializer.MethodHandle.GetFunctionPointer())(); }
+		}
+		Script = Example.BuildScene();
+	}
+
+	public static void Frames(int n)
+	{
+		UnityHost.RunFrames(n);
+	}
 }

@@ -1,0 +1,125 @@
+using System;
+using System.Globalization;
+using UnityEngine;
+
+/// <summary>
+/// Plays Unity's part for the game: builds the scene the code finds by name, runs frames, taps,
+/// presses back, pauses, and prints what the last frame drew.
+/// Settings (argument or environment variable): --width/QUIZ_WIDTH, --height/QUIZ_HEIGHT,
+/// --language/QUIZ_LANGUAGE (a SystemLanguage name), --prefs/QUIZ_PREFS (the player-prefs file).
+/// </summary>
+public static class Example
+{
+	/// <summary>
+	/// The scene: the cameras and the sound listener that the code finds by name, and the object
+	/// holding QuizScript.
+	/// </summary>
+	public static QuizScript BuildScene()
+	{
+		UnityHost.Reset();
+		new GameObject("MainCamera").AddComponent<Camera>();
+		new GameObject("3DGUICamera").AddComponent<Camera>();
+		new GameObject("AudioSFXListener").AddComponent<AudioSource>();
+		return new GameObject("QuizScript").AddComponent<QuizScript>();
+	}
+
+	/// <summary>
+	/// Taps the centre of the last frame's item drawn with this text or texture name.
+	/// </summary>
+	public static bool Tap(string text)
+	{
+		for (int i = UnityHost.Drawn.Count - 1; i >= 0; i--)
+		{
+			DrawnItem item = UnityHost.Drawn[i];
+			if (string.Equals(item.text, text, StringComparison.OrdinalIgnoreCase) || string.Equals(item.texture, text, StringComparison.OrdinalIgnoreCase))
+			{
+				UnityHost.QueueTap(item.rect.x + item.rect.width / 2, item.rect.y + item.rect.height / 2);
+				return true;
+			}
+		}
+		return false;
+	}
+
+	static string Setting(string[] args, string name, string variable)
+	{
+		int at = Array.IndexOf(args, "--" + name);
+		if (at >= 0 && at + 1 < args.Length)
+			return args[at + 1];
+		return Environment.GetEnvironmentVariable(variable);
+	}
+
+	static void Print()
+	{
+		Console.WriteLine("state: " + QuizScript.currentQuizState);
+		string textures = string.Empty;
+		foreach (DrawnItem item in UnityHost.Drawn)
+		{
+			if (!string.IsNullOrEmpty(item.text))
+				Console.WriteLine("  \"" + item.text.Replace("\n", "\\n") + "\" at " + item.rect);
+			else if (item.texture != null && !textures.Contains("[" + item.texture + "]"))
+				textures += " [" + item.texture + "]";
+		}
+		if (textures.Length > 0)
+			Console.WriteLine("  pictures:" + textures);
+	}
+
+	public static void Main(string[] args)
+	{
+		string width = Setting(args, "width", "QUIZ_WIDTH");
+		string height = Setting(args, "height", "QUIZ_HEIGHT");
+		string language = Setting(args, "language", "QUIZ_LANGUAGE");
+		string prefs = Setting(args, "prefs", "QUIZ_PREFS");
+		if (width != null && height != null)
+			Screen.SetResolution(int.Parse(width), int.Parse(height), false);
+		if (language != null)
+			Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), language, true);
+		if (prefs != null)
+			PlayerPrefs.FilePath = prefs;
+
+		BuildScene();
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			string[] words = line.Trim().Split(' ', 2);
+			string rest = words.Length > 1 ? words[1].Trim() : string.Empty;
+			switch (words[0])
+			{
+			case "frames":
+				UnityHost.RunFrames(rest.Length > 0 ? int.Parse(rest) : 1);
+				break;
+			case "tap":
+				string[] xy = rest.Split(' ');
+				float x, y;
+				if (xy.Length == 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+					UnityHost.QueueTap(x, y);
+				else if (!Tap(rest))
+					Console.WriteLine("nothing drawn as \"" + rest + "\"");
+				UnityHost.RunFrames(30);
+				break;
+			case "back":
+				UnityHost.PressBack();
+				UnityHost.RunFrames(30);
+				break;
+			case "pause":
+				UnityHost.Pause(true);
+				break;
+			case "resume":
+				UnityHost.Pause(false);
+				UnityHost.RunFrames(1);
+				break;
+			case "screen":
+				break;
+			case "quit":
+				PlayerPrefs.Save();
+				return;
+			case "":
+				continue;
+			default:
+				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, screen, quit");
+				continue;
+			}
+			Print();
+		}
+		PlayerPrefs.Save();
+	}
+}

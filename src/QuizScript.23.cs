@@ -1,0 +1,211 @@
+using UnityEngine;
+
+//
+// main Quiz script
+// the frame loop: Update runs the boot, the state changes, the clocks and the services;
+// OnGUI draws the current screen and its overlays, then handles their input
+//
+
+public partial class QuizScript : MonoBehaviour
+{
+	void Update()
+	{
+		// AwakeInit must run before StartLoop's second step reads doneAwakeInit
+		if (!doneAwakeInit)
+		{
+			AwakeInit();
+			doneAwakeInit = true;
+		}
+		StartLoop();
+
+		startupTimer += Time.deltaTime;
+		CheckAndAdjustFrameRate();
+		CheckGarbageCollect();
+
+		// the android back key
+		if (Input.GetKeyDown(KeyCode.Escape))
+		{
+			backButtonPressed = true;
+		}
+
+		UpdateBoot();
+
+		// commit the wanted screen once its exit has run, then start its entry
+		if (exitTimer > 0)
+		{
+			exitTimer -= Time.deltaTime;
+		}
+		else if (wantedQuizState != currentQuizState)
+		{
+			currentQuizState = wantedQuizState;
+			// backbuttonExit is read and cleared by SetupOffsets
+			SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
+		}
+		ProcessOffsets();
+
+		UpdateClocks();
+
+		QuizScriptNetworking.NetworkingUpdate();
+		ProcessParticles();
+		if (particleCalibration)
+		{
+			DoParticleCalibrationTest();
+		}
+
+		if (wantposttwitterimage)
+		{
+			PostCurrentScreenUsingTwitter();
+		}
+
+		// the bots and the seed generator, each while its own flag is on
+		TwitterBotUpdate();
+		if (AutoBot)
+		{
+			AutoBotUpdate();
+		}
+		if (generatingmultipuzzle)
+		{
+			GeneratePuzzleUpdateLoop();
+		}
+	}
+
+	/// <summary>
+	/// The logo page while StartLoop runs its steps, then sign-in, then the front page, which
+	/// SetWantedQuizState turns into the tutorial until the tutorial is done.
+	/// </summary>
+	private void UpdateBoot()
+	{
+		if (wantedQuizState != currentQuizState)
+			return;
+
+		switch (currentQuizState)
+		{
+		case NewQuizState.NONE:
+			SetWantedQuizState(NewQuizState.PRE_CONNECT);
+			break;
+		case NewQuizState.PRE_CONNECT:
+			// every StartLoop step has had its turn
+			if (startLoopInteration > 28)
+			{
+				DoAuthenticateAttempt();
+			}
+			break;
+		case NewQuizState.ATTEMPT_AUTHENTICATE:
+			if (QuizProfile.UserSignedIn)
+			{
+				SetWantedQuizState(NewQuizState.AUTHENTICATE_SUCCESS);
+			}
+			else if (QuizProfile.UserFailedSignedIn)
+			{
+				SetWantedQuizState(NewQuizState.CONNECT_GUEST);
+			}
+			break;
+		case NewQuizState.AUTHENTICATE_SUCCESS:
+		case NewQuizState.CONNECT_GUEST:
+			SetWantedQuizState(NewQuizState.FRONT_PAGE);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// The timers that the code reads and nothing else advances.
+	/// </summary>
+	private void UpdateClocks()
+	{
+		tutorialTimer += Time.deltaTime;
+		rewardDisplayTimer += Time.deltaTime;
+		if (CanIncrementHintTimer())
+		{
+			hintTutorialTime += Time.deltaTime;
+		}
+		if (currentQuizState == NewQuizState.PLAY_DOPUZZLE && doingDailyPuzzles && dopuzzlestate == dopuzzleSubtstate.PLAY)
+		{
+			dailyPuzzleTimer += Time.deltaTime;
+		}
+
+		// the news markers and the chest panel pulse between 0.9 and 1.1 of their size
+		if (newsButtonDirection == 0)
+		{
+			newsButtonDirection = 1;
+			newsButtonDirection2 = 1;
+			newsButtonTimer = 1;
+			newsButtonTimer2 = 1;
+		}
+		newsButtonTimer += newsButtonDirection * Time.deltaTime * 0.4f;
+		if (newsButtonTimer > 1.1f || newsButtonTimer < 0.9f)
+		{
+			newsButtonDirection = -newsButtonDirection;
+		}
+		newsButtonTimer2 += newsButtonDirection2 * Time.deltaTime * 0.2f;
+		if (newsButtonTimer2 > 1.1f || newsButtonTimer2 < 0.9f)
+		{
+			newsButtonDirection2 = -newsButtonDirection2;
+		}
+
+		// a pressed button shrinks, then grows back to its size
+		if (buttonScaleToUse > 0 && buttonScaleToUse < buttonScaleTimer.Length)
+		{
+			buttonScaleTimer[buttonScaleToUse] += buttonScaleTimerDirection * Time.deltaTime * 2f;
+			if (buttonScaleTimer[buttonScaleToUse] < 0.8f)
+			{
+				buttonScaleTimerDirection = 1.0f;
+			}
+			else if (buttonScaleTimer[buttonScaleToUse] >= 1.0f)
+			{
+				buttonScaleTimer[buttonScaleToUse] = 1.0f;
+				buttonScaleToUse = 0;
+			}
+		}
+	}
+
+	void OnGUI()
+	{
+		useGUILayout = false;
+		// every routine runs once to draw, then once to place its buttons
+		DrawFrame(true);
+		DrawFrame(false);
+	}
+
+	private void DrawFrame(bool drawUpdate)
+	{
+		DrawBackdropImage(drawUpdate);
+		if (CanIShowLogo())
+		{
+			if (drawUpdate)
+			{
+				DrawLogo();
+			}
+			if (CanIShowProgressBar())
+			{
+				DrawProgressBar(drawUpdate);
+			}
+		}
+
+		DrawScreen(drawUpdate);
+
+		if (currentQuizState == NewQuizState.FRONT_PAGE && HasTutorialBeenCompleted() && !playerdata.notificationsAsk)
+		{
+			ShowNotificationAsk(drawUpdate);
+		}
+		if (CanIShowAskForVote())
+		{
+			DoAskForVoteUpdate(drawUpdate);
+		}
+		if (CanIShowQuitButtons())
+		{
+			DisplayQuitButtonPrompt(drawUpdate);
+		}
+		DisplayVersionMessage(drawUpdate);
+		if (drawUpdate)
+		{
+			if (CanIShowVersionNumber())
+			{
+				DisplayVersionInfo();
+			}
+			if (ShowTimingItems)
+			{
+				DisplayTimingItems();
+			}
+		}
+	}
+}
