@@ -198,6 +198,10 @@ public partial class QuizScript : MonoBehaviour
 		DisplayVersionMessage(drawUpdate);
 		if (drawUpdate)
 		{
+			if (CanIShowDebugMenuItem())
+			{
+				DisplayDebugMenuButton();
+			}
 			if (CanIShowVersionNumber())
 			{
 				DisplayVersionInfo();

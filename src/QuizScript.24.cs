@@ -15,17 +15,29 @@ public partial class QuizScript : MonoBehaviour
 			DrawHeadingAndBackButton("WORD QUIZ", NewQuizState.NONE, drawUpdate);
 			DoBottomStatusBar(drawUpdate);
 			break;
-		case NewQuizState.STORE_PAGE:
-			DrawHeadingAndBackButton("STORE", NewQuizState.FRONT_PAGE, drawUpdate);
-			break;
 		case NewQuizState.NEWS_PAGE:
-			DrawHeadingAndBackButton("NEWS", NewQuizState.FRONT_PAGE, drawUpdate);
-			break;
+		case NewQuizState.STORE_PAGE:
+		case NewQuizState.STORE_COINS:
+		case NewQuizState.STORE_EXTRAS:
+		case NewQuizState.STORE_FREE:
+		case NewQuizState.STORE_TIER:
+		case NewQuizState.STORE_TIER_SHOWDESC:
+		case NewQuizState.GET_COINS:
 		case NewQuizState.OPTIONS_PAGE:
-			DrawHeadingAndBackButton("OPTIONS", NewQuizState.FRONT_PAGE, drawUpdate);
-			break;
+		case NewQuizState.OPTIONS_FRIENDS:
+		case NewQuizState.OPTIONS_FEEDBACK:
+		case NewQuizState.OPTIONS_ABOUT:
+		case NewQuizState.OPTIONS_ABOUT_CREDITS:
 		case NewQuizState.BADGE_MACHINE:
-			DrawHeadingAndBackButton("BADGE MACHINE", NewQuizState.FRONT_PAGE, drawUpdate);
+		case NewQuizState.BADGE_MACHINE_ROLL:
+		case NewQuizState.PROFILE_PAGE:
+		case NewQuizState.PROFILE_TITLE:
+		case NewQuizState.PROFILE_ACHIEVEMENTS:
+		case NewQuizState.PROFILE_LEVEL:
+		case NewQuizState.PROFILE_MULTILEVEL:
+		case NewQuizState.PROFILE_AVATAR:
+		case NewQuizState.PROFILE_COUNTRY:
+			DrawMenuScreen(drawUpdate);
 			break;
 		case NewQuizState.MULTIPLAY_MATCH_SELECT:
 		case NewQuizState.MULTIPLAY_CATEGORY_SELECT:
