@@ -59,6 +59,37 @@ public partial class QuizScript : MonoBehaviour
 	// the question whose button pulses for the hint check; -1 is none
 	private int hintCheckButton = -1;
 
+	// the scene assigns the sounds; missing sounds are blank placeholders of a second
+	public QuizScript()
+	{
+		audioMenuSelectClick_SFX = new AudioClip("MenuSelectClick", 1f);
+		audioMenuBack_SFX = new AudioClip("MenuBack", 1f);
+		audioUnlockPuzzle_SFX = new AudioClip("UnlockPuzzle", 1f);
+		audioAnswerClick_SFX = new AudioClip("AnswerClick", 1f);
+		audioCorrectAnswer_SFX = new AudioClip("CorrectAnswer", 1f);
+		audioUndoGuess_SFX = new AudioClip("UndoGuess", 1f);
+		audioGetAHint_SFX = new AudioClip("GetAHint", 1f);
+		audioXPTick_SFX = new AudioClip("XPTick", 1f);
+		audioLevelUp_SFX = new AudioClip("LevelUp", 1f);
+		audioFirework_SFX = new AudioClip("Firework", 1f);
+		audioapplause_SFX = new AudioClip("applause", 1f);
+		audioBonusUnveiled_SFX = new AudioClip("BonusUnveiled", 1f);
+		audioBadgeMachineRatchet_SFX = new AudioClip("BadgeMachineRatchet", 1f);
+		audioBadgeReveal_SFX = new AudioClip("BadgeReveal", 1f);
+		audioStorePurchase_SFX = new AudioClip("StorePurchase", 1f);
+		audioAchievementClaim_SFX = new AudioClip("AchievementClaim", 1f);
+		audioCoinGain_SFX = new AudioClip("CoinGain", 1f);
+		audioCoinSpend_SFX = new AudioClip("CoinSpend", 1f);
+		audioMultiplayerLevelup_SFX = new AudioClip("MultiplayerLevelup", 1f);
+		audioMultiOpponentScored_SFX = new AudioClip("MultiOpponentScored", 1f);
+		audioNewDailyPuzzle_SFX = new AudioClip("NewDailyPuzzle", 1f);
+		audioNewPuzzleTier_SFX = new AudioClip("NewPuzzleTier", 1f);
+		audioFoundAMatch_SFX = new AudioClip("FoundAMatch", 1f);
+		audioCountdown_SFX = new AudioClip("Countdown", 1f);
+		audioLostMultiplayer_SFX = new AudioClip("LostMultiplayer", 1f);
+		audioCompletedLevel_SFX = new AudioClip("CompletedLevel", 1f);
+	}
+
 	private static Texture2D[] BlankArt(string name, int count)
 	{
 		Texture2D[] pics = new Texture2D[count];

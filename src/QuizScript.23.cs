@@ -85,7 +85,7 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.PRE_CONNECT:
 			// every StartLoop step has had its turn
-			if (startLoopInteration > 28)
+			if (startLoopInteration >= 28)
 			{
 				DoAuthenticateAttempt();
 			}

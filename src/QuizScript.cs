@@ -1686,7 +1686,7 @@ public partial class QuizScript : MonoBehaviour
 
 	public static string[] DailyPuzzleTwitterHashtag = new string[201];
 	
-	public static string [,] NormalPuzzleTwitterHashtag;
+	public static string [,] NormalPuzzleTwitterHashtag = new string[10, 11];
 
 	private static bool DoingViralShare;
 	

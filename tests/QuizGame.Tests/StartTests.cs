@@ -3,11 +3,56 @@ using Xunit;
 
 public class StartTests
 {
+	/// <summary>
+	/// A returning player: the tutorial stages and the whole tutorial are done.
+	/// </summary>
+	static void StartPastTutorial()
+	{
+		Game.Start();
+		Game.Frames(1);
+		foreach (int flag in new[] { 3, 10, 11, 16 })
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		Game.Frames(300);
+	}
+
 	[Fact]
 	public void ANewPlayerBootsIntoTheTutorialPuzzle()
 	{
 		Game.Start();
 		Game.Frames(300);
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+	}
+
+	[Fact]
+	public void TheStoreButtonOpensTheStoreAndBackReturns()
+	{
+		StartPastTutorial();
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+
+		Assert.True(Example.Tap("Piggy_Shaped_Bank_64"));
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.STORE_PAGE, QuizScript.currentQuizState);
+
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+	}
+
+	[Fact]
+	public void ARequestedScreenBecomesCurrentOnlyAfterItsExit()
+	{
+		StartPastTutorial();
+		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.NEWS_PAGE);
+		float exit = Game.Get<float>("exitTimer");
+		Assert.True(exit > 0);
+
+		Game.Frames((int)(exit / UnityHost.FrameStep) - 1);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		Game.Frames(3);
+		Assert.Equal(QuizScript.NewQuizState.NEWS_PAGE, QuizScript.currentQuizState);
+		// the entry animation starts from the page's first slot
+		Assert.Equal(0f, Game.Get<float>("offsetTime"), 1);
 	}
 }
