@@ -1,9 +1,59 @@
 using UnityEngine;
+using Prime31;
 
 /// <summary>
-/// Listener for the real-time multiplayer plugin's room events. Empty for now: the room
-/// wiring to QuizScriptNetworking comes with the loopback room server.
+/// Listens to the real-time multiplayer plugin's room and message events and hands them to
+/// QuizScriptNetworking. Every frame it has the plugin raise the events that arrived since
+/// the last, so they reach the game on its frame thread.
 /// </summary>
 public class GPGSMultiplayerCustomEventListener : MonoBehaviour
 {
+	private bool subscribed;
+
+	void Awake()
+	{
+		Subscribe();
+	}
+
+	void OnDestroy()
+	{
+		Unsubscribe();
+	}
+
+	void Update()
+	{
+		GPGMultiplayer.deliverQueuedEvents();
+	}
+
+	private void Subscribe()
+	{
+		if (subscribed)
+		{
+			return;
+		}
+		subscribed = true;
+		GPGMultiplayer.onRoomCreatedEvent += QuizScriptNetworking.NetworkingCreatedARoom;
+		GPGMultiplayer.onJoinedRoomEvent += QuizScriptNetworking.NetworkingJoinedARoom;
+		GPGMultiplayer.onRoomConnectingEvent += QuizScriptNetworking.NetworkingConnectaRoom;
+		GPGMultiplayer.onRoomConnectedEvent += QuizScriptNetworking.NetworkingConnectedARoom;
+		GPGMultiplayer.onRoomConnectedEvent += QuizScriptNetworking.onRoomConnectedEvent;
+		GPGMultiplayer.onPeerLeftRoomEvent += QuizScriptNetworking.onDisconnectedOrLeftRoomEvent;
+		GPGMultiplayer.onRealTimeMessageReceivedEvent += QuizScriptNetworking.onRealTimeMessageReceivedEvent;
+	}
+
+	private void Unsubscribe()
+	{
+		if (!subscribed)
+		{
+			return;
+		}
+		subscribed = false;
+		GPGMultiplayer.onRoomCreatedEvent -= QuizScriptNetworking.NetworkingCreatedARoom;
+		GPGMultiplayer.onJoinedRoomEvent -= QuizScriptNetworking.NetworkingJoinedARoom;
+		GPGMultiplayer.onRoomConnectingEvent -= QuizScriptNetworking.NetworkingConnectaRoom;
+		GPGMultiplayer.onRoomConnectedEvent -= QuizScriptNetworking.NetworkingConnectedARoom;
+		GPGMultiplayer.onRoomConnectedEvent -= QuizScriptNetworking.onRoomConnectedEvent;
+		GPGMultiplayer.onPeerLeftRoomEvent -= QuizScriptNetworking.onDisconnectedOrLeftRoomEvent;
+		GPGMultiplayer.onRealTimeMessageReceivedEvent -= QuizScriptNetworking.onRealTimeMessageReceivedEvent;
+	}
 }

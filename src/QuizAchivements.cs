@@ -1,11 +1,9 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Prime31;
 
 /// <summary>
-/// The game's achievements. Each increment goes to the PlayGameServices plugin as achievement
-/// steps; the running totals are kept here, and each achievement level (a total of 1, 10, 50,
-/// 100, 500, 1000) is unlocked on the plugin once.
+/// The game's achievements. Each increment goes to the PlayGameServices plugin as steps of the
+/// achievement named after its achivementType; the plugin keeps the totals.
 /// </summary>
 public class QuizAchivements : MonoBehaviour
 {
@@ -18,42 +16,16 @@ public class QuizAchivements : MonoBehaviour
 		Hints_Used
 	}
 
-	public static readonly int[] levelThresholds = new int[] { 1, 10, 50, 100, 500, 1000 };
-
-	public static readonly Dictionary<achivementType, int> totals = new Dictionary<achivementType, int>();
-	// How many levels of each achievement have been unlocked.
-	public static readonly Dictionary<achivementType, int> levelsDone = new Dictionary<achivementType, int>();
-
-	public static string AchievementId(achivementType type)
-	{
-		return "achievement_" + type.ToString().ToLowerInvariant();
-	}
-
 	public static void IncrementAchivements(achivementType type, int amount)
 	{
-		if (amount <= 0)
-		{
-			return;
-		}
-		int total;
-		totals.TryGetValue(type, out total);
-		total += amount;
-		totals[type] = total;
-		PlayGameServices.incrementAchievement(AchievementId(type), amount);
-
-		int done;
-		levelsDone.TryGetValue(type, out done);
-		while (done < levelThresholds.Length && total >= levelThresholds[done])
-		{
-			PlayGameServices.unlockAchievement(AchievementId(type) + "_" + levelThresholds[done]);
-			done++;
-		}
-		levelsDone[type] = done;
+		PlayGameServices.incrementAchievement("achievement_" + type.ToString().ToLowerInvariant(), amount);
 	}
 
+	/// <summary>
+	/// Called when a new profile is set up. Nothing is kept here (the plugin keeps the steps of
+	/// the signed-in account), so there is nothing to reset.
+	/// </summary>
 	public static void ResetAchievementLevelsDone()
 	{
-		totals.Clear();
-		levelsDone.Clear();
 	}
 }

@@ -8,17 +8,16 @@ using UnityEngine;
 /// </summary>
 public class QuizAds : MonoBehaviour
 {
-	public const string Supersonic = "Supersonic";
-	public const string UnityAds = "UnityAds";
-	public const string Vungle = "Vungle";
+	private const string Supersonic = "Supersonic";
+	private const string UnityAds = "UnityAds";
+	private const string Vungle = "Vungle";
 
 	private static readonly string[] networks = new string[] { Supersonic, UnityAds, Vungle };
 
 	private static bool viewAdSuccess;
 	private static bool viewAdFailed;
-	private static bool waitingForAd;
 
-	static QuizAds()
+	void Awake()
 	{
 		VideoAdNetwork.videoFinishedEvent += OnVideoFinished;
 		VideoAdNetwork.videoFailedEvent += OnVideoFailed;
@@ -26,20 +25,12 @@ public class QuizAds : MonoBehaviour
 
 	private static void OnVideoFinished(string network)
 	{
-		if (waitingForAd)
-		{
-			waitingForAd = false;
-			viewAdSuccess = true;
-		}
+		viewAdSuccess = true;
 	}
 
 	private static void OnVideoFailed(string network)
 	{
-		if (waitingForAd)
-		{
-			waitingForAd = false;
-			viewAdFailed = true;
-		}
+		viewAdFailed = true;
 	}
 
 	// The first initialised network that has a video, or null.
@@ -70,7 +61,6 @@ public class QuizAds : MonoBehaviour
 			viewAdFailed = true;
 			return;
 		}
-		waitingForAd = true;
 		VideoAdNetwork.ShowVideo(network);
 	}
 
@@ -88,7 +78,6 @@ public class QuizAds : MonoBehaviour
 	{
 		viewAdSuccess = false;
 		viewAdFailed = false;
-		waitingForAd = false;
 	}
 
 	public static void ResetViewAdSuccess()

@@ -1,9 +1,11 @@
+using System;
 using UnityEngine;
 
 /// <summary>
-/// The game's in-app purchases. Buy asks the BillingService stand-in; a paid answer reaches
-/// the game through GoogleIABCustomEventListener, which calls PurchaseSucceeded, and only
-/// then is the item unlocked with QuizScript.SetExtraUnlocked.
+/// The game's in-app purchases. Buy asks the billing plugin (BillingService stand-in) for the
+/// item, named by its purchaseType; a paid answer reaches the game through
+/// GoogleIABCustomEventListener, which calls PurchaseSucceeded, and only then is the item
+/// unlocked with QuizScript.SetExtraUnlocked.
 /// </summary>
 public class QuizGeneralIAP : MonoBehaviour
 {
@@ -25,39 +27,15 @@ public class QuizGeneralIAP : MonoBehaviour
 		TIER_11
 	}
 
-	public const string productPrefix = "com.quizgame.";
-
-	public static string ProductId(purchaseType purchase)
-	{
-		return productPrefix + purchase.ToString().ToLowerInvariant();
-	}
-
-	public static bool TryGetPurchaseType(string productId, out purchaseType purchase)
-	{
-		foreach (purchaseType p in System.Enum.GetValues(typeof(purchaseType)))
-		{
-			if (ProductId(p) == productId)
-			{
-				purchase = p;
-				return true;
-			}
-		}
-		purchase = purchaseType.DAILY_UNLOCK;
-		return false;
-	}
-
+	/// <summary>The store page's buy button.</summary>
 	public static void Buy(purchaseType purchase)
 	{
-		BillingService.PurchaseProduct(ProductId(purchase));
+		BillingService.PurchaseProduct(purchase.ToString());
 	}
 
 	/// <summary>Called by the billing listener for a paid purchase only.</summary>
 	public static void PurchaseSucceeded(string productId)
 	{
-		purchaseType purchase;
-		if (TryGetPurchaseType(productId, out purchase))
-		{
-			QuizScript.SetExtraUnlocked(purchase, true);
-		}
+		QuizScript.SetExtraUnlocked((purchaseType)Enum.Parse(typeof(purchaseType), productId), true);
 	}
 }

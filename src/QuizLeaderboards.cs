@@ -42,10 +42,9 @@ public class QuizLeaderboards : MonoBehaviour
 		"leaderboard_daily_1", "leaderboard_daily_2", "leaderboard_daily_3", "leaderboard_daily_4",
 		"leaderboard_daily_5", "leaderboard_daily_6", "leaderboard_daily_7"
 	};
-	public const string levelLeaderboardId = "leaderboard_level";
-	public const string loginDaysLeaderboardId = "leaderboard_login_days";
-	public const string categoryLeaderboardPrefix = "leaderboard_category_";
-	public const string multiLevelLeaderboardPrefix = "leaderboard_multilevel_";
+	private const string levelLeaderboardId = "leaderboard_level";
+	private const string loginDaysLeaderboardId = "leaderboard_login_days";
+	private const string categoryLeaderboardPrefix = "leaderboard_category_";
 
 	private static readonly string[] categoryNames = new string[]
 	{
@@ -56,8 +55,7 @@ public class QuizLeaderboards : MonoBehaviour
 	public static LevelLeaderboard lastLevelLeaderboard = LevelLeaderboard.NONE;
 	public static bool wantLevelLeaderboards;
 	public static bool gotLevelLeaderboards;
-	public static int wantedMultiLevelCategory = -1;
-	public static float wantedMultiLevelDelay;
+	private static float wantedMultiLevelDelay;
 
 	public static bool gotTodaysDate;
 	public static int todaysDay;
@@ -78,18 +76,11 @@ public class QuizLeaderboards : MonoBehaviour
 	// The date (yyyymmdd) of the last login-days write, so it happens once a day.
 	private static int lastLoginWriteDate;
 
-	void Awake()
-	{
-		GetTodaysDate();
-	}
-
+	/// <summary>
+	/// Each frame: today's date when the game has dropped it, then a wanted level board once its
+	/// delay has run.
+	/// </summary>
 	void Update()
-	{
-		UpdateLeaderboards(Time.deltaTime);
-	}
-
-	/// <summary>One step of the leaderboard work: today's date, then a wanted level board.</summary>
-	public static void UpdateLeaderboards(float deltaTime)
 	{
 		if (!gotTodaysDate)
 		{
@@ -97,7 +88,7 @@ public class QuizLeaderboards : MonoBehaviour
 		}
 		if (wantLevelLeaderboards && !gotLevelLeaderboards)
 		{
-			wantedMultiLevelDelay -= deltaTime;
+			wantedMultiLevelDelay -= Time.deltaTime;
 			if (wantedMultiLevelDelay <= 0f)
 			{
 				// Nothing to fetch from the stand-in: the board counts as loaded.
@@ -106,7 +97,7 @@ public class QuizLeaderboards : MonoBehaviour
 		}
 	}
 
-	public static void GetTodaysDate()
+	private static void GetTodaysDate()
 	{
 		DateTime now = DateTime.Now;
 		todaysDay = now.Day;
@@ -126,19 +117,8 @@ public class QuizLeaderboards : MonoBehaviour
 	private static int CountCompletedPuzzles(int category)
 	{
 		int count = 0;
-		bool[][][][] completed = QuizData.PuzzleCompleted;
-		int language = (int)QuizLanguage.languageUsed;
-		if (completed == null || language < 0 || language >= completed.Length || completed[language] == null
-			|| category < 0 || category >= completed[language].Length || completed[language][category] == null)
+		foreach (bool[] themePuzzles in QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][category])
 		{
-			return 0;
-		}
-		foreach (bool[] themePuzzles in completed[language][category])
-		{
-			if (themePuzzles == null)
-			{
-				continue;
-			}
 			foreach (bool done in themePuzzles)
 			{
 				if (done)
@@ -152,13 +132,15 @@ public class QuizLeaderboards : MonoBehaviour
 
 	public static int GetDailyPuzzleSlot(int dailyPuzzle)
 	{
-		int slots = dailyLeaderboardsAndroidAndiOS.Length;
-		return ((dailyPuzzle % slots) + slots) % slots;
+		return dailyPuzzle % dailyLeaderboardsAndroidAndiOS.Length;
 	}
 
+	/// <summary>
+	/// Nothing is fetched from the plugin for the category's board, so only the delay before it
+	/// counts as loaded is kept.
+	/// </summary>
 	public static void SetWantedMultiLevelLeaderboard(int category, float delay)
 	{
-		wantedMultiLevelCategory = category;
 		wantedMultiLevelDelay = delay;
 	}
 
@@ -167,12 +149,7 @@ public class QuizLeaderboards : MonoBehaviour
 	/// </summary>
 	public static string GetWhatMultiLevelledAt(int data)
 	{
-		int category = data / 1000;
-		if (category >= 0 && category < categoryNames.Length)
-		{
-			return categoryNames[category];
-		}
-		return string.Empty;
+		return categoryNames[data / 1000];
 	}
 
 	/// <summary>The level part of a Multi_Level_Up action's data (see GetWhatMultiLevelledAt).</summary>

@@ -61,36 +61,23 @@ public static class QuizLoadSave
 	/// </summary>
 	public static void LoadInitialColourData()
 	{
-		int schemes = (int)QuizScript.ColourScheme.MAX;
-		if (schemes < 1)
+		QuizScript.colourArray = new Color[(int)QuizScript.ColourScheme.MAX, 7];
+		for (int scheme = 0; scheme < (int)QuizScript.ColourScheme.MAX; scheme++)
 		{
-			schemes = 1;
-		}
-		if (QuizScript.colourArray == null)
-		{
-			QuizScript.colourArray = new Color[schemes, 7];
-			for (int scheme = 0; scheme < schemes; scheme++)
-			{
-				QuizScript.colourArray[scheme, 0] = QuizScript.colourLevel1;
-				QuizScript.colourArray[scheme, 1] = QuizScript.colourLevel2;
-				QuizScript.colourArray[scheme, 2] = QuizScript.colourLevel3;
-				QuizScript.colourArray[scheme, 3] = QuizScript.colourLevel4;
-				QuizScript.colourArray[scheme, 4] = QuizScript.colourLevel5;
-				QuizScript.colourArray[scheme, 5] = QuizScript.colourLevelHighlight;
-				QuizScript.colourArray[scheme, 6] = QuizScript.colourNewsHighlight;
-			}
+			QuizScript.colourArray[scheme, 0] = QuizScript.colourLevel1;
+			QuizScript.colourArray[scheme, 1] = QuizScript.colourLevel2;
+			QuizScript.colourArray[scheme, 2] = QuizScript.colourLevel3;
+			QuizScript.colourArray[scheme, 3] = QuizScript.colourLevel4;
+			QuizScript.colourArray[scheme, 4] = QuizScript.colourLevel5;
+			QuizScript.colourArray[scheme, 5] = QuizScript.colourLevelHighlight;
+			QuizScript.colourArray[scheme, 6] = QuizScript.colourNewsHighlight;
 		}
 
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		Sync("colourScheme", ref pd, true);
 		QuizScript.PlayerData = pd;
 
-		int colour = (int)pd.colourSchemeUsed;
-		if (colour < 0 || colour >= QuizScript.colourArray.GetLength(0))
-		{
-			colour = 0;
-		}
-		QuizScript.currentColour = colour;
+		QuizScript.currentColour = (int)pd.colourSchemeUsed;
 		QuizScript.SetColours();
 	}
 
@@ -108,24 +95,14 @@ public static class QuizLoadSave
 		}
 		QuizScript.PlayerData = pd;
 
-		// The colour scheme may differ from the one InitialisePlayerProfile applied.
-		if (QuizScript.colourArray != null)
-		{
-			int colour = (int)pd.colourSchemeUsed;
-			if (colour >= 0 && colour < QuizScript.colourArray.GetLength(0))
-			{
-				QuizScript.currentColour = colour;
-				QuizScript.SetColours();
-			}
-		}
+		// The list of badges owned and the badge machine's pools are built from the bits just read.
+		QuizScript.GenerateBadgesGained();
+		QuizScript.GenerateBadgesInMachine();
 
 		LoadAllPuzzles();
-		if (QuizData.DailyPuzzleCompleted != null)
+		for (int language = 0; language < QuizData.NUM_LANGUAGES; language++)
 		{
-			for (int language = 0; language < QuizData.DailyPuzzleCompleted.GetLength(0); language++)
-			{
-				LoadDailyPuzzles(language, 0, QuizData.DailyPuzzleCompleted.GetLength(1) - 1);
-			}
+			LoadDailyPuzzles(language, 0, QuizData.NUM_DAILY - 1);
 		}
 		QuizScript.doneLoadUnityPuzzleAndPlayerData = true;
 	}
@@ -239,10 +216,6 @@ public static class QuizLoadSave
 		if (key.StartsWith(NORMAL_UNLOCKED_KEY, StringComparison.Ordinal))
 		{
 			long[] bits = QuizScript.normalPuzzleUnlockedBitArray;
-			if (bits == null)
-			{
-				return true;
-			}
 			int index;
 			string suffix = key.Substring(NORMAL_UNLOCKED_KEY.Length);
 			if (suffix.Length == 0)
@@ -440,10 +413,6 @@ public static class QuizLoadSave
 	private static void SyncLastActions(bool load)
 	{
 		QuizScript.LastActionStruct[] actions = QuizScript.lastActionArray;
-		if (actions == null)
-		{
-			return;
-		}
 		int count = actions.Length;
 		int[] types = new int[count];
 		int[] data = new int[count];
@@ -518,92 +487,22 @@ public static class QuizLoadSave
 		return "dz" + language + "_" + daily;
 	}
 
-	/// <summary>
-	/// The answer flags of one normal puzzle, or null when the table does not reach it.
-	/// </summary>
-	private static bool[] PuzzleAnswers(int language, int category, int theme, int puzzle)
-	{
-		bool[][][][][] table = QuizData.PuzzleAnswerAnswered;
-		if (table == null || language < 0 || language >= table.Length || table[language] == null)
-		{
-			return null;
-		}
-		bool[][][][] cats = table[language];
-		if (category < 0 || category >= cats.Length || cats[category] == null)
-		{
-			return null;
-		}
-		bool[][][] themes = cats[category];
-		if (theme < 0 || theme >= themes.Length || themes[theme] == null)
-		{
-			return null;
-		}
-		if (puzzle < 0 || puzzle >= themes[theme].Length)
-		{
-			return null;
-		}
-		return themes[theme][puzzle];
-	}
-
-	/// <summary>
-	/// The puzzles of one theme in a 4-level flag table, or null when the table does not reach it.
-	/// </summary>
-	private static bool[] PuzzleFlags(bool[][][][] table, int language, int category, int theme)
-	{
-		if (table == null || language < 0 || language >= table.Length || table[language] == null)
-		{
-			return null;
-		}
-		bool[][][] cats = table[language];
-		if (category < 0 || category >= cats.Length || cats[category] == null)
-		{
-			return null;
-		}
-		bool[][] themes = cats[category];
-		if (theme < 0 || theme >= themes.Length)
-		{
-			return null;
-		}
-		return themes[theme];
-	}
-
-	private static bool GetFlag(bool[] flags, int index)
-	{
-		return flags != null && index >= 0 && index < flags.Length && flags[index];
-	}
-
 	private static void WritePuzzle(int language, int category, int theme, int puzzle)
 	{
-		bool[] completed = PuzzleFlags(QuizData.PuzzleCompleted, language, category, theme);
-		if (completed == null || puzzle < 0 || puzzle >= completed.Length)
-		{
-			return;
-		}
-		bool[] unlocked = PuzzleFlags(QuizData.PuzzleUnLocked, language, category, theme);
 		PlayerPrefs.SetString(PuzzleKey(language, category, theme, puzzle),
-			BoolText(completed[puzzle]) + "," + BoolText(GetFlag(unlocked, puzzle)) + "," +
-			BitsText(PuzzleAnswers(language, category, theme, puzzle)));
+			BoolText(QuizData.PuzzleCompleted[language][category][theme][puzzle]) + "," +
+			BoolText(QuizData.PuzzleUnLocked[language][category][theme][puzzle]) + "," +
+			BitsText(QuizData.PuzzleAnswerAnswered[language][category][theme][puzzle]));
 	}
 
 	private static void WriteDailyPuzzle(int language, int daily)
 	{
-		bool[,] completed = QuizData.DailyPuzzleCompleted;
-		if (completed == null || language < 0 || language >= completed.GetLength(0) || daily < 0 || daily >= completed.GetLength(1))
+		bool[] answered = new bool[QuizData.NUM_ANSWERS];
+		for (int answer = 0; answer < answered.Length; answer++)
 		{
-			return;
+			answered[answer] = QuizData.DailyPuzzleAnswerAnswered[language, daily, answer];
 		}
-		string bits = string.Empty;
-		bool[,,] answered = QuizData.DailyPuzzleAnswerAnswered;
-		if (answered != null && language < answered.GetLength(0) && daily < answered.GetLength(1))
-		{
-			char[] chars = new char[answered.GetLength(2)];
-			for (int answer = 0; answer < chars.Length; answer++)
-			{
-				chars[answer] = answered[language, daily, answer] ? '1' : '0';
-			}
-			bits = new string(chars);
-		}
-		PlayerPrefs.SetString(DailyKey(language, daily), BoolText(completed[language, daily]) + "," + bits);
+		PlayerPrefs.SetString(DailyKey(language, daily), BoolText(QuizData.DailyPuzzleCompleted[language, daily]) + "," + BitsText(answered));
 	}
 
 	/// <summary>
@@ -611,113 +510,64 @@ public static class QuizLoadSave
 	/// </summary>
 	private static void SavePuzzleTables(int language)
 	{
-		bool[][][][] completed = QuizData.PuzzleCompleted;
-		if (completed != null && language >= 0 && language < completed.Length && completed[language] != null)
+		for (int category = 0; category < QuizData.NUM_CATEGORIES; category++)
 		{
-			for (int category = 0; category < completed[language].Length; category++)
+			for (int theme = 0; theme < QuizData.NUM_THEMES; theme++)
 			{
-				if (completed[language][category] == null)
+				for (int puzzle = 0; puzzle < QuizData.NUM_PUZZLES; puzzle++)
 				{
-					continue;
-				}
-				for (int theme = 0; theme < completed[language][category].Length; theme++)
-				{
-					bool[] puzzles = completed[language][category][theme];
-					for (int puzzle = 0; puzzles != null && puzzle < puzzles.Length; puzzle++)
-					{
-						WritePuzzle(language, category, theme, puzzle);
-					}
+					WritePuzzle(language, category, theme, puzzle);
 				}
 			}
 		}
-		bool[,] daily = QuizData.DailyPuzzleCompleted;
-		if (daily != null && language >= 0 && language < daily.GetLength(0))
+		for (int daily = 0; daily < QuizData.NUM_DAILY; daily++)
 		{
-			for (int d = 0; d < daily.GetLength(1); d++)
+			WriteDailyPuzzle(language, daily);
+		}
+	}
+
+	/// <summary>
+	/// Reads back every saved normal puzzle of every language.
+	/// </summary>
+	private static void LoadAllPuzzles()
+	{
+		for (int language = 0; language < QuizData.NUM_LANGUAGES; language++)
+		{
+			for (int category = 0; category < QuizData.NUM_CATEGORIES; category++)
 			{
-				WriteDailyPuzzle(language, d);
+				for (int theme = 0; theme < QuizData.NUM_THEMES; theme++)
+				{
+					for (int puzzle = 0; puzzle < QuizData.NUM_PUZZLES; puzzle++)
+					{
+						string key = PuzzleKey(language, category, theme, puzzle);
+						if (PlayerPrefs.HasKey(key))
+						{
+							string[] parts = PlayerPrefs.GetString(key).Split(',');
+							QuizData.PuzzleCompleted[language][category][theme][puzzle] = parts[0] == "1";
+							QuizData.PuzzleUnLocked[language][category][theme][puzzle] = parts[1] == "1";
+							ReadBits(parts[2], QuizData.PuzzleAnswerAnswered[language][category][theme][puzzle]);
+						}
+					}
+				}
 			}
 		}
 	}
 
 	/// <summary>
-	/// Reads back every saved normal puzzle of every language. Unlocked is only ever set, so a
-	/// puzzle that starts unlocked stays so.
+	/// Reads back the saved daily puzzles from to to (both included) of one language.
 	/// </summary>
-	private static void LoadAllPuzzles()
-	{
-		bool[][][][] completed = QuizData.PuzzleCompleted;
-		if (completed == null)
-		{
-			return;
-		}
-		for (int language = 0; language < completed.Length; language++)
-		{
-			for (int category = 0; completed[language] != null && category < completed[language].Length; category++)
-			{
-				for (int theme = 0; completed[language][category] != null && theme < completed[language][category].Length; theme++)
-				{
-					bool[] puzzles = completed[language][category][theme];
-					bool[] unlocked = PuzzleFlags(QuizData.PuzzleUnLocked, language, category, theme);
-					for (int puzzle = 0; puzzles != null && puzzle < puzzles.Length; puzzle++)
-					{
-						string key = PuzzleKey(language, category, theme, puzzle);
-						if (!PlayerPrefs.HasKey(key))
-						{
-							continue;
-						}
-						string[] parts = PlayerPrefs.GetString(key).Split(',');
-						if (parts.Length < 3)
-						{
-							continue;
-						}
-						puzzles[puzzle] = parts[0] == "1";
-						if (parts[1] == "1" && unlocked != null && puzzle < unlocked.Length)
-						{
-							unlocked[puzzle] = true;
-						}
-						ReadBits(parts[2], PuzzleAnswers(language, category, theme, puzzle));
-					}
-				}
-			}
-		}
-	}
-
 	private static void LoadDailyPuzzles(int language, int from, int to)
 	{
-		bool[,] completed = QuizData.DailyPuzzleCompleted;
-		if (completed == null || language < 0 || language >= completed.GetLength(0))
-		{
-			return;
-		}
-		bool[,,] answered = QuizData.DailyPuzzleAnswerAnswered;
-		bool haveAnswers = answered != null && language < answered.GetLength(0);
-		if (from < 0)
-		{
-			from = 0;
-		}
-		if (to >= completed.GetLength(1))
-		{
-			to = completed.GetLength(1) - 1;
-		}
-		for (int daily = from; daily <= to; daily++)
+		for (int daily = from; daily <= to && daily < QuizData.NUM_DAILY; daily++)
 		{
 			string key = DailyKey(language, daily);
-			if (!PlayerPrefs.HasKey(key))
+			if (PlayerPrefs.HasKey(key))
 			{
-				continue;
-			}
-			string[] parts = PlayerPrefs.GetString(key).Split(',');
-			if (parts.Length < 2)
-			{
-				continue;
-			}
-			completed[language, daily] = parts[0] == "1";
-			if (haveAnswers && daily < answered.GetLength(1))
-			{
-				for (int answer = 0; answer < parts[1].Length && answer < answered.GetLength(2); answer++)
+				string[] parts = PlayerPrefs.GetString(key).Split(',');
+				QuizData.DailyPuzzleCompleted[language, daily] = parts[0] == "1";
+				for (int answer = 0; answer < parts[1].Length; answer++)
 				{
-					answered[language, daily, answer] = parts[1][answer] == '1';
+					QuizData.DailyPuzzleAnswerAnswered[language, daily, answer] = parts[1][answer] == '1';
 				}
 			}
 		}
@@ -730,10 +580,6 @@ public static class QuizLoadSave
 
 	private static string BitsText(bool[] flags)
 	{
-		if (flags == null)
-		{
-			return string.Empty;
-		}
 		char[] chars = new char[flags.Length];
 		for (int i = 0; i < flags.Length; i++)
 		{
@@ -744,7 +590,7 @@ public static class QuizLoadSave
 
 	private static void ReadBits(string text, bool[] flags)
 	{
-		for (int i = 0; flags != null && i < text.Length && i < flags.Length; i++)
+		for (int i = 0; i < text.Length; i++)
 		{
 			flags[i] = text[i] == '1';
 		}
@@ -875,10 +721,6 @@ public static class QuizLoadSave
 	/// </summary>
 	private static bool SyncStringArray(string key, string[] array, bool load)
 	{
-		if (array == null)
-		{
-			return false;
-		}
 		if (!load)
 		{
 			string[] clean = new string[array.Length];
@@ -905,10 +747,6 @@ public static class QuizLoadSave
 
 	private static bool SyncArray<T>(string key, T[] array, bool load, Func<T, string> format, Parser<T> parse)
 	{
-		if (array == null)
-		{
-			return false;
-		}
 		if (!load)
 		{
 			string[] parts = new string[array.Length];

@@ -283,12 +283,19 @@ public partial class QuizScript : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Copies the news items in use, in their order, into tempmainnewsarray; currentNewsCounter
+    /// counts them.
+    /// </summary>
     public static void GetAllCurrentNewsItems()
     {
+        currentNewsCounter = 0;
         for (int i = 0; i < mainnewsarray.Length; i++)
         {
             if (mainnewsarray[i].lastAction != LastActionType.NONE)
             {
+                tempmainnewsarray[currentNewsCounter] = mainnewsarray[i];
+                currentNewsCounter++;
             }
         }
     }

@@ -182,6 +182,7 @@ public partial class QuizScript : MonoBehaviour
 		}
 
 		DrawScreen(drawUpdate);
+		DrawAwardBanners(drawUpdate);
 
 		if (currentQuizState == NewQuizState.FRONT_PAGE && HasTutorialBeenCompleted() && !playerdata.notificationsAsk)
 		{

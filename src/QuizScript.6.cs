@@ -121,8 +121,9 @@ public partial class QuizScript : MonoBehaviour
                         if (tweetUpdateTimer > 2)
                         {
                             // Stage two waits for the reward to be given before pressing the
-                            // second button, and stage three waits for WAIT_FOR_PRESS, so each
-                            // press follows the screen the previous press opened.
+                            // second button, and stage three waits until the Twitter chest that
+                            // press opened has left WAIT_FOR_PRESS (the bot opens it without a
+                            // tap), so each press follows the screen the previous press opened.
                             if (rewardState == RewardState.REWARD_HAS_BEEN_GIVEN)
                             {
                                 Tweet_Button_2_Pressed = true;
@@ -138,7 +139,7 @@ public partial class QuizScript : MonoBehaviour
 
                         if (tweetUpdateTimer > 2)
                         {
-                            if (rewardState == RewardState.WAIT_FOR_PRESS)
+                            if (rewardState != RewardState.WAIT_FOR_PRESS)
                             {
                                 Tweet_Button_3_Pressed = true;
                                 tweetUpdateTimer = 0;

@@ -460,7 +460,56 @@ public partial class QuizScript : MonoBehaviour {
 	private bool CanIShowDebugMenuItem() {
 		return currentQuizState == QuizScript.NewQuizState.OPTIONS_PAGE;
 	}
+	/// <summary>
+	/// The options page's debug menu: DEBUG shows or hides it, and while it is shown each row
+	/// switches one developer tool on or off. The seed generator can only be started; it runs to
+	/// its end and then hides the menu.
+	/// </summary>
 	private void DisplayDebugMenuButton() {
+		if (DisplayDebugMenuItem(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.15f, UnityEngine.Screen.width * 0.3f, "DEBUG")) {
+			showDebugMenu = !showDebugMenu;
+		}
+		if (!showDebugMenu) {
+			return;
+		}
+		float x = UnityEngine.Screen.width * 0.5f;
+		float width = UnityEngine.Screen.width * 0.8f;
+		float step = UnityEngine.Screen.height * 0.08f;
+		float y = UnityEngine.Screen.height * 0.25f;
+		if (DisplayDebugMenuItem(x, y, width, "TWEET BOT " + (TWEET_AUTOBOT_IS_ACTIVE ? "ON" : "OFF"))) {
+			TWEET_AUTOBOT_IS_ACTIVE = !TWEET_AUTOBOT_IS_ACTIVE;
+		}
+		// A manual tweet shares the current category and theme as soon as the tweet bot waits to
+		// play.
+		if (TWEET_AUTOBOT_IS_ACTIVE && DisplayDebugMenuItem(x, y + step, width, "TWEET THIS THEME")) {
+			TwitterBotSetupManualTweet();
+		}
+		if (DisplayDebugMenuItem(x, y + step * 2f, width, "AUTO BOT " + (AutoBot ? "ON" : "OFF"))) {
+			AutoBot = !AutoBot;
+		}
+		if (!generatingmultipuzzle && DisplayDebugMenuItem(x, y + step * 3f, width, "GENERATE SEEDS")) {
+			GeneratePuzzleSeedsForEditorSaving();
+		}
+		if (DisplayDebugMenuItem(x, y + step * 4f, width, "PARTICLES " + (particleCalibration ? "ON" : "OFF"))) {
+			particleCalibration = !particleCalibration;
+		}
+		if (DisplayDebugMenuItem(x, y + step * 5f, width, "TIMING " + (ShowTimingItems ? "ON" : "OFF"))) {
+			ShowTimingItems = !ShowTimingItems;
+		}
+		if (DisplayDebugMenuItem(x, y + step * 6f, width, "VERSION " + (doShowVersionDebug ? "ON" : "OFF"))) {
+			doShowVersionDebug = !doShowVersionDebug;
+		}
+	}
+	/// <summary>
+	/// One bar of the debug menu, centred on x and y; true when it is tapped.
+	/// </summary>
+	private bool DisplayDebugMenuItem(float x, float y, float width, string text) {
+		float height = UnityEngine.Screen.height * 0.06f;
+		UnityEngine.GUI.color = colourLevel3;
+		UnityEngine.GUI.Label(new Rect(x - width / 2f, y - height / 2f, width, height), string.Empty, menuQuestionbar11Style);
+		UnityEngine.GUI.color = colourNormal;
+		QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize5_extrasmall;
+		return UnityEngine.GUI.Button(new Rect(x - width / 2f, y - height / 2f, width, height), text, QuizScript.questionButtonInvisStyle);
 	}
 	private bool CanIShowQuitButtons() {
 		return backButtonPressed && currentQuizState == QuizScript.NewQuizState.FRONT_PAGE;

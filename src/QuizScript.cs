@@ -279,7 +279,8 @@ public partial class QuizScript : MonoBehaviour
 	private static int AutoBotDailyPuzzle;
 	
 	// languages
-	private static QuizLanguage.Language[] AutoBotLanguages;
+	// English only: InitQuizLanguage sends every language past MAXLANGUAGE (English) back to English.
+	private static QuizLanguage.Language[] AutoBotLanguages = new QuizLanguage.Language[1];
 	private static int AutoBotLanguageCounter;
 
 	// autobot badge checker
@@ -299,8 +300,8 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static bool TweetDoManualTweet;
 	
-	private static QuizData.Category[] TweetRandomCategoryList;
-	private static QuizData.Theme[] TweetRandomThemeList;
+	private static QuizData.Category[] TweetRandomCategoryList = new QuizData.Category[TWEETCHANCEPERCENTAGE];
+	private static QuizData.Theme[] TweetRandomThemeList = new QuizData.Theme[TWEETCHANCEPERCENTAGE];
 	private static int TweetRandomCounter;
 	
 	// tweetbot states
@@ -326,7 +327,8 @@ public partial class QuizScript : MonoBehaviour
 	private static bool doneGiveBadge = false;
 	private static bool doneBadgeBing = false;
 
-	private static Badges[] badgeMachineRollers = null;
+	// the five rollers UpdateBadgeMachineIcons shifts
+	private static Badges[] badgeMachineRollers = new Badges[5];
 
 	// adcolony
 

@@ -164,7 +164,7 @@ public partial class QuizScript : MonoBehaviour
 				noMatchCount++;
 				answerString = wordAnswerNoSpaces[question];
 
-				if (QuizScriptNetworking.DoingMultiplayerMatch()) 
+				if (QuizScriptNetworking.DoingMultiplayerMatch() || ( doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle))) 
 				{
 					int puzanswerTrue = 0;
 					

@@ -11,59 +11,57 @@ public class QuizTwitter : MonoBehaviour
 {
 	public static bool twitterLoggedIn;
 	public static bool twitterFailedLoggedIn;
-	// True from the capture request until the post has been handed to the plugin.
+	// True while a screenshot is being taken for a post. The engine here draws nothing, so
+	// there is no shot to wait for and it is never left set.
 	public static bool wantCaptureScreenShot;
 
-	public static string twitterText = string.Empty;
-	public static string twitterUrl = string.Empty;
-	public static int lastCaptureWidth;
+	private static string twitterText = string.Empty;
+	private static string twitterUrl = string.Empty;
 
 	public static void SetTwitterTextItems(string text, string url)
 	{
-		twitterText = text ?? string.Empty;
-		twitterUrl = url ?? string.Empty;
+		twitterText = text;
+		twitterUrl = url;
 	}
 
 	/// <summary>
-	/// There is no screen to capture here: the post goes out with the text only, and the
-	/// requested width is kept in lastCaptureWidth.
+	/// Posts the text set with SetTwitterTextItems. There is no screen to capture at xSize here,
+	/// so the post goes out with the text only.
 	/// </summary>
 	public static void CaptureScreenshotThenPostToTwitter(int xSize)
 	{
-		wantCaptureScreenShot = true;
-		lastCaptureWidth = xSize;
 		string status = twitterText;
 		if (twitterUrl != string.Empty)
 		{
 			status = status + " " + twitterUrl;
 		}
-		wantCaptureScreenShot = false;
-		TwitterCombo.postStatusUpdate(status, null);
+		TwitterCombo.postStatusUpdate(status);
 	}
 
-	private static string FallbackHashtag()
-	{
-		return "#" + QuizScript.ThisGamesHashtag;
-	}
-
+	/// <summary>
+	/// The daily puzzle's hashtag; a puzzle with none in the table (the table is filled only in
+	/// StartLoop once the tutorial is done, and not for every puzzle) gets the game's own.
+	/// </summary>
 	public static string GetHashtagForFinishDailypuzzle(int dailyPuzzle)
 	{
 		string[] table = QuizScript.DailyPuzzleTwitterHashtag;
-		if (table != null && dailyPuzzle >= 0 && dailyPuzzle < table.Length && !string.IsNullOrEmpty(table[dailyPuzzle]))
+		if (dailyPuzzle < table.Length && !string.IsNullOrEmpty(table[dailyPuzzle]))
 		{
 			return table[dailyPuzzle];
 		}
-		return FallbackHashtag();
+		return "#" + QuizScript.ThisGamesHashtag;
 	}
 
+	/// <summary>
+	/// The theme's hashtag, or the game's own while the table is not filled (see above).
+	/// </summary>
 	public static string GetHashtagForFinishPuzzle(int category, int theme)
 	{
-		string[,] table = QuizScript.NormalPuzzleTwitterHashtag;
-		if (table != null && category >= 0 && category < table.GetLength(0) && theme >= 0 && theme < table.GetLength(1)
-			&& !string.IsNullOrEmpty(table[category, theme]))
+		string hashtag = QuizScript.NormalPuzzleTwitterHashtag[category, theme];
+		if (string.IsNullOrEmpty(hashtag))
 		{
-			return table[category, theme];
+			return "#" + QuizScript.ThisGamesHashtag;
 		}
-		return FallbackHashtag();
+		return hashtag;
 	}
 }

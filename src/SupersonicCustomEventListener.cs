@@ -6,36 +6,9 @@ using UnityEngine;
 /// </summary>
 public class SupersonicCustomEventListener : MonoBehaviour
 {
-	private bool subscribed;
-
 	void Awake()
 	{
-		Subscribe();
-	}
-
-	void OnDestroy()
-	{
-		Unsubscribe();
-	}
-
-	private void Subscribe()
-	{
-		if (subscribed)
-		{
-			return;
-		}
-		subscribed = true;
 		SupersonicEvents.onOfferwallCreditedEvent += OfferwallCredited;
-	}
-
-	private void Unsubscribe()
-	{
-		if (!subscribed)
-		{
-			return;
-		}
-		subscribed = false;
-		SupersonicEvents.onOfferwallCreditedEvent -= OfferwallCredited;
 	}
 
 	private void OfferwallCredited(int credits, int totalCredits)

@@ -7,7 +7,8 @@ using UnityEngine;
 /// </summary>
 public class TickBoxFunctionality : MonoBehaviour
 {
-	// Bit 30 of playerdata.tutorialflags: no other code reads or sets it (the tutorial uses
-	// 0-18, 24, 25 and 28).
-	public const int DailyCoinBonus = 30;
+	// Tutorial flag 12, "complete puzzles earns coins" (FlurryEvents
+	// TUTORIAL_FLAG_13_CompletePuzzlesEarnsCoins): set once the finish-puzzle tutorial has told
+	// the player about coins (isFinishFirstPuzzleTutorialOn shows it while the flag is clear).
+	public const int DailyCoinBonus = 12;
 }

@@ -8,25 +8,8 @@ using Prime31;
 /// </summary>
 public class TwitterCustomEventListener : MonoBehaviour
 {
-	private bool subscribed;
-
 	void Awake()
 	{
-		Subscribe();
-	}
-
-	void OnDestroy()
-	{
-		Unsubscribe();
-	}
-
-	private void Subscribe()
-	{
-		if (subscribed)
-		{
-			return;
-		}
-		subscribed = true;
 		TwitterCombo.loginSucceededEvent += LoginSucceeded;
 		TwitterCombo.loginFailedEvent += LoginFailed;
 		TwitterCombo.loggedOutEvent += LoggedOut;
@@ -34,30 +17,14 @@ public class TwitterCustomEventListener : MonoBehaviour
 		TwitterCombo.postFailedEvent += PostFailed;
 	}
 
-	private void Unsubscribe()
-	{
-		if (!subscribed)
-		{
-			return;
-		}
-		subscribed = false;
-		TwitterCombo.loginSucceededEvent -= LoginSucceeded;
-		TwitterCombo.loginFailedEvent -= LoginFailed;
-		TwitterCombo.loggedOutEvent -= LoggedOut;
-		TwitterCombo.postSucceededEvent -= PostSucceeded;
-		TwitterCombo.postFailedEvent -= PostFailed;
-	}
-
 	private void LoginSucceeded(string username)
 	{
 		QuizTwitter.twitterLoggedIn = true;
-		QuizTwitter.twitterFailedLoggedIn = false;
 		QuizScript.TwitterLoggedin();
 	}
 
 	private void LoginFailed(string reason)
 	{
-		QuizTwitter.twitterLoggedIn = false;
 		QuizTwitter.twitterFailedLoggedIn = true;
 	}
 

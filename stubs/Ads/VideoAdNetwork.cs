@@ -41,24 +41,13 @@ public static class VideoAdNetwork
 	public static void ShowVideo(string network)
 	{
 		shownVideos.Add(network);
-		if (IsVideoAvailable(network) && videoFinishes)
+		if (videoFinishes)
 		{
-			if (videoFinishedEvent != null)
-			{
-				videoFinishedEvent(network);
-			}
+			videoFinishedEvent?.Invoke(network);
 		}
-		else if (videoFailedEvent != null)
+		else
 		{
-			videoFailedEvent(network);
+			videoFailedEvent?.Invoke(network);
 		}
-	}
-
-	public static void Reset()
-	{
-		videoAvailable = true;
-		videoFinishes = true;
-		initialisedNetworks.Clear();
-		shownVideos.Clear();
 	}
 }

@@ -1,16 +1,13 @@
-// Stand-in for the Google Play in-app billing plugin (purchases). There is no shop:
-// every purchase is answered UNPAID through purchaseFailedEvent. The only way to get a
-// paid answer is for a test to call MarkNextPurchasePaid() itself; that covers exactly one
-// following purchase. No key, setting or start-up path marks anything paid.
+// Stand-in for the Google Play in-app billing plugin (purchases). There is no shop: every
+// purchase is recorded and answered unpaid, so purchaseSucceededEvent is not raised. The only
+// way to get a paid answer is for a test to call MarkNextPurchasePaid() itself; that covers
+// exactly one following purchase. No key, setting or start-up path marks anything paid.
 using System;
 using System.Collections.Generic;
 
 public static class BillingService
 {
-	public const string UnpaidReason = "unpaid";
-
 	public static event Action<string> purchaseSucceededEvent;	// product id
-	public static event Action<string, string> purchaseFailedEvent;	// product id, reason
 
 	public static readonly List<string> purchaseRequests = new List<string>();
 	private static bool nextPurchasePaid;
@@ -28,20 +25,7 @@ public static class BillingService
 		nextPurchasePaid = false;
 		if (paid)
 		{
-			if (purchaseSucceededEvent != null)
-			{
-				purchaseSucceededEvent(productId);
-			}
+			purchaseSucceededEvent?.Invoke(productId);
 		}
-		else if (purchaseFailedEvent != null)
-		{
-			purchaseFailedEvent(productId, UnpaidReason);
-		}
-	}
-
-	public static void Reset()
-	{
-		purchaseRequests.Clear();
-		nextPurchasePaid = false;
 	}
 }

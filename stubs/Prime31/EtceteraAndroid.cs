@@ -1,7 +1,6 @@
 // Stand-in for the Prime31 Etcetera Android plugin (local notifications, native share
 // sheet, e-mail composer, Play Store review page). Nothing is shown: each request is
 // recorded. scheduleNotification returns a new id each call.
-using System;
 using System.Collections.Generic;
 
 namespace Prime31
@@ -31,18 +30,14 @@ namespace Prime31
 			public string to;
 			public string subject;
 			public string body;
-			public bool isHTML;
 		}
-
-		// Raised when the game asks for the review page, so a listener can react.
-		public static event Action reviewPageOpenedEvent;
 
 		public static readonly List<Notification> scheduledNotifications = new List<Notification>();
 		public static readonly List<int> cancelledNotifications = new List<int>();
 		public static int cancelAllCalls;
 		public static readonly List<Share> shares = new List<Share>();
 		public static readonly List<Email> emails = new List<Email>();
-		public static readonly List<bool> reviewPageOpens = new List<bool>();
+		public static int reviewPageOpens;
 		private static int nextNotificationId = 1;
 
 		public static int scheduleNotification(int secondsFromNow, string title, string subtitle, string tickerText, string extraData)
@@ -58,20 +53,6 @@ namespace Prime31
 			return n.id;
 		}
 
-		// The pending list is what is still scheduled: scheduled minus cancelled.
-		public static List<Notification> PendingNotifications()
-		{
-			List<Notification> pending = new List<Notification>();
-			foreach (Notification n in scheduledNotifications)
-			{
-				if (!cancelledNotifications.Contains(n.id))
-				{
-					pending.Add(n);
-				}
-			}
-			return pending;
-		}
-
 		public static void cancelNotification(int notificationId)
 		{
 			cancelledNotifications.Add(notificationId);
@@ -80,22 +61,11 @@ namespace Prime31
 		public static void cancelAllNotifications()
 		{
 			cancelAllCalls++;
-			foreach (Notification n in scheduledNotifications)
-			{
-				if (!cancelledNotifications.Contains(n.id))
-				{
-					cancelledNotifications.Add(n.id);
-				}
-			}
 		}
 
 		public static void openReviewPageInPlayStore(bool openInBrowser)
 		{
-			reviewPageOpens.Add(openInBrowser);
-			if (reviewPageOpenedEvent != null)
-			{
-				reviewPageOpenedEvent();
-			}
+			reviewPageOpens++;
 		}
 
 		public static void showEmailComposer(string toAddress, string subject, string text, bool isHTML)
@@ -104,7 +74,6 @@ namespace Prime31
 			e.to = toAddress;
 			e.subject = subject;
 			e.body = text;
-			e.isHTML = isHTML;
 			emails.Add(e);
 		}
 
@@ -116,17 +85,6 @@ namespace Prime31
 			s.chooserTitle = chooserTitle;
 			s.imagePath = pathToImage;
 			shares.Add(s);
-		}
-
-		public static void Reset()
-		{
-			scheduledNotifications.Clear();
-			cancelledNotifications.Clear();
-			cancelAllCalls = 0;
-			shares.Clear();
-			emails.Clear();
-			reviewPageOpens.Clear();
-			nextNotificationId = 1;
 		}
 	}
 }

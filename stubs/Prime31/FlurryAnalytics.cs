@@ -14,16 +14,11 @@ namespace Prime31
 		}
 
 		public static readonly List<LoggedEvent> loggedEvents = new List<LoggedEvent>();
-		public static long continueSessionMillis = 10000L;
+		public static long continueSessionMillis;
 
 		public static void setContinueSessionMillis(long milliseconds)
 		{
 			continueSessionMillis = milliseconds;
-		}
-
-		public static void logEvent(string eventName)
-		{
-			logEvent(eventName, null, false);
 		}
 
 		public static void logEvent(string eventName, Dictionary<string, string> parameters, bool isTimed)
@@ -31,28 +26,9 @@ namespace Prime31
 			LoggedEvent e = new LoggedEvent();
 			e.name = eventName;
 			// A copy, so later changes to the caller's dictionary do not alter the record.
-			e.parameters = parameters == null ? new Dictionary<string, string>() : new Dictionary<string, string>(parameters);
+			e.parameters = parameters == null ? null : new Dictionary<string, string>(parameters);
 			e.timed = isTimed;
 			loggedEvents.Add(e);
-		}
-
-		public static int CountOf(string eventName)
-		{
-			int n = 0;
-			foreach (LoggedEvent e in loggedEvents)
-			{
-				if (e.name == eventName)
-				{
-					n++;
-				}
-			}
-			return n;
-		}
-
-		public static void Reset()
-		{
-			loggedEvents.Clear();
-			continueSessionMillis = 10000L;
 		}
 	}
 }

@@ -1,20 +1,14 @@
-// Stand-in for the Prime31 Play Game Services real-time multiplayer participant.
-// The game reads participantId; displayName is kept for the later loopback room server.
+// Stand-in for the Prime31 Play Game Services real-time multiplayer participant: a player in
+// the room. The game reads participantId.
 namespace Prime31
 {
 	public class GPGMultiplayerParticipant
 	{
 		public string participantId = string.Empty;
-		public string displayName = string.Empty;
 
-		public GPGMultiplayerParticipant()
-		{
-		}
-
-		public GPGMultiplayerParticipant(string id, string name)
+		public GPGMultiplayerParticipant(string id)
 		{
 			participantId = id;
-			displayName = name;
 		}
 	}
 }

@@ -14,28 +14,23 @@ namespace Prime31
 		{
 			public string leaderboardId;
 			public long score;
-			public string scoreTag;
 		}
 
 		// Settings.
 		public static bool authenticationSucceeds = true;
 		public static string signedInPlayerName = "Player";
-		public static string signedInPlayerId = "player-1";
-		public static string failureReason = "Sign-in failed";
 
 		// Events the game's listener subscribes to.
 		public static event Action<string> authenticationSucceededEvent;	// player name
 		public static event Action<string> authenticationFailedEvent;	// reason
 
 		// What the game asked for.
-		public static bool isSignedIn;
 		public static int authenticateCalls;
 		public static string clientId;
 		public static bool debugLogEnabled;
-		public static GPGToastPlacement toastPlacement = GPGToastPlacement.Top;
+		public static GPGToastPlacement toastPlacement;
 		public static readonly List<SubmittedScore> submittedScores = new List<SubmittedScore>();
 		public static readonly Dictionary<string, int> achievementSteps = new Dictionary<string, int>();
-		public static readonly List<string> unlockedAchievements = new List<string>();
 
 		public static void init(string clientId, bool requestAppStateScope, bool fetchMetadataAfterAuthentication, bool pauseUnityWhileShowingFullScreenViews)
 		{
@@ -57,19 +52,11 @@ namespace Prime31
 			authenticateCalls++;
 			if (authenticationSucceeds)
 			{
-				isSignedIn = true;
-				if (authenticationSucceededEvent != null)
-				{
-					authenticationSucceededEvent(signedInPlayerName);
-				}
+				authenticationSucceededEvent?.Invoke(signedInPlayerName);
 			}
 			else
 			{
-				isSignedIn = false;
-				if (authenticationFailedEvent != null)
-				{
-					authenticationFailedEvent(failureReason);
-				}
+				authenticationFailedEvent?.Invoke("Sign-in failed");
 			}
 		}
 
@@ -78,7 +65,6 @@ namespace Prime31
 			SubmittedScore s = new SubmittedScore();
 			s.leaderboardId = leaderboardId;
 			s.score = score;
-			s.scoreTag = scoreTag;
 			submittedScores.Add(s);
 		}
 
@@ -87,31 +73,6 @@ namespace Prime31
 			int steps;
 			achievementSteps.TryGetValue(achievementId, out steps);
 			achievementSteps[achievementId] = steps + numSteps;
-		}
-
-		public static void unlockAchievement(string achievementId)
-		{
-			if (!unlockedAchievements.Contains(achievementId))
-			{
-				unlockedAchievements.Add(achievementId);
-			}
-		}
-
-		// Clears the records and settings (for tests); subscribers stay.
-		public static void Reset()
-		{
-			authenticationSucceeds = true;
-			signedInPlayerName = "Player";
-			signedInPlayerId = "player-1";
-			failureReason = "Sign-in failed";
-			isSignedIn = false;
-			authenticateCalls = 0;
-			clientId = null;
-			debugLogEnabled = false;
-			toastPlacement = GPGToastPlacement.Top;
-			submittedScores.Clear();
-			achievementSteps.Clear();
-			unlockedAchievements.Clear();
 		}
 	}
 }

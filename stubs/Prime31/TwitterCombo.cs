@@ -1,7 +1,8 @@
 // Stand-in for the Prime31 Social Networking plugin's Twitter side (login, posting).
 // Nothing is sent: posts are recorded. isLoggedIn() is false until a login happened.
 // showLoginDialog() answers at once through loginSucceededEvent or loginFailedEvent;
-// the static setting loginSucceeds decides which (default: success).
+// the static setting loginSucceeds decides which (default: success). logout() stands for the
+// player signing out of Twitter and raises loggedOutEvent.
 using System;
 using System.Collections.Generic;
 
@@ -12,15 +13,11 @@ namespace Prime31
 		public class Post
 		{
 			public string status;
-			public byte[] image;
 			public bool delivered;
 		}
 
 		// Settings.
 		public static bool loginSucceeds = true;
-		public static string loggedInUsername = "player";
-		public static string failureReason = "Login failed";
-		public static bool postSucceeds = true;
 
 		// Events the game's listener subscribes to.
 		public static event Action<string> loginSucceededEvent;	// user name
@@ -50,69 +47,38 @@ namespace Prime31
 		public static void showLoginDialog()
 		{
 			loginDialogCalls++;
-			if (loginSucceeds)
+			loggedIn = loginSucceeds;
+			if (loggedIn)
 			{
-				loggedIn = true;
-				if (loginSucceededEvent != null)
-				{
-					loginSucceededEvent(loggedInUsername);
-				}
+				loginSucceededEvent?.Invoke("player");
 			}
 			else
 			{
-				loggedIn = false;
-				if (loginFailedEvent != null)
-				{
-					loginFailedEvent(failureReason);
-				}
+				loginFailedEvent?.Invoke("Login failed");
 			}
 		}
 
 		public static void logout()
 		{
 			loggedIn = false;
-			if (loggedOutEvent != null)
-			{
-				loggedOutEvent();
-			}
+			loggedOutEvent?.Invoke();
 		}
 
+		// A post is delivered only while logged in.
 		public static void postStatusUpdate(string status)
-		{
-			postStatusUpdate(status, null);
-		}
-
-		public static void postStatusUpdate(string status, byte[] image)
 		{
 			Post p = new Post();
 			p.status = status;
-			p.image = image;
-			p.delivered = loggedIn && postSucceeds;
+			p.delivered = loggedIn;
 			posts.Add(p);
 			if (p.delivered)
 			{
-				if (postSucceededEvent != null)
-				{
-					postSucceededEvent();
-				}
+				postSucceededEvent?.Invoke();
 			}
-			else if (postFailedEvent != null)
+			else
 			{
-				postFailedEvent(loggedIn ? "Post failed" : "Not logged in");
+				postFailedEvent?.Invoke("Not logged in");
 			}
-		}
-
-		public static void Reset()
-		{
-			loginSucceeds = true;
-			loggedInUsername = "player";
-			failureReason = "Login failed";
-			postSucceeds = true;
-			consumerKey = null;
-			consumerSecret = null;
-			loginDialogCalls = 0;
-			posts.Clear();
-			loggedIn = false;
 		}
 	}
 }

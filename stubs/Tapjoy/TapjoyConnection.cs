@@ -1,38 +1,27 @@
-// Stand-in for the Tapjoy SDK namespace (offer wall). The game only imports it; the
-// connection result is raised here for the game's Tapjoy listener.
+// Stand-in for the Tapjoy SDK namespace (offer wall connection). Nothing connects: a test
+// calls Connect, which raises the result for the game's Tapjoy listener as the SDK does once
+// its connection attempt ends; the setting connectSucceeds decides which (default: success).
 using System;
 
 namespace Tapjoy
 {
 	public static class TapjoyConnection
 	{
-		// Setting: whether Connect succeeds (default: yes).
 		public static bool connectSucceeds = true;
-		public static bool isConnected;
 
 		public static event Action connectSucceededEvent;
 		public static event Action connectFailedEvent;
 
 		public static void Connect()
 		{
-			isConnected = connectSucceeds;
 			if (connectSucceeds)
 			{
-				if (connectSucceededEvent != null)
-				{
-					connectSucceededEvent();
-				}
+				connectSucceededEvent?.Invoke();
 			}
-			else if (connectFailedEvent != null)
+			else
 			{
-				connectFailedEvent();
+				connectFailedEvent?.Invoke();
 			}
-		}
-
-		public static void Reset()
-		{
-			connectSucceeds = true;
-			isConnected = false;
 		}
 	}
 }
