@@ -454,30 +454,22 @@ public partial class QuizScript : MonoBehaviour
 
                 Vector3 objectPos = new Vector3(0f + xoffset, 0f + yoffset, 0f + zoffset);
 
-                particleinstance = new GameObject();
-                particleinstance.name = "particleinstance" + particleNameCounter;
-                particleNameCounter++;
-
+                particleinstance = null;
                 switch (Particlelist[i].type)
                 {
                     case ParticleType.GroundAura:
-                        CFX_SpawnSystem.GetNextObject(particleGroundAura);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleGroundAura);
                         break;
                     case ParticleType.Circularlightwall:
-                        CFX_SpawnSystem.GetNextObject(particleCiclelightwall);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleCiclelightwall);
                         break;
                     case ParticleType.Pickupstar:
-                        CFX_SpawnSystem.GetNextObject(particlePickupstar);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particlePickupstar);
                         break;
                     case ParticleType.Rain:
-                        CFX_SpawnSystem.GetNextObject(particleRain);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleRain);
                         break;
                     case ParticleType.Firework:
-                        CFX_SpawnSystem.GetNextObject(particleFirework);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleFirework);
                         cred100 = new Color(0.9764706f, 0.7411765f, 0.73333335f, 1f);
                         cblue100 = new Color(0.8156863f, 0.8509804f, 1f, 1f);
@@ -486,62 +478,48 @@ public partial class QuizScript : MonoBehaviour
 
                         break;
                     case ParticleType.Leaves:
-                        CFX_SpawnSystem.GetNextObject(particleLeaves);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleLeaves);
                         particleinstance.GetComponent<ParticleSystem>().startColor = colourLevel2;
                         leavesObject = particleinstance;
                         break;
                     case ParticleType.Snow:
-                        CFX_SpawnSystem.GetNextObject(particleSnow);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleSnow);
                         break;
                     case ParticleType.Fireworknew:
-                        CFX_SpawnSystem.GetNextObject(particleFireworknew);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleFireworknew);
                         break;
                     case ParticleType.MagicRing:
-                        CFX_SpawnSystem.GetNextObject(particleMagicRing);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleMagicRing);                        
                         ringObject = particleinstance;
                         break;
                     case ParticleType.ShieldLeaves:
-                        CFX_SpawnSystem.GetNextObject(particleShieldleaves);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleShieldleaves);
                         break;
                     case ParticleType.ShieldLeavesRaw:
-                        CFX_SpawnSystem.GetNextObject(particleShieldleavesRaw);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleShieldleavesRaw);
                         break;
                     case ParticleType.DoubleFirewall:
-                        CFX_SpawnSystem.GetNextObject(particleDoubleFirewall);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleDoubleFirewall);
                         break;
                     case ParticleType.HitPow:
-                        CFX_SpawnSystem.GetNextObject(particleHitPow);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleHitPow);
                         break;
                     case ParticleType.HitAirLight:
-                        CFX_SpawnSystem.GetNextObject(particleHitAirLight);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleHitAirLight);
                         break;
                     case ParticleType.ShieldRaysIntense:
-                        CFX_SpawnSystem.GetNextObject(particleShieldRaysIntense);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleShieldRaysIntense);
                         break;
                     case ParticleType.VortexAirBlue:
-                        CFX_SpawnSystem.GetNextObject(particleVortexAirBlue);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleVortexAirBlue);
                         break;
                     case ParticleType.FireworkBm:
-                        CFX_SpawnSystem.GetNextObject(particleFireworkB);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleFireworkB);
                         break;
                     case ParticleType.ResurrectionLightOval:
-                        CFX_SpawnSystem.GetNextObject(particleResurrectionLightOval);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleResurrectionLightOval);
                         break;
                     case ParticleType.ResurrectionLightCircle:
-                        CFX_SpawnSystem.GetNextObject(particleResurrectionLightCircle);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleResurrectionLightCircle);
                         if (particleinstance != null)
                         {
@@ -555,11 +533,9 @@ public partial class QuizScript : MonoBehaviour
 
                         break;
                     case ParticleType.MagicAuraA:
-                        CFX_SpawnSystem.GetNextObject(particleMagicAuraA);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particleMagicAuraA);
                         break;
                     case ParticleType.PowerAura:
-                        CFX_SpawnSystem.GetNextObject(particlePowerAura);
                         particleinstance = CFX_SpawnSystem.GetNextObject(particlePowerAura);
                         break;
                 }
@@ -568,6 +544,8 @@ public partial class QuizScript : MonoBehaviour
                 // GUI. That object must exist in the scene or Find returns null and this throws.
                 if (particleinstance != null)
                 {
+                    particleinstance.name = "particleinstance" + particleNameCounter;
+                    particleNameCounter++;
                     particleinstance.transform.parent = GameObject.Find("3DGUICamera").transform;
                     particleinstance.transform.position = objectPos;
 

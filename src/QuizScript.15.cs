@@ -255,9 +255,9 @@ public partial class QuizScript : MonoBehaviour
 			}
 			else if (lastaction == LastActionType.Complete_DailyPuzzle)
 			{
-				// Daily puzzle descriptions are looked up at text index 213 plus the puzzle
-				// number, the same base used for notification text.
-				int dailyTextBase = 213 + data;
+				// Daily puzzle descriptions use the puzzle's GetDailyTextId row, as the
+				// notification text does.
+				int dailyTextBase = GetDailyTextId(data);
 				localdesc = QuizLanguage.localisedTextArray[1056, (int)QuizLanguage.languageUsed]+" "+QuizLanguage.localisedTextArray[dailyTextBase, (int)QuizLanguage.languageUsed];
 			}
 			else if (lastaction == LastActionType.Complete_Theme)
@@ -809,7 +809,7 @@ public partial class QuizScript : MonoBehaviour
 						{
 							SetNotificationSent(counter,newPuzzle);
 
-							int tempDailyTextBase = 213 + newPuzzle;
+							int tempDailyTextBase = GetDailyTextId(newPuzzle);
 
 							// 24 hours * 60 * 60
 							int newtime = PUSH_NOTIFICATION_TIME;

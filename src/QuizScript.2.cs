@@ -53,9 +53,9 @@ public partial class QuizScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Puts the title in the first empty slot if it isn't listed yet. The duplicate check runs only
-	/// when an empty slot is found. With no empty slot, or when the title is already listed, slot 0
-	/// is overwritten. The initial title is never added, but the list is still saved.
+	/// Puts the title in the first empty slot if it isn't listed yet. With no empty slot, slot 0 is
+	/// overwritten; a title already listed stays where it is. The initial title is never added, but
+	/// the list is still saved.
 	/// </summary>
 	public static void AddTitleToNews (QuizData.Titles title)
 	{
@@ -82,7 +82,7 @@ public partial class QuizScript : MonoBehaviour {
 					}
 				}
 			}
-			if (!setupTitle)
+			if (!setupTitle && !IsThisTitleInNews(title))
 			{
 				TitleNews[0] = title;
 			}
@@ -171,7 +171,7 @@ public partial class QuizScript : MonoBehaviour {
 					}
 				}
 			}
-			if (!setupBadge)
+			if (!setupBadge && !IsThisBagdeInNews(badge))
 			{
 				BadgeNews[0] = badge;
 			}

@@ -46,6 +46,7 @@ public partial class QuizScript : MonoBehaviour
 		UpdateClocks();
 
 		QuizScriptNetworking.NetworkingUpdate();
+		UpdateMultiplayer();
 		ProcessParticles();
 		if (particleCalibration)
 		{
@@ -84,6 +85,7 @@ public partial class QuizScript : MonoBehaviour
 			SetWantedQuizState(NewQuizState.PRE_CONNECT);
 			break;
 		case NewQuizState.PRE_CONNECT:
+		case NewQuizState.NEVER_CONNECTED:
 			// every StartLoop step has had its turn
 			if (startLoopInteration >= 28)
 			{
@@ -181,10 +183,16 @@ public partial class QuizScript : MonoBehaviour
 			}
 		}
 
-		DrawScreen(drawUpdate);
+		// while a question is up, its buttons take the taps and the page's do not
+		bool askNotifications = currentQuizState == NewQuizState.FRONT_PAGE && HasTutorialBeenCompleted() && !playerdata.notificationsAsk;
+		bool asking = askNotifications || CanIShowAskForVote() || CanIShowQuitButtons();
+		if (drawUpdate || !asking)
+		{
+			DrawScreen(drawUpdate);
+		}
 		DrawAwardBanners(drawUpdate);
 
-		if (currentQuizState == NewQuizState.FRONT_PAGE && HasTutorialBeenCompleted() && !playerdata.notificationsAsk)
+		if (askNotifications)
 		{
 			ShowNotificationAsk(drawUpdate);
 		}

@@ -148,18 +148,20 @@ public partial class QuizScript : MonoBehaviour
 
 		float barWidth = Screen.width * 0.8f;
 		float barHeight = Screen.height * 0.1f;
-		if (PageButton(0.5f, 0.17f, barWidth, barHeight * 0.8f, 1, "PROFILE", colourLevel4, drawUpdate))
+		// the notification ask and the quit prompt sit over the page and take its taps
+		bool buttonsOn = drawUpdate || !((HasTutorialBeenCompleted() && !playerdata.notificationsAsk) || CanIShowQuitButtons());
+		if (buttonsOn && PageButton(0.5f, 0.17f, barWidth, barHeight * 0.8f, 1, "PROFILE", colourLevel4, drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_PAGE);
 			PlayMenuClickSound();
 		}
-		else if (PageButton(0.5f, 0.35f, barWidth, barHeight, 4, "PLAY", colourPlayButton, drawUpdate))
+		else if (buttonsOn && PageButton(0.5f, 0.35f, barWidth, barHeight, 4, "PLAY", colourPlayButton, drawUpdate))
 		{
 			doingDailyPuzzles = false;
 			SetWantedQuizState(NewQuizState.PLAY_CATEGORY_SELECT);
 			PlayMenuClickSound();
 		}
-		else if (PageButton(0.5f, 0.5f, barWidth, barHeight, 5, QuizLanguage.localisedTextArray[212, (int)QuizLanguage.languageUsed], colourDailyButton, drawUpdate))
+		else if (buttonsOn && PageButton(0.5f, 0.5f, barWidth, barHeight, 5, QuizLanguage.localisedTextArray[212, (int)QuizLanguage.languageUsed], colourDailyButton, drawUpdate))
 		{
 			// the list opens on the week of today's daily puzzle (7 a week from puzzle 1)
 			maxWeek = todaysDailyPuzzle > 0 ? (todaysDailyPuzzle - 1) / 7 : 0;
@@ -168,10 +170,10 @@ public partial class QuizScript : MonoBehaviour
 			SetWantedQuizState(NewQuizState.PLAY_DAILY_PUZZLE_SELECT);
 			PlayMenuClickSound();
 		}
-		else if (PageButton(0.5f, 0.65f, barWidth, barHeight, 6, "MULTIPLAYER", colourLevel4, drawUpdate))
+		else if (buttonsOn && PageButton(0.5f, 0.65f, barWidth, barHeight, 6, "MULTIPLAYER", colourLevel4, drawUpdate))
 		{
 			doingDailyPuzzles = false;
-			SetWantedQuizState(NewQuizState.MULTIPLAY_CATEGORY_SELECT);
+			SetWantedQuizState(NewQuizState.MULTIPLAY_MATCH_SELECT);
 			PlayMenuClickSound();
 		}
 

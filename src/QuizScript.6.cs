@@ -88,13 +88,10 @@ public partial class QuizScript : MonoBehaviour
                             {
                                 for (int loop = 0; loop < 7; loop++)
                                 {
-                                    // Answers are keyed by activeDailyPuzzle but completion below
-                                    // is keyed by currentPuzzle, so the two only agree when those
-                                    // values match.
                                     QuizData.DailyPuzzleAnswerAnswered[(int)QuizLanguage.languageUsed, activeDailyPuzzle, loop] = true;
                                 }
 
-                                QuizData.DailyPuzzleCompleted[(int)QuizLanguage.languageUsed, currentPuzzle] = true;
+                                QuizData.DailyPuzzleCompleted[(int)QuizLanguage.languageUsed, activeDailyPuzzle] = true;
                             }
                         }
                         break;
@@ -654,11 +651,11 @@ public partial class QuizScript : MonoBehaviour
                         autobotlanguage++;
 
                         // Languages are stepped in enum order, and the bot is switched off after
-                        // _6_FRENCH; the language is still set one past it before the front page is
+                        // _6_FRENCH, leaving that language in use before the front page is
                         // requested.
                         if (autobotlanguage > QuizLanguage.Language._6_FRENCH)
                             AutoBot = false;
-
+                        else
                         QuizLanguage.languageUsed = autobotlanguage;
 
                         currentAutoBotState = autoBotState.FRONT;

@@ -1436,6 +1436,7 @@ public class QuizScriptNetworking : MonoBehaviour
 	{
 
 		doingTrainingMatch = true;
+		ResetAllMessageIds();
 		
         waitTimer = 0;
         GenerateSeed();

@@ -316,7 +316,7 @@ public partial class QuizScript : MonoBehaviour
 					{
 						int	scorevalue = ScaleScoreByPuzzleDifferences(wordAnswerNoSpaces[i].Length);
 						QuizScriptNetworking.AddP1MultiRoundScore(scorevalue);
-						QuizScriptNetworking.ConstructScoreMessage((int)scorevalue);
+						QuizScriptNetworking.ConstructScoreMessage(QuizScriptNetworking.GetMultiRoundScore().scoreP1);
 					}
 					else
 					{
@@ -532,8 +532,8 @@ public partial class QuizScript : MonoBehaviour
 				{
 					Dictionary<string, string>	dictionary3 = new Dictionary<string, string>();
 					
-					// Daily puzzle names start at row 213 of the localised text table.
-					dictionary3.Add("DailyPuzzle",	QuizLanguage.localisedTextArray[(213 +activeDailyPuzzle),0].ToString());
+					// The daily puzzle's name row comes from GetDailyTextId.
+					dictionary3.Add("DailyPuzzle",	QuizLanguage.localisedTextArray[GetDailyTextId(activeDailyPuzzle),0].ToString());
 					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_CompletedDailyPuzzle.ToString(),dictionary3);
 
 					if(DailyPuzzleHasLeaderboard(activeDailyPuzzle))
@@ -555,7 +555,7 @@ public partial class QuizScript : MonoBehaviour
 						// score.
 						badgenum &= (ulong)0x0003FFFF;		// 18 bits of 1
 						ulong levelnum = (ulong)playerdata.level << 18;
-						levelnum &= 0x0003FC00;
+						levelnum &= 0x03FC0000;
 
 						lbScore = lbScore | badgenum | levelnum;
 

@@ -1,30 +1,159 @@
 using System;
+using System.IO;
 using System.Linq;
-using System.Diagnostics;
+using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 public class DebugTests
 {
-	readonly ITestOutputHelper o;
-	public DebugTests(ITestOutputHelper o) { this.o = o; }
-
-	[Fact]
-	public void Explore()
+	/// <summary>
+	/// A player past the tutorial on the options page (the front page's bottom bar), with the
+	/// debug menu open.
+	/// </summary>
+	static void OpenDebugMenu()
 	{
 		Game.Start();
 		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 }) Game.Call("SetTutorialFlag", flag);
-		Game.Frames(300);
-		Game.Set("TWEET_AUTOBOT_IS_ACTIVE", true);
-		string last = "";
-		for (int f = 0; f < 20000; f++)
+		foreach (int flag in new[] { 3, 10, 11, 16 })
 		{
-			Game.Frames(1);
-			string s = Game.Get<object>("tweetState") + " " + Game.Get<object>("rewardState") + " " + Game.Get<object>("dopuzzlestate") + " " + QuizScript.currentQuizState + " amt " + Game.Get<int>("tweetAmount") + " " + Game.Get<object>("tweetCategory") + "/" + Game.Get<object>("tweetTheme");
-			if (s != last) o.WriteLine(f + ": " + s);
-			last = s;
+			Game.Call("SetTutorialFlag", flag);
 		}
+		Game.Frames(300);
+		Tap("settings-work-tool_64");
+		Assert.Equal(QuizScript.NewQuizState.OPTIONS_PAGE, QuizScript.currentQuizState);
+		Tap("DEBUG");
+	}
+
+	static void Tap(string text)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Game.Frames(30);
+	}
+
+	static bool Drawn(string text)
+	{
+		return UnityHost.Drawn.Any(d => d.text == text);
+	}
+
+	[Fact]
+	public void TheMenuShowsTheToolsAndTheTimingListComesAndGoes()
+	{
+		OpenDebugMenu();
+		Assert.True(Drawn("AUTO BOT OFF"));
+
+		Tap("TIMING OFF");
+		Assert.True(Drawn("NEXT"));
+		Tap("TIMING ON");
+		Assert.False(Drawn("NEXT"));
+
+		Tap("DEBUG");
+		Assert.False(Drawn("TIMING OFF"));
+	}
+
+	[Fact]
+	public void TheParticleTestSpawnsOneStarEveryTwoSecondsUntilSwitchedOff()
+	{
+		OpenDebugMenu();
+		int spawned = CFX_SpawnSystem.spawnCount;
+		Tap("PARTICLES OFF");
+		Game.Frames(40);
+		// one effect for the one star, named and placed as the star
+		Assert.Equal(spawned + 1, CFX_SpawnSystem.spawnCount);
+		Assert.NotNull(GameObject.Find("particleinstance0").GetComponent<ParticleSystem>());
+
+		Tap("PARTICLES ON");
+		Game.Frames(120);
+		Assert.Equal(spawned + 1, CFX_SpawnSystem.spawnCount);
+	}
+
+	[Fact]
+	public void TheAutoBotWalksEveryPuzzleAndEnds()
+	{
+		OpenDebugMenu();
+		Tap("AUTO BOT OFF");
+		// one frame a puzzle, a daily or a seed step
+		Game.Frames(22000);
+		Assert.True(Game.Get<bool>("doneAutoBotNormalPuzzles"));
+		Assert.True(Game.Get<bool>("doneAutoBotDailyPuzzles"));
+		Assert.True(Game.Get<bool>("doneAutobotMultiplayerPuzzles"));
+	}
+
+	[Fact]
+	public void TheTweetBotSharesTheCurrentThemeOnRequestAndStopsAtItsLimit()
+	{
+		OpenDebugMenu();
+		Tap("TWEET BOT OFF");
+		// the last of the bot's shares
+		Game.Set("tweetAmount", 10);
+		QuizData.Category category = QuizScript.currentCategory;
+		QuizData.Theme theme = QuizScript.currentTheme;
+		Tap("TWEET THIS THEME");
+		Game.Frames(1500);
+		Assert.Equal(QuizScript.tweetBotState.REACHED_TWEET_LIMITS, Game.Get<QuizScript.tweetBotState>("tweetState"));
+		Assert.True(Assert.Single(Prime31.TwitterCombo.posts).delivered);
+		Assert.True(QuizData.PuzzleCompleted[0][(int)category][(int)theme][1]);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+	}
+
+	[Fact]
+	public void TheSeedGeneratorWritesSeedsThatEachRebuildAPuzzle()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "quizseeds-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(folder, "SaveData"));
+		string dataPath = Application.dataPath;
+		Application.dataPath = Path.Combine(folder, "Assets");
+		try
+		{
+			OpenDebugMenu();
+			Tap("GENERATE SEEDS");
+			// one theme a frame, then the file is closed and the menu hidden
+			Game.Frames(700);
+			Assert.False(QuizScript.showDebugMenu);
+
+			string[] lines = File.ReadAllLines(Path.Combine(folder, "SaveData", "multipuzzles.txt"), Encoding.UTF32);
+			Assert.Equal(6 * 10 * 11, lines.Length);
+			int seeds = 0;
+			foreach (string line in lines)
+			{
+				Match m = Regex.Match(line, @"Language\.(\w+), \(int\)QuizData\.Category\.(\w+), \(int\)QuizData\.Theme\.(\w+)\] = new int\[\]\{([^}]*)\};");
+				Assert.True(m.Success, line);
+				foreach (string seed in m.Groups[4].Value.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
+				{
+					QuizEditor.ResetGeneratePuzzleVariables();
+					Assert.True((bool)Game.Call("GeneratePuzzleFromRandomSeed", int.Parse(seed), Enum.Parse<QuizData.Category>(m.Groups[2].Value), Enum.Parse<QuizData.Theme>(m.Groups[3].Value), false, 0, Enum.Parse<QuizLanguage.Language>(m.Groups[1].Value), 0), line);
+					seeds++;
+				}
+			}
+			Assert.True(seeds > 0);
+		}
+		finally
+		{
+			Application.dataPath = dataPath;
+			Directory.Delete(folder, true);
+		}
+	}
+
+	[Fact]
+	public void SetPuzzleViewOpensTheEditorsPuzzle()
+	{
+		Game.Start();
+		Game.Frames(1);
+		foreach (int flag in new[] { 3, 10, 11, 16 })
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		Game.Frames(300);
+		QuizEditor.editorCategory = QuizData.Category.MUSIC_6;
+		QuizEditor.editorTheme = QuizData.Theme.TIER_3;
+		QuizEditor.editorPuzzle = QuizData.Puzzle.PUZZLE_2;
+		QuizScript.SetPuzzleView();
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		Assert.Equal(QuizData.Category.MUSIC_6, QuizScript.currentCategory);
+		Assert.Equal(QuizData.Theme.TIER_3, QuizScript.currentTheme);
+		Assert.Equal(1, QuizScript.currentPuzzle);
+		Assert.True(Drawn("Question 1"));
 	}
 }

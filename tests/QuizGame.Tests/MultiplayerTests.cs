@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Prime31;
+using UnityEngine;
+using Xunit;
+
+public class MultiplayerTests
+{
+	/// <summary>
+	/// A returning player: every tutorial step is done, so the multiplayer listener is made at boot.
+	/// </summary>
+	static void StartPastTutorial()
+	{
+		Game.Start();
+		Game.Frames(1);
+		for (int flag = 0; flag <= 16; flag++)
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		Game.Frames(300);
+	}
+
+	static void FramesUntil(Func<bool> done, int limit)
+	{
+		for (int i = 0; i < limit && !done(); i++)
+		{
+			Game.Frames(1);
+		}
+		Assert.True(done());
+	}
+
+	static void TapAndSettle(string text)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Game.Frames(30);
+	}
+
+	/// <summary>
+	/// From the multiplayer page, a match of the kind given on the first theme of the first category.
+	/// </summary>
+	static void ChooseTheFirstTheme(string kind)
+	{
+		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.MULTIPLAY_MATCH_SELECT);
+		Game.Frames(30);
+		TapAndSettle(kind);
+		TapAndSettle("Category 1");
+		Assert.True(Example.Tap("1-01"));
+		Game.Frames(1);
+	}
+
+	/// <summary>
+	/// Taps the fragments of every word still open, a frame apart.
+	/// </summary>
+	static void SolveTheOpenWords()
+	{
+		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
+		for (int i = 0; i < 10; i++)
+		{
+			if (!QuizScript.immediatePuzzleAnswerUsed[i] || QuizScript.immediatePuzzleAnswerAnswered[i])
+				continue;
+			foreach (string fragment in FragmentsOf(answers[i]))
+			{
+				Assert.True(Example.Tap(fragment));
+				Game.Frames(1);
+			}
+			Assert.True(QuizScript.immediatePuzzleAnswerAnswered[i]);
+		}
+	}
+
+	static List<string> FragmentsOf(string word)
+	{
+		string[] splits = Game.Get<string[]>("lettersSplits");
+		bool[] selected = Game.Get<bool[]>("lettersSelected");
+		List<string> free = new List<string>();
+		for (int j = 0; j < splits.Length; j++)
+		{
+			if (!selected[j] && !string.IsNullOrEmpty(splits[j]))
+				free.Add(splits[j]);
+		}
+		return Plan(word, free);
+	}
+
+	static List<string> Plan(string rest, List<string> free)
+	{
+		if (rest.Length == 0)
+			return new List<string>();
+		foreach (string f in free.Distinct())
+		{
+			if (!rest.StartsWith(f))
+				continue;
+			List<string> left = new List<string>(free);
+			left.Remove(f);
+			List<string> tail = Plan(rest.Substring(f.Length), left);
+			if (tail != null)
+			{
+				tail.Insert(0, f);
+				return tail;
+			}
+		}
+		return null;
+	}
+
+	[Fact]
+	public void APracticeMatchIsPlayedToItsResult()
+	{
+		StartPastTutorial();
+		ChooseTheFirstTheme("PRACTICE MATCH");
+		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
+
+		// the first practice bot finds a word at 50, 30 and 10 seconds left
+		int word1 = QuizScript.GetScoreForAnswer(0);
+		int word2 = QuizScript.GetScoreForAnswer(1);
+		int word3 = QuizScript.GetScoreForAnswer(2);
+		FramesUntil(() => QuizScriptNetworking.GetMultiRoundScore().multitime < 49.5f, 400);
+		Assert.Equal(word1, QuizScriptNetworking.GetMultiRoundScore().scoreP2);
+		FramesUntil(() => QuizScriptNetworking.GetMultiRoundScore().multitime < 29.5f, 700);
+		Assert.Equal(word1 + word2, QuizScriptNetworking.GetMultiRoundScore().scoreP2);
+
+		// the player finishes first, with about 28 seconds left; the bot is then given its last
+		// word and its own finishing time
+		SolveTheOpenWords();
+		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
+		Game.Frames(2);
+		QuizScriptNetworking.multiplayerRound round = QuizScriptNetworking.GetMultiRoundScore();
+		Assert.Equal(word1 + word2 + word3, round.scoreP2);
+		Assert.Equal(10, round.finishtimeLeftP2);
+		Assert.Equal(word1 + word2 + word3, round.scoreP1);
+		Assert.InRange(round.finishtimeLeftP1, 25, 29);
+		Assert.Contains(UnityHost.Drawn, item => item.text == "YOU WIN");
+		Assert.Equal(1, QuizScript.PlayerData.multi1Points);
+	}
+
+	/// <summary>
+	/// The other player, played by the test: it waits on the room's port, as a first process
+	/// would, and speaks the room's frames (a 4-byte big-endian length, then the message).
+	/// </summary>
+	sealed class Opponent
+	{
+		TcpClient peer;
+
+		public static Opponent Meet()
+		{
+			StartPastTutorial();
+			TcpListener waiting = new TcpListener(IPAddress.Loopback, 0);
+			waiting.Start();
+			GPGMultiplayer.port = ((IPEndPoint)waiting.LocalEndpoint).Port;
+			ChooseTheFirstTheme("ONLINE MATCH");
+			Opponent opponent = new Opponent();
+			opponent.peer = waiting.AcceptTcpClient();
+			waiting.Stop();
+			return opponent;
+		}
+
+		public List<string> Received()
+		{
+			List<string> messages = new List<string>();
+			NetworkStream stream = peer.GetStream();
+			while (stream.DataAvailable)
+			{
+				byte[] header = ReadBytes(stream, 4);
+				messages.Add(Encoding.UTF8.GetString(ReadBytes(stream, (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3])));
+			}
+			return messages;
+		}
+
+		static byte[] ReadBytes(NetworkStream stream, int count)
+		{
+			byte[] data = new byte[count];
+			for (int done = 0; done < count; )
+			{
+				done += stream.Read(data, done, count - done);
+			}
+			return data;
+		}
+
+		public void Send(string message)
+		{
+			byte[] data = Encoding.UTF8.GetBytes(message);
+			byte[] frame = new byte[4 + data.Length];
+			frame[0] = (byte)(data.Length >> 24);
+			frame[1] = (byte)(data.Length >> 16);
+			frame[2] = (byte)(data.Length >> 8);
+			frame[3] = (byte)data.Length;
+			Array.Copy(data, 0, frame, 4, data.Length);
+			peer.GetStream().Write(frame, 0, frame.Length);
+			// the room's reader thread queues it for the next frame
+			Thread.Sleep(100);
+		}
+
+		public void Close()
+		{
+			peer.Close();
+		}
+	}
+
+	const string OpponentIntro = "Intro[Sep]Other[Sep]1[Sep]0[Sep]0[Sep]0[Sep]0[Sep]0[Sep]0[Sep]0[Sep]0[Sep]0[Sep]1[Sep]";
+
+	[Fact]
+	public void AReliableMessageIsResentUntilConfirmed()
+	{
+		Opponent opponent = Opponent.Meet();
+		// the game joined a waiting player, so it is the client; unconfirmed, its intro goes
+		// again every second
+		List<string> received = new List<string>();
+		FramesUntil(() => { received.AddRange(opponent.Received()); return received.Count > 0; }, 300);
+		Game.Frames(75);
+		received.AddRange(opponent.Received());
+		List<string> intros = received.Where(m => m.StartsWith("Intro[Sep]")).ToList();
+		Assert.Equal(3, intros.Count);
+		string id = intros[0].Split(new[] { "[Sep]" }, StringSplitOptions.None)[12];
+
+		opponent.Send("Confirm[Sep]" + id + "[Sep]");
+		opponent.Send(OpponentIntro);
+		Game.Frames(90);
+		List<string> after = opponent.Received();
+		Assert.DoesNotContain(after, m => m.StartsWith("Intro[Sep]"));
+		Assert.Contains("Confirm[Sep]1[Sep]", after);
+		opponent.Close();
+	}
+
+	[Fact]
+	public void SilencePastTheLimitIsADisconnect()
+	{
+		Opponent opponent = Opponent.Meet();
+		Game.Frames(2);
+		opponent.Send(OpponentIntro);
+		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
+
+		// after one more message the opponent says nothing: 7 seconds of silence is a disconnect
+		opponent.Send("Ticker[Sep]");
+		Game.Frames(195);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, QuizScript.currentQuizState);
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.MULTIPLAY_DISCONNECT_OPPONENT, QuizScript.wantedQuizState);
+		opponent.Close();
+	}
+
+	[Fact]
+	public void PracticeMatchesInARowKeepToTheConfirmQueue()
+	{
+		// each practice match queues its score and finish messages (3 here) in the 50-slot queue
+		StartPastTutorial();
+		for (int match = 0; match < 18; match++)
+		{
+			ChooseTheFirstTheme("PRACTICE MATCH");
+			FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
+			Game.Frames(15);
+			SolveTheOpenWords();
+			FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
+		}
+	}
+}

@@ -1,0 +1,149 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class SlipTests
+{
+	/// <summary>
+	/// A returning player on the front page.
+	/// </summary>
+	static void StartPastTutorial()
+	{
+		Game.Start();
+		Game.Frames(1);
+		foreach (int flag in new[] { 3, 10, 11, 16 })
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		Game.Frames(300);
+	}
+
+	/// <summary>
+	/// The finish of a daily puzzle, as the puzzle page calls it once the last answer is found.
+	/// </summary>
+	static void CompleteDaily(int daily)
+	{
+		QuizScript.doingDailyPuzzles = true;
+		QuizScript.activeDailyPuzzle = daily;
+		Game.Set("puzzleCompleted", true);
+		Game.Call("DoPuzzleCompleted");
+	}
+
+	[Fact]
+	public void TheDailyLeaderboardScoreCarriesThePlayersLevel()
+	{
+		StartPastTutorial();
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.level = 5;
+		QuizScript.PlayerData = pd;
+
+		CompleteDaily(3);
+		string board = QuizLeaderboards.dailyLeaderboardsAndroidAndiOS[QuizLeaderboards.GetDailyPuzzleSlot(3)];
+		long score = Prime31.PlayGameServices.submittedScores.Single(s => s.leaderboardId == board).score;
+		Assert.Equal(5, (score >> 18) & 0xFF);
+	}
+
+	[Fact]
+	public void AGeneratedDailyIsNamedByItsDailyTextInTheNewsAndTheReminders()
+	{
+		StartPastTutorial();
+		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(433), 0];
+
+		CompleteDaily(433);
+		Assert.EndsWith(" " + name, QuizScript.lastActionArray[0].lastActionDesc);
+		Assert.Contains(Prime31.FlurryAnalytics.loggedEvents, e => e.parameters != null && e.parameters.GetValueOrDefault("DailyPuzzle") == name);
+
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.notificationsOn = true;
+		QuizScript.PlayerData = pd;
+		QuizScript.todaysDailyPuzzle = 432;
+		QuizScript.SetupDailyNotifications();
+		Assert.Equal(name, Prime31.EtceteraAndroid.scheduledNotifications[0].subtitle);
+	}
+
+	[Fact]
+	public void AHintInAGeneratedDailyHighlightsTheQuestionsAnswer()
+	{
+		StartPastTutorial();
+		QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
+		// the generated daily as DoMultiPuzzleGenerate builds it
+		int seed = QuizScript.PuzzleSeeds[0, (int)QuizData.Category.LIFESTYLE_3, (int)QuizData.Theme.TIER_4][0];
+		QuizEditor.ResetGeneratePuzzleVariables();
+		for (int step = 0; step < QuizEditor.searchArray.Length; step++)
+		{
+			Game.Call("GeneratePuzzleFromRandomSeed", seed, QuizData.Category.LIFESTYLE_3, QuizData.Theme.TIER_4, false, step, QuizLanguage.Language.English, 0);
+		}
+		QuizScript.doingDailyPuzzles = true;
+		QuizScript.activeDailyPuzzle = 433;
+		QuizScript.SetupPuzzle();
+
+		// question q is the q-th answer the puzzle includes
+		int[] included = Enumerable.Range(0, 10).Where(i => QuizScript.immediatePuzzleAnswerIncluded[i]).ToArray();
+		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
+		string[] splits = Game.Get<string[]>("lettersSplits");
+		bool[] highlight = Game.Get<bool[]>("lettersHintHighlight");
+		for (int q = 0; q < included.Length; q++)
+		{
+			Random.seed = q;
+			Game.Call("DoPuzzleHint", q);
+			Assert.Equal(answers[included[q]].Length, Enumerable.Range(0, splits.Length).Where(i => highlight[i]).Sum(i => splits[i].Length));
+		}
+	}
+
+	[Fact]
+	public void EachCompletedThemeKeepsItsTitleInTheNews()
+	{
+		StartPastTutorial();
+		QuizScript.doingDailyPuzzles = false;
+		QuizScript.currentCategory = QuizData.Category.GEOGRAPHY_1;
+		for (int theme = 0; theme < 3; theme++)
+		{
+			for (int puzzle = 0; puzzle < 5; puzzle++)
+			{
+				QuizData.PuzzleCompleted[0][0][theme][puzzle] = true;
+			}
+			QuizScript.currentTheme = (QuizData.Theme)theme;
+			QuizScript.currentPuzzle = 4;
+			Game.Set("puzzleCompleted", true);
+			Game.Call("DoPuzzleCompleted");
+		}
+		for (int theme = 0; theme < 3; theme++)
+		{
+			Assert.True(QuizScript.IsThisTitleInNews((QuizData.Titles)(theme + 1)));
+		}
+	}
+
+	[Fact]
+	public void TheTweetBotMarksTheDailyItPlayed()
+	{
+		StartPastTutorial();
+		Game.Set("TWEET_AUTOBOT_IS_ACTIVE", true);
+		Game.Frames(2);
+		// the player is on daily 5 when the manual share is asked for
+		QuizScript.doingDailyPuzzles = true;
+		QuizScript.activeDailyPuzzle = 5;
+		Game.Call("TwitterBotSetupManualTweet");
+		Game.Frames(90);
+		Assert.True(QuizData.DailyPuzzleCompleted[0, 5]);
+		Assert.False(QuizData.DailyPuzzleCompleted[0, 1]);
+	}
+
+	[Fact]
+	public void TheMenuWalkingAutoBotEndsOnTheLastLanguageItWalked()
+	{
+		StartPastTutorial();
+		// the last puzzle of the last theme and category, in the last language
+		QuizScript.currentAutoBotState = QuizScript.autoBotState.FRONT;
+		Game.Set("AutoBotCat", 9);
+		Game.Set("AutoBotTHeme", 10);
+		Game.Set("AutoBotPuzzle", 4);
+		Game.Set("autobotlanguage", QuizLanguage.Language._6_FRENCH);
+		QuizLanguage.languageUsed = QuizLanguage.Language._6_FRENCH;
+		QuizScript.AutoBot = true;
+		Game.Frames(150);
+		Assert.False(QuizScript.AutoBot);
+		Assert.Equal(QuizLanguage.Language._6_FRENCH, QuizLanguage.languageUsed);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+	}
+}
