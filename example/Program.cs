@@ -63,6 +63,29 @@ public static class Example
 			Console.WriteLine("  pictures:" + textures);
 	}
 
+	/// <summary>
+	/// What the service stand-ins recorded of the game's requests.
+	/// </summary>
+	static void PrintServices()
+	{
+		Console.WriteLine("signed in: " + QuizProfile.UserSignedIn + ", failed: " + QuizProfile.UserFailedSignedIn);
+		foreach (Prime31.PlayGameServices.SubmittedScore score in Prime31.PlayGameServices.submittedScores)
+			Console.WriteLine("  score " + score.score + " to " + score.leaderboardId);
+		foreach (var steps in Prime31.PlayGameServices.achievementSteps)
+			Console.WriteLine("  achievement " + steps.Key + " +" + steps.Value);
+		foreach (Prime31.TwitterCombo.Post post in Prime31.TwitterCombo.posts)
+			Console.WriteLine("  tweet \"" + post.status + "\"" + (post.delivered ? "" : " (not delivered)"));
+		foreach (Prime31.EtceteraAndroid.Notification note in Prime31.EtceteraAndroid.scheduledNotifications)
+			Console.WriteLine("  notification " + note.id + " in " + note.secondsFromNow + "s: " + note.title);
+		foreach (Prime31.EtceteraAndroid.Share share in Prime31.EtceteraAndroid.shares)
+			Console.WriteLine("  share \"" + share.subject + "\"");
+		foreach (string product in BillingService.purchaseRequests)
+			Console.WriteLine("  purchase " + product + " (unpaid)");
+		foreach (string video in VideoAdNetwork.shownVideos)
+			Console.WriteLine("  video shown on " + video);
+		Console.WriteLine("  analytics events: " + Prime31.FlurryAnalytics.loggedEvents.Count);
+	}
+
 	public static void Main(string[] args)
 	{
 		string width = Setting(args, "width", "QUIZ_WIDTH");
@@ -109,13 +132,16 @@ public static class Example
 				break;
 			case "screen":
 				break;
+			case "services":
+				PrintServices();
+				continue;
 			case "quit":
 				PlayerPrefs.Save();
 				return;
 			case "":
 				continue;
 			default:
-				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, screen, quit");
+				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, screen, services, quit");
 				continue;
 			}
 			Print();
