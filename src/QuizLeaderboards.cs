@@ -103,6 +103,8 @@ public class QuizLeaderboards : MonoBehaviour
 		todaysDay = now.Day;
 		todaysMonth = now.Month;
 		todaysYear = now.Year;
+		// today's daily puzzle follows the day of the year
+		QuizScript.todaysDailyPuzzle = now.DayOfYear - 1;
 		gotTodaysDate = true;
 		dailyLoginTimeState = GetDailyLoginTimeState.DONE;
 	}

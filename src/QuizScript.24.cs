@@ -450,6 +450,9 @@ public partial class QuizScript : MonoBehaviour
 
 	private static bool IsAnswerUsed(int answer)
 	{
+		// a match and a generated daily are built by the generator
+		if (QuizScriptNetworking.DoingMultiplayerMatch() || (doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle)))
+			return immediatePuzzleAnswerUsed[answer];
 		if (doingDailyPuzzles)
 			return QuizData.DailyPuzzleAnswerUsed[(int)QuizLanguage.languageUsed, activeDailyPuzzle, answer];
 		return QuizData.PuzzleAnswerUsed[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][currentPuzzle][answer];
@@ -457,6 +460,9 @@ public partial class QuizScript : MonoBehaviour
 
 	private static bool IsAnswerAnswered(int answer)
 	{
+		// a match and a generated daily are built by the generator
+		if (QuizScriptNetworking.DoingMultiplayerMatch() || (doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle)))
+			return immediatePuzzleAnswerAnswered[answer];
 		if (doingDailyPuzzles)
 			return QuizData.DailyPuzzleAnswerAnswered[(int)QuizLanguage.languageUsed, activeDailyPuzzle, answer];
 		return QuizData.PuzzleAnswerAnswered[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][currentPuzzle][answer];

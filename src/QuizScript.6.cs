@@ -656,7 +656,7 @@ public partial class QuizScript : MonoBehaviour
                         if (autobotlanguage > QuizLanguage.Language._6_FRENCH)
                             AutoBot = false;
                         else
-                        QuizLanguage.languageUsed = autobotlanguage;
+                            QuizLanguage.languageUsed = autobotlanguage;
 
                         currentAutoBotState = autoBotState.FRONT;
                         SetWantedQuizState(NewQuizState.FRONT_PAGE);
