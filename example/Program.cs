@@ -99,6 +99,8 @@ public static class Example
 		if (prefs != null)
 			PlayerPrefs.FilePath = prefs;
 
+		// the folder the seed generator of the debug menu writes to
+		System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.dataPath, "..", "SaveData"));
 		BuildScene();
 		string line;
 		while ((line = Console.ReadLine()) != null)

@@ -133,8 +133,8 @@ public partial class QuizScript : MonoBehaviour {
 			StartCoroutine (saveScreenshotToSDCard (delegate(string path) {
 			
 				if(doingDailyPuzzles){
-					// Daily puzzle names are read from 213 onward, one entry per puzzle.
-					int baseTextId = (213+activeDailyPuzzle);
+					// Daily puzzle names are read from their daily text.
+					int baseTextId = GetDailyTextId(activeDailyPuzzle);
 					EtceteraAndroid.shareWithNativeShareIntent ("iPhone "+ViralAddress_AskForHelp_TwitteriOS+"\nAndroid "+ViralAddress_AskForHelp_TwitterAndroid, "Know "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" ? - Help me figure out this word!", "Sharing a screenshot and text...", path);
 				} else {
 					// Same text index as used for the themed puzzle share: 11 plus category times
@@ -167,7 +167,7 @@ public partial class QuizScript : MonoBehaviour {
 			
 			
 			if(doingDailyPuzzles){																//Grabbing math stuffs
-				int baseTextId = (213+activeDailyPuzzle);
+				int baseTextId = GetDailyTextId(activeDailyPuzzle);
 
 				int roundedtimer = (int) (dailyPuzzleTimer);
 				// Seconds within the minute, rounded to two places; for a timer of 125.456 this

@@ -390,10 +390,9 @@ public partial class QuizScript : MonoBehaviour {
 	{		
 		if( doingDailyPuzzles )
 		{
-			// Daily puzzles read their word name from a fixed block of localisation rows that
-			// starts at 213. Daily puzzle 4 reads row 217. activeDailyPuzzle must stay inside the
-			// rows that localisedTextArray holds.
-			int localisationPos = 213 + activeDailyPuzzle;
+			// Daily puzzles read their word name from their daily text: daily puzzle 4 reads row
+			// 217, and a generated daily its theme's row.
+			int localisationPos = GetDailyTextId(activeDailyPuzzle);
 			// The shared text names the word in the player's current language, taken from the
 			// column at languageUsed. The share sheet therefore follows the game's language
 			// setting.

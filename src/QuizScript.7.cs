@@ -239,14 +239,14 @@ public partial class QuizScript : MonoBehaviour
 				{
 					Dictionary<string, string> temp = new Dictionary<string, string>();
 					// Numbers above 200 get a generated label. Numbers from 1 to 200 read
-					// localised row 213 plus the number, so puzzle 5 uses row 218.
+					// their daily text, so puzzle 5 uses row 218.
 					if (activeDailyPuzzle > 200)
 					{
 						temp.Add("DailyPuzzle", "DAILY PUZZLE "+ activeDailyPuzzle);
 					}
 					else
 					{
-						temp.Add("DailyPuzzle", QuizLanguage.localisedTextArray[213+activeDailyPuzzle,0].ToString());
+						temp.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(activeDailyPuzzle),0].ToString());
 					}
 					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_DailyPuzzle.ToString(),temp);	
 				}

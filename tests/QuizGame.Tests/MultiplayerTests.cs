@@ -224,6 +224,28 @@ public class MultiplayerTests
 	}
 
 	[Fact]
+	public void EachScoreMessageCarriesTheRunningTotal()
+	{
+		Opponent opponent = Opponent.Meet();
+		// the opponent answers with the game's own intro, so both build the same scored puzzle
+		List<string> received = new List<string>();
+		FramesUntil(() => { received.AddRange(opponent.Received()); return received.Any(m => m.StartsWith("Intro[Sep]")); }, 300);
+		opponent.Send(received.First(m => m.StartsWith("Intro[Sep]")).Replace("Intro[Sep]Noname[Sep]", "Intro[Sep]Other[Sep]"));
+		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
+
+		SolveTheOpenWords();
+		Game.Frames(2);
+		List<int> scores = opponent.Received().Where(m => m.StartsWith("Score[Sep]"))
+			.Select(m => int.Parse(m.Split(new[] { "[Sep]" }, StringSplitOptions.None)[1])).Distinct().ToList();
+		Assert.True(scores.Count > 1);
+		for (int i = 1; i < scores.Count; i++)
+		{
+			Assert.True(scores[i] > scores[i - 1]);
+		}
+		opponent.Close();
+	}
+
+	[Fact]
 	public void SilencePastTheLimitIsADisconnect()
 	{
 		Opponent opponent = Opponent.Meet();

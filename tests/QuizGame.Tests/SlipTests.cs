@@ -63,6 +63,17 @@ public class SlipTests
 	}
 
 	[Fact]
+	public void StartingGeneratedDaily200LogsItsDailyText()
+	{
+		StartPastTutorial();
+		QuizScript.doingDailyPuzzles = true;
+		QuizScript.activeDailyPuzzle = 200;
+		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.PLAY_DOPUZZLE);
+		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(200), 0];
+		Assert.Contains(Prime31.FlurryAnalytics.loggedEvents, e => e.parameters != null && e.parameters.GetValueOrDefault("DailyPuzzle") == name);
+	}
+
+	[Fact]
 	public void AHintInAGeneratedDailyHighlightsTheQuestionsAnswer()
 	{
 		StartPastTutorial();
