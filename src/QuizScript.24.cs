@@ -261,7 +261,14 @@ public partial class QuizScript : MonoBehaviour
 			}
 		}
 
-		// the arrows turn the pages of themes
+		DrawThemePageArrows(drawUpdate);
+	}
+
+	/// <summary>
+	/// The arrows that turn the pages of themes.
+	/// </summary>
+	private void DrawThemePageArrows(bool drawUpdate)
+	{
 		float arrowSize = Screen.height * 0.06f;
 		if (currentThemePage > 0 && PictureButton(0.15f, 0.95f, arrowSize, uiPics[29], string.Empty, drawUpdate))
 		{

@@ -224,18 +224,7 @@ public partial class QuizScript : MonoBehaviour
 			}
 		}
 
-		// the arrows turn the pages of themes
-		float arrowSize = Screen.height * 0.06f;
-		if (currentThemePage > 0 && PictureButton(0.15f, 0.95f, arrowSize, uiPics[29], string.Empty, drawUpdate))
-		{
-			currentThemePage--;
-			PlayMenuClickSound();
-		}
-		if ((currentThemePage + 1) * 10 < (int)QuizData.Theme.MAX && PictureButton(0.85f, 0.95f, arrowSize, uiPics[30], string.Empty, drawUpdate))
-		{
-			currentThemePage++;
-			PlayMenuClickSound();
-		}
+		DrawThemePageArrows(drawUpdate);
 	}
 
 	/// <summary>

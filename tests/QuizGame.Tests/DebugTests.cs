@@ -14,13 +14,7 @@ public class DebugTests
 	/// </summary>
 	static void OpenDebugMenu()
 	{
-		Game.Start();
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
+		Game.StartPastTutorial();
 		Tap("settings-work-tool_64");
 		Assert.Equal(QuizScript.NewQuizState.OPTIONS_PAGE, QuizScript.currentQuizState);
 		Tap("DEBUG");
@@ -138,13 +132,7 @@ public class DebugTests
 	[Fact]
 	public void SetPuzzleViewOpensTheEditorsPuzzle()
 	{
-		Game.Start();
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
+		Game.StartPastTutorial();
 		QuizEditor.editorCategory = QuizData.Category.MUSIC_6;
 		QuizEditor.editorTheme = QuizData.Theme.TIER_3;
 		QuizEditor.editorPuzzle = QuizData.Puzzle.PUZZLE_2;

@@ -75,6 +75,21 @@ public static class Game
 		Script = Example.BuildScene();
 	}
 
+	/// <summary>
+	/// A returning player: a fresh start with every step of the tutorial done, run on to the
+	/// front page.
+	/// </summary>
+	public static void StartPastTutorial(string prefsFile = null)
+	{
+		Start(prefsFile);
+		Frames(1);
+		for (int flag = 0; flag <= 16; flag++)
+		{
+			Call("SetTutorialFlag", flag);
+		}
+		Frames(300);
+	}
+
 	public static void Frames(int n)
 	{
 		UnityHost.RunFrames(n);

@@ -8,13 +8,7 @@ public class MenuTests
 	/// </summary>
 	static void StartOnFrontPage(int tokens)
 	{
-		Game.Start();
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
+		Game.StartPastTutorial();
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		pd.badgeTokens = tokens;
 		QuizScript.PlayerData = pd;

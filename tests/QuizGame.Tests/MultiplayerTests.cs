@@ -11,20 +11,6 @@ using Xunit;
 
 public class MultiplayerTests
 {
-	/// <summary>
-	/// A returning player: every tutorial step is done, so the multiplayer listener is made at boot.
-	/// </summary>
-	static void StartPastTutorial()
-	{
-		Game.Start();
-		Game.Frames(1);
-		for (int flag = 0; flag <= 16; flag++)
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
-	}
-
 	static void FramesUntil(Func<bool> done, int limit)
 	{
 		for (int i = 0; i < limit && !done(); i++)
@@ -108,7 +94,7 @@ public class MultiplayerTests
 	[Fact]
 	public void APracticeMatchIsPlayedToItsResult()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		ChooseTheFirstTheme("PRACTICE MATCH");
 		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
 
@@ -145,7 +131,7 @@ public class MultiplayerTests
 
 		public static Opponent Meet()
 		{
-			StartPastTutorial();
+			Game.StartPastTutorial();
 			TcpListener waiting = new TcpListener(IPAddress.Loopback, 0);
 			waiting.Start();
 			GPGMultiplayer.port = ((IPEndPoint)waiting.LocalEndpoint).Port;
@@ -266,7 +252,7 @@ public class MultiplayerTests
 	public void PracticeMatchesInARowKeepToTheConfirmQueue()
 	{
 		// each practice match queues its score and finish messages (3 here) in the 50-slot queue
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		for (int match = 0; match < 18; match++)
 		{
 			ChooseTheFirstTheme("PRACTICE MATCH");

@@ -6,17 +6,11 @@ using Xunit;
 public class PlayTests
 {
 	/// <summary>
-	/// A returning player: every step of the tutorial is done.
+	/// A returning player on the front page, past its question about reminders.
 	/// </summary>
 	static void StartPastTutorial()
 	{
-		Game.Start();
-		Game.Frames(1);
-		for (int flag = 0; flag <= 16; flag++)
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
+		Game.StartPastTutorial();
 		// the front page first asks about reminders
 		TapAndSettle("NO");
 	}

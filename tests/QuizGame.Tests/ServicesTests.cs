@@ -10,18 +10,6 @@ using Xunit;
 public class ServicesTests
 {
 	/// <summary>
-	/// A returning player: the tutorial is done before StartLoop's tutorial-gated steps run.
-	/// </summary>
-	static void StartPastTutorial(string prefs = null)
-	{
-		Game.Start(prefs);
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-			Game.Call("SetTutorialFlag", flag);
-		Game.Frames(300);
-	}
-
-	/// <summary>
 	/// Opens the page of a finished normal puzzle at the given step (FINISH_PUZZLE, with its
 	/// reward chest, or SHOW_AWARD_SCREEN, with the chest for a post to Twitter).
 	/// </summary>
@@ -57,7 +45,7 @@ public class ServicesTests
 	public void SignInGivesItsCoinsOnce()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
-		StartPastTutorial(prefs);
+		Game.StartPastTutorial(prefs);
 		Assert.Equal(1, PlayGameServices.authenticateCalls);
 		Assert.True(QuizProfile.UserSignedIn);
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
@@ -93,7 +81,7 @@ public class ServicesTests
 	[Fact]
 	public void AWatchedVideoGivesTheChestsReward()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		int coins = WatchTheChestsVideo();
 		Assert.Single(VideoAdNetwork.shownVideos);
 		Assert.Equal(coins + 100, QuizScript.PlayerData.coins);
@@ -102,7 +90,7 @@ public class ServicesTests
 	[Fact]
 	public void AFailedVideoGivesNothing()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		VideoAdNetwork.videoFinishes = false;
 		int coins = WatchTheChestsVideo();
 		Assert.Single(VideoAdNetwork.shownVideos);
@@ -112,7 +100,7 @@ public class ServicesTests
 	[Fact]
 	public void OnlyAPaidPurchaseUnlocksItsItem()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.STORE_EXTRAS);
 		Game.Frames(30);
 		// the store's "unlock all daily puzzles" button
@@ -132,7 +120,7 @@ public class ServicesTests
 	[Fact]
 	public void ATwitterLoginGivesItsCoinsOnceAndAFinishedPuzzleIsPostedWithItsHashtag()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		OpenFinishedPuzzlePage("SHOW_AWARD_SCREEN");
 		int coins = QuizScript.PlayerData.coins;
 		// the chest's post-to-Twitter button
@@ -158,7 +146,7 @@ public class ServicesTests
 	[Fact]
 	public void TheDailyNotificationsAreScheduled()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		// what the notification question's YES does (on the front page its button lies under the
 		// Daily Puzzle button, which takes the tap)
 		PlayerDataStruct pd = QuizScript.PlayerData;

@@ -6,20 +6,6 @@ using Xunit;
 public class SlipTests
 {
 	/// <summary>
-	/// A returning player on the front page.
-	/// </summary>
-	static void StartPastTutorial()
-	{
-		Game.Start();
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
-	}
-
-	/// <summary>
 	/// The finish of a daily puzzle, as the puzzle page calls it once the last answer is found.
 	/// </summary>
 	static void CompleteDaily(int daily)
@@ -33,7 +19,7 @@ public class SlipTests
 	[Fact]
 	public void TheDailyLeaderboardScoreCarriesThePlayersLevel()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		pd.level = 5;
 		QuizScript.PlayerData = pd;
@@ -47,7 +33,7 @@ public class SlipTests
 	[Fact]
 	public void AGeneratedDailyIsNamedByItsDailyTextInTheNewsAndTheReminders()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(433), 0];
 
 		CompleteDaily(433);
@@ -65,7 +51,7 @@ public class SlipTests
 	[Fact]
 	public void StartingGeneratedDaily200LogsItsDailyText()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		QuizScript.doingDailyPuzzles = true;
 		QuizScript.activeDailyPuzzle = 200;
 		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.PLAY_DOPUZZLE);
@@ -76,7 +62,7 @@ public class SlipTests
 	[Fact]
 	public void AHintInAGeneratedDailyHighlightsTheQuestionsAnswer()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
 		// the generated daily as DoMultiPuzzleGenerate builds it
 		int seed = QuizScript.PuzzleSeeds[0, (int)QuizData.Category.LIFESTYLE_3, (int)QuizData.Theme.TIER_4][0];
@@ -105,7 +91,7 @@ public class SlipTests
 	[Fact]
 	public void EachCompletedThemeKeepsItsTitleInTheNews()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		QuizScript.doingDailyPuzzles = false;
 		QuizScript.currentCategory = QuizData.Category.GEOGRAPHY_1;
 		for (int theme = 0; theme < 3; theme++)
@@ -128,7 +114,7 @@ public class SlipTests
 	[Fact]
 	public void TheTweetBotMarksTheDailyItPlayed()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		Game.Set("TWEET_AUTOBOT_IS_ACTIVE", true);
 		Game.Frames(2);
 		// the player is on daily 5 when the manual share is asked for
@@ -143,7 +129,7 @@ public class SlipTests
 	[Fact]
 	public void TheMenuWalkingAutoBotEndsOnTheLastLanguageItWalked()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		// the last puzzle of the last theme and category, in the last language
 		QuizScript.currentAutoBotState = QuizScript.autoBotState.FRONT;
 		Game.Set("AutoBotCat", 9);

@@ -3,20 +3,6 @@ using Xunit;
 
 public class StartTests
 {
-	/// <summary>
-	/// A returning player: the tutorial stages and the whole tutorial are done.
-	/// </summary>
-	static void StartPastTutorial()
-	{
-		Game.Start();
-		Game.Frames(1);
-		foreach (int flag in new[] { 3, 10, 11, 16 })
-		{
-			Game.Call("SetTutorialFlag", flag);
-		}
-		Game.Frames(300);
-	}
-
 	[Fact]
 	public void ANewPlayerBootsIntoTheTutorialPuzzle()
 	{
@@ -28,7 +14,7 @@ public class StartTests
 	[Fact]
 	public void TheStoreButtonOpensTheStoreAndBackReturns()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 
 		Assert.True(Example.Tap("Piggy_Shaped_Bank_64"));
@@ -43,7 +29,7 @@ public class StartTests
 	[Fact]
 	public void ARequestedScreenBecomesCurrentOnlyAfterItsExit()
 	{
-		StartPastTutorial();
+		Game.StartPastTutorial();
 		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.NEWS_PAGE);
 		float exit = Game.Get<float>("exitTimer");
 		Assert.True(exit > 0);
