@@ -14,11 +14,9 @@ namespace Prime31
 		}
 
 		public static readonly List<LoggedEvent> loggedEvents = new List<LoggedEvent>();
-		public static long continueSessionMillis;
 
 		public static void setContinueSessionMillis(long milliseconds)
 		{
-			continueSessionMillis = milliseconds;
 		}
 
 		public static void logEvent(string eventName, Dictionary<string, string> parameters, bool isTimed)

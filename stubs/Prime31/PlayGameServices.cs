@@ -26,25 +26,19 @@ namespace Prime31
 
 		// What the game asked for.
 		public static int authenticateCalls;
-		public static string clientId;
-		public static bool debugLogEnabled;
-		public static GPGToastPlacement toastPlacement;
 		public static readonly List<SubmittedScore> submittedScores = new List<SubmittedScore>();
 		public static readonly Dictionary<string, int> achievementSteps = new Dictionary<string, int>();
 
 		public static void init(string clientId, bool requestAppStateScope, bool fetchMetadataAfterAuthentication, bool pauseUnityWhileShowingFullScreenViews)
 		{
-			PlayGameServices.clientId = clientId;
 		}
 
 		public static void enableDebugLog(bool enable)
 		{
-			debugLogEnabled = enable;
 		}
 
 		public static void setToastSettings(GPGToastPlacement placement)
 		{
-			toastPlacement = placement;
 		}
 
 		public static void authenticate()

@@ -27,16 +27,12 @@ namespace Prime31
 		public static event Action<string> postFailedEvent;	// reason
 
 		// What the game asked for.
-		public static string consumerKey;
-		public static string consumerSecret;
 		public static int loginDialogCalls;
 		public static readonly List<Post> posts = new List<Post>();
 		private static bool loggedIn;
 
 		public static void init(string key, string secret)
 		{
-			consumerKey = key;
-			consumerSecret = secret;
 		}
 
 		public static bool isLoggedIn()
