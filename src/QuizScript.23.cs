@@ -15,6 +15,8 @@ public partial class QuizScript : MonoBehaviour
 		{
 			AwakeInit();
 			doneAwakeInit = true;
+			// the music starts once in the app's lifetime
+			StartMusicTrack();
 		}
 		StartLoop();
 
