@@ -69,20 +69,6 @@ namespace UnityEngine
 			Set(key, value ?? "");
 		}
 
-		public static void DeleteKey(string key)
-		{
-			if (Values.Remove(key))
-			{
-				Changed();
-			}
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Changed();
-		}
-
 		public static void Save()
 		{
 			dirty = true;

@@ -50,7 +50,6 @@ namespace UnityEngine
 			frameTaps.Clear();
 			Drawn.Clear();
 			Resources.loaded.Clear();
-			AudioSource.PlayLog.Clear();
 			backQueued = false;
 			backThisFrame = false;
 			inFrame = false;
