@@ -829,10 +829,19 @@ public partial class QuizScript : MonoBehaviour
 			GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.2f, Screen.width * 0.8f, picSize), "+" + xpGivenOut + " XP", questionButtonInvisStyle);
 			GUI.DrawTexture(new Rect(Screen.width * 0.4f - picSize / 2, Screen.height * 0.32f, picSize, picSize), uiPics[14]);
 			GUI.Label(new Rect(Screen.width * 0.5f, Screen.height * 0.32f, Screen.width * 0.3f, picSize), "+" + coinsReward, questionButtonInvisStyle);
+			if (isFinishFirstPuzzleTutorialOn())
+			{
+				// the tutorial step of the first finished puzzle
+				GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.42f, Screen.width * 0.8f, picSize), "COMPLETE PUZZLES TO EARN COINS", questionButtonInvisStyle);
+			}
 			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
 
 			if (Tweet_Button_2_Pressed || rewardState == RewardState.REWARD_HAS_BEEN_GIVEN || rewardState == RewardState.REWARD_REMOVE_REWARDBOX)
 			{
+				if (isFinishFirstPuzzleTutorialOn())
+				{
+					SetTutorialFlag(12);
+				}
 				Tweet_Button_2_Pressed = false;
 				dopuzzlestate = dopuzzleSubtstate.SHOW_AWARD_SCREEN;
 				rewardState = RewardState.WAIT_FOR_PRESS;
