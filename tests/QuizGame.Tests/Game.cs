@@ -90,6 +90,23 @@ public static class Game
 		Frames(300);
 	}
 
+	/// <summary>
+	/// A generated daily as DoMultiPuzzleGenerate builds it: the theme's first seed, every
+	/// generator step, then the puzzle set up for that daily.
+	/// </summary>
+	public static void SetupGeneratedDaily(QuizData.Category category, QuizData.Theme theme, int daily)
+	{
+		int seed = QuizScript.PuzzleSeeds[0, (int)category, (int)theme][0];
+		QuizEditor.ResetGeneratePuzzleVariables();
+		for (int step = 0; step < QuizEditor.searchArray.Length; step++)
+		{
+			Call("GeneratePuzzleFromRandomSeed", seed, category, theme, false, step, QuizLanguage.Language.English, 0);
+		}
+		QuizScript.doingDailyPuzzles = true;
+		QuizScript.activeDailyPuzzle = daily;
+		QuizScript.SetupPuzzle();
+	}
+
 	public static void Frames(int n)
 	{
 		UnityHost.RunFrames(n);

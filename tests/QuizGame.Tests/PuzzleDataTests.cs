@@ -43,18 +43,10 @@ public class PuzzleDataTests
 	public void AGeneratedPuzzleIsTheSameForTheSameSeedAndFitsItsSlots()
 	{
 		Game.StartPastTutorial();
-		int seed = QuizScript.PuzzleSeeds[0, (int)QuizData.Category.SPORTS_8, (int)QuizData.Theme.TIER_2][0];
 		List<string> first = null;
 		for (int build = 0; build < 2; build++)
 		{
-			QuizEditor.ResetGeneratePuzzleVariables();
-			for (int step = 0; step < QuizEditor.searchArray.Length; step++)
-			{
-				Game.Call("GeneratePuzzleFromRandomSeed", seed, QuizData.Category.SPORTS_8, QuizData.Theme.TIER_2, false, step, QuizLanguage.Language.English, 0);
-			}
-			QuizScript.doingDailyPuzzles = true;
-			QuizScript.activeDailyPuzzle = 250;
-			QuizScript.SetupPuzzle();
+			Game.SetupGeneratedDaily(QuizData.Category.SPORTS_8, QuizData.Theme.TIER_2, 250);
 			List<string> fragments = Fragments();
 			Assert.InRange(fragments.Count, 7, 20);
 			if (first == null)

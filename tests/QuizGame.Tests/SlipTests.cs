@@ -64,16 +64,7 @@ public class SlipTests
 	{
 		Game.StartPastTutorial();
 		QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
-		// the generated daily as DoMultiPuzzleGenerate builds it
-		int seed = QuizScript.PuzzleSeeds[0, (int)QuizData.Category.LIFESTYLE_3, (int)QuizData.Theme.TIER_4][0];
-		QuizEditor.ResetGeneratePuzzleVariables();
-		for (int step = 0; step < QuizEditor.searchArray.Length; step++)
-		{
-			Game.Call("GeneratePuzzleFromRandomSeed", seed, QuizData.Category.LIFESTYLE_3, QuizData.Theme.TIER_4, false, step, QuizLanguage.Language.English, 0);
-		}
-		QuizScript.doingDailyPuzzles = true;
-		QuizScript.activeDailyPuzzle = 433;
-		QuizScript.SetupPuzzle();
+		Game.SetupGeneratedDaily(QuizData.Category.LIFESTYLE_3, QuizData.Theme.TIER_4, 433);
 
 		// question q is the q-th answer the puzzle includes
 		int[] included = Enumerable.Range(0, 10).Where(i => QuizScript.immediatePuzzleAnswerIncluded[i]).ToArray();
