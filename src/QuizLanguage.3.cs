@@ -1376,6 +1376,107 @@ public partial class QuizLanguage : MonoBehaviour
         // 3 of this row are not written here.
         localisedTextArray[653, 0] = "01 - Language: English"; localisedTextArray[653,1] = "36 - Idioma: Español";
 
+        // The rate-the-app prompt (LocalisedTextContents) and the badge share image, in English only.
+        localisedTextArray[626, 0] = "RATE THE GAME";
+        localisedTextArray[627, 0] = "Enjoying the game? Tap the stars to rate it";
+        localisedTextArray[629, 0] = "I won a new badge!";
+
+        // The default player name.
+        localisedTextArray[646, 0] = "Player";
+
+        // The award page after a puzzle and the multiplayer challenge panel.
+        localisedTextArray[684, 0] = "Challenge completed";
+        localisedTextArray[696, 0] = "Puzzle complete!";
+        localisedTextArray[697, 0] = "Puzzle complete!";
+        localisedTextArray[698, 0] = "Your time";
+
+        // The reward chest: headings, what each bonus gives (drawn beside its amount) and the summary.
+        localisedTextArray[702, 0] = "TWITTER BONUS CHEST";
+        localisedTextArray[703, 0] = "Tap to tweet and open the chest";
+        localisedTextArray[704, 0] = "Tweet your result to win a bonus";
+        localisedTextArray[705, 0] = "REWARD CHEST";
+        localisedTextArray[706, 0] = "Tap to open the chest";
+        localisedTextArray[707, 0] = "coins";
+        localisedTextArray[709, 0] = "Watch a video for 50 coins";
+        localisedTextArray[710, 0] = "Watch a video for 100 coins";
+        localisedTextArray[711, 0] = "Watch a video for 2 badge tokens";
+        localisedTextArray[712, 0] = "Watch a video for 5 badge tokens";
+        localisedTextArray[713, 0] = "Watch a video for 100 XP";
+        localisedTextArray[714, 0] = "Watch a video for 250 XP";
+        localisedTextArray[715, 0] = "Watch a video to double your rewards";
+        localisedTextArray[716, 0] = "1 multiplayer point";
+        localisedTextArray[717, 0] = "Watch a video for 2 multiplayer points";
+        localisedTextArray[718, 0] = "Watch a video for 3 multiplayer points";
+        localisedTextArray[719, 0] = "You got 10 coins";
+        localisedTextArray[720, 0] = "You got 50 coins";
+        localisedTextArray[721, 0] = "You got 100 coins";
+        localisedTextArray[722, 0] = "You got 20 XP";
+        localisedTextArray[723, 0] = "You got 100 XP";
+        localisedTextArray[724, 0] = "You got 250 XP";
+        localisedTextArray[725, 0] = "You got ";
+        localisedTextArray[726, 0] = " XP and ";
+        localisedTextArray[727, 0] = "Your match points were doubled";
+        localisedTextArray[728, 0] = "You got 1 multiplayer point";
+        localisedTextArray[729, 0] = "You got 2 multiplayer points";
+        localisedTextArray[730, 0] = "You got 3 multiplayer points";
+        localisedTextArray[731, 0] = "Logging in to Twitter...";
+        localisedTextArray[732, 0] = "The video did not finish";
+        localisedTextArray[733, 0] = "No bonus this time";
+        localisedTextArray[734, 0] = "Multiplayer level";
+
+        // The challenge reward, the badge machine bar (the token count sits between 775 and 776)
+        // and the badge tokens a chest gives (drawn after their number).
+        localisedTextArray[767, 0] = "Reward";
+        localisedTextArray[774, 0] = "No badge tokens left, win more in reward chests";
+        localisedTextArray[775, 0] = "Badge tokens:";
+        localisedTextArray[776, 0] = "- tap to roll";
+        localisedTextArray[908, 0] = "badge token(s)";
+        localisedTextArray[915, 0] = "Progress";
+        localisedTextArray[920, 0] = "Please wait";
+
+        // The notifications question, the reasons drawn after "N COINS" and the news lines.
+        localisedTextArray[1036, 0] = "NOTIFICATIONS";
+        localisedTextArray[1037, 0] = "Would you like a reminder when a new daily puzzle is ready?";
+        localisedTextArray[1038, 0] = "from the offer wall";
+        localisedTextArray[1040, 0] = "for logging in with Twitter";
+        localisedTextArray[1044, 0] = "from the reward chest";
+        localisedTextArray[1045, 0] = "for watching the video";
+        localisedTextArray[1049, 0] = "for an achievement";
+        localisedTextArray[1050, 0] = "for completing the puzzle";
+        localisedTextArray[1051, 0] = "Reached level";
+        localisedTextArray[1052, 0] = "Multiplayer level up in";
+        localisedTextArray[1053, 0] = ", now level";
+        localisedTextArray[1054, 0] = "Won a multiplayer game, score";
+        localisedTextArray[1055, 0] = "Earned a new badge";
+        localisedTextArray[1056, 0] = "Completed";
+        localisedTextArray[1057, 0] = "Completed the theme";
+        localisedTextArray[1058, 0] = "Theme completed";
+        localisedTextArray[1059, 0] = "Reached level";
+        localisedTextArray[1060, 0] = "Daily puzzle completed";
+        localisedTextArray[1061, 0] = "Earned a new badge";
+        localisedTextArray[1062, 0] = "Multiplayer level up";
+        localisedTextArray[1063, 0] = "Won a multiplayer game";
+        localisedTextArray[1064, 0] = "Score";
+        localisedTextArray[1069, 0] = "Could not post to Twitter, try again later";
+        localisedTextArray[1073, 0] = "Match complete!";
+
+        // The challenge heading, more reward chest lines and the offline note under a chest reward.
+        localisedTextArray[1110, 0] = "CHALLENGE";
+        localisedTextArray[1111, 0] = "Challenge completed, well done!";
+        localisedTextArray[1112, 0] = "You got 1 badge token";
+        localisedTextArray[1113, 0] = "You got 2 badge tokens";
+        localisedTextArray[1114, 0] = "You got 3 badge tokens";
+        localisedTextArray[1115, 0] = "You got a Twitter badge";
+        localisedTextArray[1116, 0] = "Twitter badge";
+        localisedTextArray[1117, 0] = "Double XP for 1 game";
+        localisedTextArray[1118, 0] = "Double XP for 3 games";
+        localisedTextArray[1119, 0] = "Double XP for 5 games";
+        localisedTextArray[1120, 0] = "Multiplayer hint limit of 3 for 1 game";
+        localisedTextArray[1121, 0] = "Multiplayer hint limit of 3 for 3 games";
+        localisedTextArray[1122, 0] = "Multiplayer hint limit of 3 for 5 games";
+        localisedTextArray[1134, 0] = "Posting to Twitter...";
+        localisedTextArray[1142, 0] = "Go online for bigger rewards";
+
 
     }
 }
