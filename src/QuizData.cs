@@ -272,10 +272,6 @@ public static class QuizData
 			Array.Clear(used, 0, used.Length);
 			return false;
 		}
-		if (fragmentLength < 1)
-		{
-			fragmentLength = 1;
-		}
 		for (int i = 0; i < n; i++)
 		{
 			if (used[i])

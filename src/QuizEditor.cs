@@ -60,7 +60,7 @@ public class QuizEditor : MonoBehaviour
 		ResetGeneratePuzzleVariables();
 		bool[] used = new bool[QuizData.NUM_ANSWERS];
 		int[][] cuts;
-		int fragmentLength = searchArray[(puzzleGenCount % searchArray.Length + searchArray.Length) % searchArray.Length];
+		int fragmentLength = searchArray[puzzleGenCount % searchArray.Length];
 		if (!QuizData.PlanPuzzle(answers, fragmentLength, true, used, out cuts))
 		{
 			return false;

@@ -118,11 +118,10 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reads "rrggbb" or "rrggbbaa", with or without a leading '#'.
+	/// Reads "rrggbb" or "rrggbbaa".
 	/// </summary>
 	public static Color ColorFromHTML(string hex)
 	{
-		hex = hex.TrimStart('#');
 		float a = 1f;
 		if (hex.Length >= 8)
 		{

@@ -375,10 +375,6 @@ public partial class QuizScript : MonoBehaviour
 	// ----------------------------------
 	public static int mainNewsCounter = 0;
 	
-	/// <summary>
-	/// None of the news arrays is sized here. They are null until allocated, and the arrays that go
-	/// together must be given the same length.
-	/// </summary>
 	public static NewsStruct[] mainnewsarray = new NewsStruct[30];
 	public static NewsStruct[] tempmainnewsarray = new NewsStruct[30];
 	public static int[] mainnewsarraysort = new int[30];
@@ -1615,9 +1611,6 @@ public partial class QuizScript : MonoBehaviour
 
 	private static int particleNameCounter;
 	
-	/// <summary>
-	/// Null until created. Adding to it before then throws.
-	/// </summary>
 	private static List<ParticleObjects> Particlelist = new List<ParticleObjects>();
 			
 	private static ParticleObjects tempparticle;

@@ -23,8 +23,7 @@ namespace Prime31
 		{
 			LoggedEvent e = new LoggedEvent();
 			e.name = eventName;
-			// A copy, so later changes to the caller's dictionary do not alter the record.
-			e.parameters = parameters == null ? null : new Dictionary<string, string>(parameters);
+			e.parameters = parameters;
 			e.timed = isTimed;
 			loggedEvents.Add(e);
 		}
