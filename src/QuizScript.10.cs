@@ -406,6 +406,11 @@ public partial class QuizScript : MonoBehaviour
                             else if(currentQuizState == NewQuizState.PROFILE_TITLE)
                             {
                                 ResetNewsTitleGained();
+                                ResetNewsTitles(true);
+                            }
+                            else if(currentQuizState == NewQuizState.PROFILE_AVATAR)
+                            {
+                                ClearBadgeNewsType(badgeviewer);
                             }
 
                             // This runs after SetWantedQuizState, so wantedQuizState already holds

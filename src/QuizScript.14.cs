@@ -302,7 +302,7 @@ public partial class QuizScript : MonoBehaviour
 
     public static void ReplaceLocalPlayerNames()
     {
-        for (int i = mainnewsarray.Length-1; i>0; i--)
+        for (int i = mainnewsarray.Length-1; i>=0; i--)
         {
             if(mainnewsarray[i].name == "LOCALPLAYER")
             {

@@ -176,6 +176,8 @@ public partial class QuizScript : MonoBehaviour
 			SetWantedQuizState(NewQuizState.MULTIPLAY_MATCH_SELECT);
 			PlayMenuClickSound();
 		}
+		// titles and levels gained since the player last looked at them, on the profile button
+		DrawNewsMarker(new Rect(Screen.width * 0.5f - barWidth / 2, Screen.height * 0.17f - barHeight * 0.4f, barWidth, barHeight * 0.8f), playerdata.newsTitlesGained + playerdata.newsLevelsGained, drawUpdate);
 
 		DoBottomStatusBar(drawUpdate);
 	}

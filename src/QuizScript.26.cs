@@ -346,6 +346,9 @@ public partial class QuizScript : MonoBehaviour
 			{
 				GUI.DrawTexture(new Rect(Screen.width * 0.15f - size / 2 + offsetsPosX[5], Screen.height * 0.85f - size / 2 + offsetsPosY[5], size, size), countryPics[(int)playerdata.country]);
 			}
+			// levels and titles new since the player last looked at them
+			DrawNewsMarker(MenuRow(3, 0.45f), playerdata.newsLevelsGained, drawUpdate);
+			DrawNewsMarker(MenuRow(4, 0.61f), GetNewsTitleCount(), drawUpdate);
 			break;
 		case NewQuizState.PROFILE_LEVEL:
 			DrawHeadingAndBackButton("LEVEL", NewQuizState.PROFILE_PAGE, drawUpdate);
@@ -401,10 +404,13 @@ public partial class QuizScript : MonoBehaviour
 			// tapping one makes it the player's badge
 			if (MenuButton(MenuRow(1, 0.17f), badgeviewer.ToString(), drawUpdate))
 			{
+				// the set's new badges are marked until the player moves on from the set
+				ClearBadgeNewsType(badgeviewer);
 				badgeviewer = (BadgeSelected)(((int)badgeviewer + 1) % 4);
 				SortOutDisplayBadges();
 				currentBadgePage = 0;
 			}
+			DrawNewsMarker(MenuRow(1, 0.17f), GetNewsBadgeCountByType(badgeviewer), drawUpdate);
 			float badgesize = Screen.width * 0.15f;
 			for (int i = 0; i < BADGES_PER_PAGE && currentBadgePage * BADGES_PER_PAGE + i < badgesGainedShow.Count; i++)
 			{
@@ -547,6 +553,22 @@ public partial class QuizScript : MonoBehaviour
 			PlayMenuClickSound();
 		}
 		return pressed;
+	}
+
+	/// <summary>
+	/// The count of new things behind a button, on the news highlight at the button's right end.
+	/// </summary>
+	private static void DrawNewsMarker(Rect rect, int count, bool drawUpdate)
+	{
+		if (!drawUpdate || count <= 0)
+			return;
+		Rect marker = new Rect(rect.x + rect.width - rect.height, rect.y, rect.height, rect.height);
+		GUI.color = colourNewsHighlight;
+		GUI.DrawTexture(marker, uiPics[28]);
+		GUI.color = colourNormal;
+		questionButtonInvisStyle.fontSize = fontSize3;
+		GUI.Label(marker, count + "", questionButtonInvisStyle);
+		ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
 	}
 
 	/// <summary>

@@ -1323,6 +1323,7 @@ public partial class QuizScript : MonoBehaviour {
         if (badge != Badges.BADGE_INITITAL)
         {
             AddBadgeToNews(badge);
+            AddLastActionPlayer(LastActionType.Earned_Badge, (int)badge, GetCurrentTimeAsTimeStamp(), true, true);
         }
 
         // val first takes the normal word, which the tier branches replace. These tests must match
