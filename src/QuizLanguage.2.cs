@@ -62,6 +62,10 @@ public partial class QuizLanguage : MonoBehaviour
 			languageUsed = Language.English;
 		}
 		}
+		else
+		{
+			languageUsed = (Language)QuizScript.PlayerData.languageUsed;
+		}
 
 		// The country is stored only on first run, so a later change of system language never
 		// overwrites it.

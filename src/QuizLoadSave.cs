@@ -44,7 +44,7 @@ public static class QuizLoadSave
 		"tier2Bought", "tier3Bought", "tier4Bought", "tier5Bought", "tier6Bought", "tier7Bought",
 		"tier8Bought", "tier9Bought", "tier10Bought", "tier11Bought", "dailysAllUnlocked", "xpBoostUnlocked",
 		"numBoots", "numPuzzlesCompleted", "numDailyPuzzlesCompleted", "lastPlayedCategory", "lastPlayedTheme",
-		"mynews", "friendnews", "othernews",
+		"mynews", "friendnews", "othernews", "languageSelect",
 
 		"newsother", "lastactions", "titlenews", "badgenews", "colourScheme",
 		"profile", "multi", "dailymedals", "achievements", "challenge",
@@ -322,6 +322,8 @@ public static class QuizLoadSave
 			case "othernews":			SyncDouble("othernews", ref pd.otherNewsTimeStamp, load);	break;
 			// QuizLanguage.InitQuizLanguage writes this key itself with SetInt, on the first run only.
 			case "country":				SyncEnum("country", ref pd.country, load);	break;
+			// set once the player has chosen a country, so the system language no longer picks it
+			case "languageSelect":		SyncBool("languageSelect", ref QuizScript.doneLanguageSelect, load);	break;
 
 			// the groups behind the news and last-action save methods
 			case "newsother":

@@ -457,6 +457,11 @@ public partial class QuizScript : MonoBehaviour
 				{
 					SetPlayerCounty((Country)i);
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("country");
+					// the language in use stays with the chosen country
+					doneLanguageSelect = true;
+					playerdata.languageUsed = (int)QuizLanguage.languageUsed;
+					QuizLoadSave.SaveIndividualUnityPlayerPrefs("languageSelect");
+					QuizLoadSave.SaveIndividualUnityPlayerPrefs("profile");
 				}
 			}
 			break;
