@@ -19,7 +19,8 @@ public static class Example
 		UnityHost.Reset();
 		new GameObject("MainCamera").AddComponent<Camera>();
 		new GameObject("3DGUICamera").AddComponent<Camera>();
-		new GameObject("AudioSFXListener").AddComponent<AudioSource>();
+		// the listener plays the music track (a blank placeholder sound)
+		new GameObject("AudioSFXListener").AddComponent<AudioSource>().clip = new AudioClip("Music", 1f);
 		return new GameObject("QuizScript").AddComponent<QuizScript>();
 	}
 
@@ -84,6 +85,11 @@ public static class Example
 		foreach (string video in VideoAdNetwork.shownVideos)
 			Console.WriteLine("  video shown on " + video);
 		Console.WriteLine("  analytics events: " + Prime31.FlurryAnalytics.loggedEvents.Count);
+		Console.WriteLine("  sounds played: " + string.Join(", ", AudioSource.played));
+		foreach (Prime31.EtceteraAndroid.Email mail in Prime31.EtceteraAndroid.emails)
+			Console.WriteLine("  mail to " + mail.to + ": " + mail.subject);
+		if (Prime31.EtceteraAndroid.reviewPageOpens > 0)
+			Console.WriteLine("  review page opened " + Prime31.EtceteraAndroid.reviewPageOpens + " time(s)");
 	}
 
 	public static void Main(string[] args)
@@ -129,7 +135,7 @@ public static class Example
 				UnityHost.Pause(true);
 				break;
 			case "resume":
-				UnityHost.Pause(false);
+				UnityHost.Pause(false, rest.Length > 0 ? float.Parse(rest, CultureInfo.InvariantCulture) : 0f);
 				UnityHost.RunFrames(1);
 				break;
 			case "screen":
@@ -143,10 +149,16 @@ public static class Example
 			case "":
 				continue;
 			default:
-				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, screen, services, quit");
+				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume [SECONDS AWAY], screen, services, quit");
 				continue;
 			}
 			Print();
+			// "yes" on the game's quit prompt ends the run, as Application.Quit does
+			if (Application.quitRequested)
+			{
+				Console.WriteLine("the game quit");
+				break;
+			}
 		}
 		PlayerPrefs.Save();
 	}

@@ -29,6 +29,13 @@ public partial class QuizScript : MonoBehaviour
 		{
 			backButtonPressed = true;
 		}
+		// "yes" on the quit prompt: save, then quit as Android does
+		if (wantQuitGuide)
+		{
+			wantQuitGuide = false;
+			QuizLoadSave.SaveAllUnityPlayerPrefs((int)QuizLanguage.languageUsed, false);
+			Application.Quit();
+		}
 
 		UpdateBoot();
 
@@ -40,6 +47,8 @@ public partial class QuizScript : MonoBehaviour
 		else if (wantedQuizState != currentQuizState)
 		{
 			currentQuizState = wantedQuizState;
+			// a back press belongs to the page it was pressed on
+			backButtonPressed = false;
 			// backbuttonExit is read and cleared by SetupOffsets
 			SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
 		}
@@ -88,6 +97,8 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.PRE_CONNECT:
 		case NewQuizState.NEVER_CONNECTED:
+			// the loading bar turns while the start steps run and sign-in is tried
+			canIShowProgressBar = true;
 			// every StartLoop step has had its turn
 			if (startLoopInteration >= 28)
 			{
@@ -106,6 +117,7 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.AUTHENTICATE_SUCCESS:
 		case NewQuizState.CONNECT_GUEST:
+			canIShowProgressBar = false;
 			SetWantedQuizState(NewQuizState.FRONT_PAGE);
 			break;
 		}

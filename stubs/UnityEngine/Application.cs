@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application (Unity engine): platform facts, plain statics the host may set.
+// Stand-in for UnityEngine.Application (Unity engine): platform facts, plain statics the host may set; Quit records that the game asked to end.
 namespace UnityEngine
 {
 	public static class Application
@@ -8,5 +8,13 @@ namespace UnityEngine
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static string dataPath { get; set; } = System.IO.Path.Combine(System.Environment.CurrentDirectory, "Assets");
 		public static int targetFrameRate { get; set; } = -1;
+
+		// set by Quit; the host ends its run on it
+		public static bool quitRequested { get; internal set; }
+
+		public static void Quit()
+		{
+			quitRequested = true;
+		}
 	}
 }

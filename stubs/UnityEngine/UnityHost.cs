@@ -22,6 +22,8 @@ namespace UnityEngine
 		static readonly Dictionary<Type, TypeInfo> typeInfos = new Dictionary<Type, TypeInfo>();
 		static bool backQueued;
 		static double clock;
+		// time spent in the background (Pause), which only the real-time clock counts
+		static double background;
 		static long frame;
 		internal static bool backThisFrame;
 		internal static bool inFrame;
@@ -57,6 +59,9 @@ namespace UnityEngine
 			Time.time = 0f;
 			Time.deltaTime = 0f;
 			Time.realtimeSinceStartup = 0f;
+			Application.quitRequested = false;
+			AudioSource.played.Clear();
+			background = 0;
 			GUI.color = new Color(1f, 1f, 1f, 1f);
 			PlayerPrefs.Unload();
 		}
@@ -67,7 +72,7 @@ namespace UnityEngine
 			clock += FrameStep;
 			Time.deltaTime = FrameStep;
 			Time.time = (float)clock;
-			Time.realtimeSinceStartup = (float)clock;
+			Time.realtimeSinceStartup = (float)(clock + background);
 			frameTaps.Clear();
 			frameTaps.AddRange(queuedTaps);
 			queuedTaps.Clear();
@@ -148,8 +153,14 @@ namespace UnityEngine
 			backQueued = true;
 		}
 
-		public static void Pause(bool paused)
+		/// <summary>
+		/// The app goes to the background (paused) or comes back; seconds (on coming back) is how
+		/// long it was away, which the real-time clock counts as on a device.
+		/// </summary>
+		public static void Pause(bool paused, float seconds = 0f)
 		{
+			background += seconds;
+			Time.realtimeSinceStartup = (float)(clock + background);
 			foreach (MonoBehaviour b in behaviours.ToArray())
 			{
 				if (!b.destroyed && b.pauseCall != null)
