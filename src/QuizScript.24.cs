@@ -821,6 +821,7 @@ public partial class QuizScript : MonoBehaviour
 			doneRewardsGiven = true;
 			rewardState = RewardState.WAIT_FOR_PRESS;
 			hasRewardBeenGiven = false;
+			SetVoteRewardSequence(false);
 		}
 
 		if (drawUpdate)
@@ -848,6 +849,9 @@ public partial class QuizScript : MonoBehaviour
 				dopuzzlestate = dopuzzleSubtstate.SHOW_AWARD_SCREEN;
 				rewardState = RewardState.WAIT_FOR_PRESS;
 				hasRewardBeenGiven = false;
+				// the reward sequence is over: the rating prompt may ask now (CanIShowAskForVote)
+				doneAskForReview = true;
+				SetVoteRewardSequence(true);
 				return;
 			}
 		}
