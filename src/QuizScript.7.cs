@@ -417,6 +417,13 @@ public partial class QuizScript : MonoBehaviour
 				QuizLeaderboards.multiwinsAllTimeLeaderboardState = QuizLeaderboards.GetMultiWinsLeaderboardState.INIT;
 			}					
 
+			// the track plays again from its start after a long absence
+			if (tooLongPaused == true)
+			{
+				musicTimer = 0.0f;
+				StartMusicTrack();
+			}
+
 			// Set flag so that we display the notifications when the user comes back into the app
 			resumedFromPause = true;
 			
@@ -630,6 +637,8 @@ public partial class QuizScript : MonoBehaviour
 			{
 				return;
 			}
+			musicTimer = Time.realtimeSinceStartup;
+			musicObject.GetComponent<AudioSource>().Play();
 		}
 	}
 }

@@ -1,0 +1,129 @@
+using System.Linq;
+using Prime31;
+using UnityEngine;
+using Xunit;
+
+public class PromptTests
+{
+	static void TapAndWait(string text)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Game.Frames(30);
+	}
+
+	static bool IsDrawn(string text)
+	{
+		return UnityHost.Drawn.Any(item => item.text == text);
+	}
+
+	static int TimesPlayed(string clip)
+	{
+		return AudioSource.played.Count(name => name == clip);
+	}
+
+	/// <summary>
+	/// Puzzle I of the first theme played to its end and its reward chest opened, as a player at
+	/// level 10, where the rating prompt starts to ask.
+	/// </summary>
+	static void FinishAPuzzleAndItsChestAtLevelTen()
+	{
+		Game.StartPastTutorial();
+		TapAndWait("NO");
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.level = 10;
+		QuizScript.PlayerData = pd;
+		TapAndWait("PLAY");
+		TapAndWait("Category 1");
+		TapAndWait("1-01");
+		TapAndWait("I");
+		// each answer is "Answ" and its own ending
+		for (int i = 1; i <= 7; i++)
+		{
+			TapAndWait("Answ");
+			TapAndWait("er" + i);
+		}
+		Game.Frames(100);
+		// the chest fills the middle of the page
+		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.585f);
+		Game.Frames(200);
+	}
+
+	[Fact]
+	public void YesOnTheQuitPromptSavesAndQuits()
+	{
+		Game.StartPastTutorial();
+		TapAndWait("NO");
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Assert.True(IsDrawn("QUIT GAME"));
+
+		TapAndWait("tick_64");
+		Assert.True(Application.quitRequested);
+	}
+
+	[Fact]
+	public void ABackPressOnTheLogoPageDoesNotAskToQuitLater()
+	{
+		Game.Start();
+		Game.Frames(1);
+		for (int flag = 0; flag <= 16; flag++)
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		UnityHost.PressBack();
+		Game.Frames(300);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		Assert.False(IsDrawn("QUIT GAME"));
+	}
+
+	[Fact]
+	public void TheLoadingBarTurnsWhileTheStartStepsRun()
+	{
+		Game.Start();
+		Game.Frames(15);
+		Assert.Equal(QuizScript.NewQuizState.PRE_CONNECT, QuizScript.currentQuizState);
+		Assert.Contains(UnityHost.Drawn, item => item.texture != null && item.texture.EndsWith("-8circle"));
+	}
+
+	[Fact]
+	public void AtLevelTenTheRatingPromptFollowsTheChestAndFiveStarsOpenTheReviewPage()
+	{
+		FinishAPuzzleAndItsChestAtLevelTen();
+		Assert.True(IsDrawn("No thanks"));
+
+		// the fifth star is the last drawn
+		TapAndWait("star129_64");
+		TapAndWait("YES");
+		Assert.Equal(1, EtceteraAndroid.reviewPageOpens);
+		Assert.True(QuizScript.PlayerData.haveDoneVote);
+		Assert.False(IsDrawn("No thanks"));
+	}
+
+	[Fact]
+	public void NoThanksClosesTheRatingPromptWithoutTheReviewPage()
+	{
+		FinishAPuzzleAndItsChestAtLevelTen();
+		TapAndWait("No thanks");
+		Assert.Equal(0, EtceteraAndroid.reviewPageOpens);
+		Assert.True(QuizScript.PlayerData.haveDoneVote);
+		Assert.False(IsDrawn("No thanks"));
+	}
+
+	[Fact]
+	public void TheMusicStartsOnceAndRestartsOnlyAfterALongPause()
+	{
+		Game.Start();
+		Game.Frames(10);
+		Assert.Equal(1, TimesPlayed("Music"));
+
+		UnityHost.Pause(true);
+		UnityHost.Pause(false, 60f);
+		Game.Frames(1);
+		Assert.Equal(1, TimesPlayed("Music"));
+
+		UnityHost.Pause(true);
+		UnityHost.Pause(false, 700f);
+		Game.Frames(1);
+		Assert.Equal(2, TimesPlayed("Music"));
+	}
+}
