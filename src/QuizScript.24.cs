@@ -176,6 +176,8 @@ public partial class QuizScript : MonoBehaviour
 			SetWantedQuizState(NewQuizState.MULTIPLAY_MATCH_SELECT);
 			PlayMenuClickSound();
 		}
+		// titles and levels gained since the player last looked at them, on the profile button
+		DrawNewsMarker(new Rect(Screen.width * 0.5f - barWidth / 2, Screen.height * 0.17f - barHeight * 0.4f, barWidth, barHeight * 0.8f), playerdata.newsTitlesGained + playerdata.newsLevelsGained, drawUpdate);
 
 		DoBottomStatusBar(drawUpdate);
 	}
@@ -819,6 +821,7 @@ public partial class QuizScript : MonoBehaviour
 			doneRewardsGiven = true;
 			rewardState = RewardState.WAIT_FOR_PRESS;
 			hasRewardBeenGiven = false;
+			SetVoteRewardSequence(false);
 		}
 
 		if (drawUpdate)
@@ -846,6 +849,9 @@ public partial class QuizScript : MonoBehaviour
 				dopuzzlestate = dopuzzleSubtstate.SHOW_AWARD_SCREEN;
 				rewardState = RewardState.WAIT_FOR_PRESS;
 				hasRewardBeenGiven = false;
+				// the reward sequence is over: the rating prompt may ask now (CanIShowAskForVote)
+				doneAskForReview = true;
+				SetVoteRewardSequence(true);
 				return;
 			}
 		}
