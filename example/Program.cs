@@ -40,6 +40,39 @@ public static class Example
 		return false;
 	}
 
+	/// <summary>
+	/// The Unity editor's quiz-editor window: "CATEGORY THEME PUZZLE" (names or numbers) or
+	/// "daily N" selects a puzzle, which SetPuzzleView opens in the running game.
+	/// </summary>
+	public static bool View(string selection)
+	{
+		string[] v = selection.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		QuizData.Category category;
+		QuizData.Theme theme;
+		QuizData.Puzzle puzzle;
+		int daily;
+		if (v.Length == 2 && v[0] == "daily" && int.TryParse(v[1], out daily) && daily >= 0 && daily < QuizLanguage.NUMDAILYPUZZLES)
+		{
+			QuizEditor.onDailyPuzzles = true;
+			QuizEditor.dailyPuzzle = daily;
+		}
+		else if (v.Length == 3 && Enum.TryParse(v[0], true, out category) && category >= 0 && category < QuizData.Category.MAX &&
+			Enum.TryParse(v[1], true, out theme) && theme >= 0 && theme < QuizData.Theme.MAX &&
+			Enum.TryParse(v[2], true, out puzzle) && puzzle >= 0 && puzzle < QuizData.Puzzle.MAX)
+		{
+			QuizEditor.onDailyPuzzles = false;
+			QuizEditor.editorCategory = category;
+			QuizEditor.editorTheme = theme;
+			QuizEditor.editorPuzzle = puzzle;
+		}
+		else
+		{
+			return false;
+		}
+		QuizScript.SetPuzzleView();
+		return true;
+	}
+
 	static string Setting(string[] args, string name, string variable)
 	{
 		int at = Array.IndexOf(args, "--" + name);
@@ -99,8 +132,6 @@ public static class Example
 		if (prefs != null)
 			PlayerPrefs.FilePath = prefs;
 
-		// the folder the seed generator of the debug menu writes to
-		System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.dataPath, "..", "SaveData"));
 		BuildScene();
 		string line;
 		while ((line = Console.ReadLine()) != null)
@@ -132,6 +163,14 @@ public static class Example
 				UnityHost.Pause(false);
 				UnityHost.RunFrames(1);
 				break;
+			case "view":
+				if (!View(rest))
+				{
+					Console.WriteLine("view CATEGORY THEME PUZZLE (e.g. view MUSIC_6 TIER_3 PUZZLE_2) or view daily N");
+					continue;
+				}
+				UnityHost.RunFrames(30);
+				break;
 			case "screen":
 				break;
 			case "services":
@@ -143,7 +182,7 @@ public static class Example
 			case "":
 				continue;
 			default:
-				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, screen, services, quit");
+				Console.WriteLine("commands: frames N, tap TEXT, tap X Y, back, pause, resume, view CATEGORY THEME PUZZLE, view daily N, screen, services, quit");
 				continue;
 			}
 			Print();

@@ -5,7 +5,8 @@ using Prime31;
 /// <summary>
 /// The game's leaderboard service. Scores go to the PlayGameServices plugin, which records
 /// them; nothing is fetched back, so the "want/got" flags only track what the game asked
-/// for. Today's date comes from this machine's clock.
+/// for. Today's date comes from this machine's clock, the newest released version from the
+/// plugin.
 /// </summary>
 public class QuizLeaderboards : MonoBehaviour
 {
@@ -105,6 +106,8 @@ public class QuizLeaderboards : MonoBehaviour
 		todaysYear = now.Year;
 		// today's daily puzzle follows the day of the year
 		QuizScript.todaysDailyPuzzle = now.DayOfYear - 1;
+		// the newest released version, which the service reports with the date
+		versionUpdatedNumber = PlayGameServices.releasedVersion;
 		gotTodaysDate = true;
 		dailyLoginTimeState = GetDailyLoginTimeState.DONE;
 	}

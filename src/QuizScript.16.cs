@@ -192,6 +192,7 @@ public partial class QuizScript : MonoBehaviour {
 			string longPath = Application.dataPath;
 			string fileLocation = longPath + "/../SaveData/" + "multipuzzles" + ".txt";
 			print("Writing out file to " + fileLocation);
+			Directory.CreateDirectory(longPath + "/../SaveData/");
 			// OpenOrCreate keeps an existing file's contents and writes from the start of it.
 			FileStream fileStream = File.Open(fileLocation, FileMode.OpenOrCreate, FileAccess.ReadWrite);
 			sw2 = new StreamWriter(fileStream, System.Text.Encoding.UTF32);

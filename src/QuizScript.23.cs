@@ -36,6 +36,11 @@ public partial class QuizScript : MonoBehaviour
 		if (exitTimer > 0)
 		{
 			exitTimer -= Time.deltaTime;
+			// a screen already set at once (SetPuzzleView) enters once the exit has run
+			if (exitTimer <= 0 && wantedQuizState == currentQuizState)
+			{
+				SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
+			}
 		}
 		else if (wantedQuizState != currentQuizState)
 		{
@@ -187,7 +192,7 @@ public partial class QuizScript : MonoBehaviour
 
 		// while a question is up, its buttons take the taps and the page's do not
 		bool askNotifications = currentQuizState == NewQuizState.FRONT_PAGE && HasTutorialBeenCompleted() && !playerdata.notificationsAsk;
-		bool asking = askNotifications || CanIShowAskForVote() || CanIShowQuitButtons();
+		bool asking = askNotifications || CanIShowAskForVote() || CanIShowQuitButtons() || doingVersionMessage;
 		if (drawUpdate || !asking)
 		{
 			DrawScreen(drawUpdate);

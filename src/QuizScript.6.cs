@@ -167,9 +167,9 @@ public partial class QuizScript : MonoBehaviour
                                 tweetTimer = LOGIN_TIMEOUT_TIME;
 
                                 // tweetAmount starts at 0 and is tested after the increment, so
-                                // eleven shares complete before the bot stops;
+                                // TWEETBOT_MAX_TWEETS shares complete before the bot stops;
                                 // REACHED_TWEET_LIMITS does nothing, so only INIT restarts it.
-                                if (tweetAmount > 10)
+                                if (tweetAmount >= TWEETBOT_MAX_TWEETS)
                                 {
                                     tweetState = tweetBotState.REACHED_TWEET_LIMITS;
                                 }
@@ -323,6 +323,21 @@ public partial class QuizScript : MonoBehaviour
                             activeDailyPuzzle = AutoBotDailyPuzzle;
                             QuizLanguage.languageUsed = AutoBotLanguages[AutoBotLanguageCounter];
 
+                            // A generated daily is built first by the multiplayer generator, as
+                            // the multiplayer pass below does, from the daily's own category and
+                            // theme (GetDailyPuzzleBaseTextId) and the theme's first seed.
+                            if (isThisDailyPuzzleAMulti(AutoBotDailyPuzzle))
+                            {
+                                currentCategory = (QuizData.Category)((AutoBotDailyPuzzle - 199) % 10);
+                                currentTheme = (QuizData.Theme)((AutoBotDailyPuzzle - 199) % 100 / 10);
+                                QuizScriptNetworking.ResetMultiPuzzleGenVars();
+                                QuizScriptNetworking.SetTestSeed(0);
+                                while (!multisetuppuzzle)
+                                {
+                                    DoMultiPuzzleGenerate(0);
+                                }
+                                QuizScriptNetworking.SetMultiplayerToInitialState();
+                            }
                             SetupPuzzle();
 
                             {
@@ -469,6 +484,8 @@ public partial class QuizScript : MonoBehaviour
 
                                 }
 
+                                // The bot's match ends with its check, so no disconnect follows.
+                                QuizScriptNetworking.SetMultiplayerToInitialState();
                                 autoBotSeed++;
                                 // The seed count is taken per language, category and theme, so
                                 // themes with different numbers of seeds are each stepped fully.
@@ -499,6 +516,9 @@ public partial class QuizScript : MonoBehaviour
                                         // later frames in INIT find nothing left to do.
                                         doingDailyPuzzles = true;
                                         todaysDailyPuzzle = AutoBotDailyPuzzle;
+                                        // Today's date is read again, as on a resume, so the
+                                        // daily page shows today's daily again.
+                                        QuizLeaderboards.gotTodaysDate = false;
                                     }
 
                                 }

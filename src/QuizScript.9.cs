@@ -472,10 +472,12 @@ public partial class QuizScript : MonoBehaviour {
 		if (!showDebugMenu) {
 			return;
 		}
-		float x = UnityEngine.Screen.width * 0.5f;
-		float width = UnityEngine.Screen.width * 0.8f;
-		float step = UnityEngine.Screen.height * 0.08f;
-		float y = UnityEngine.Screen.height * 0.25f;
+		// two columns below the options page's rows, so each tap reaches the row it is aimed at
+		float x = UnityEngine.Screen.width * 0.26f;
+		float x2 = UnityEngine.Screen.width * 0.74f;
+		float width = UnityEngine.Screen.width * 0.45f;
+		float step = UnityEngine.Screen.height * 0.055f;
+		float y = UnityEngine.Screen.height * 0.625f;
 		if (DisplayDebugMenuItem(x, y, width, "TWEET BOT " + (TWEET_AUTOBOT_IS_ACTIVE ? "ON" : "OFF"))) {
 			TWEET_AUTOBOT_IS_ACTIVE = !TWEET_AUTOBOT_IS_ACTIVE;
 		}
@@ -490,13 +492,13 @@ public partial class QuizScript : MonoBehaviour {
 		if (!generatingmultipuzzle && DisplayDebugMenuItem(x, y + step * 3f, width, "GENERATE SEEDS")) {
 			GeneratePuzzleSeedsForEditorSaving();
 		}
-		if (DisplayDebugMenuItem(x, y + step * 4f, width, "PARTICLES " + (particleCalibration ? "ON" : "OFF"))) {
+		if (DisplayDebugMenuItem(x2, y, width, "PARTICLES " + (particleCalibration ? "ON" : "OFF"))) {
 			particleCalibration = !particleCalibration;
 		}
-		if (DisplayDebugMenuItem(x, y + step * 5f, width, "TIMING " + (ShowTimingItems ? "ON" : "OFF"))) {
+		if (DisplayDebugMenuItem(x2, y + step, width, "TIMING " + (ShowTimingItems ? "ON" : "OFF"))) {
 			ShowTimingItems = !ShowTimingItems;
 		}
-		if (DisplayDebugMenuItem(x, y + step * 6f, width, "VERSION " + (doShowVersionDebug ? "ON" : "OFF"))) {
+		if (DisplayDebugMenuItem(x2, y + step * 2f, width, "VERSION " + (doShowVersionDebug ? "ON" : "OFF"))) {
 			doShowVersionDebug = !doShowVersionDebug;
 		}
 	}
@@ -504,7 +506,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// One bar of the debug menu, centred on x and y; true when it is tapped.
 	/// </summary>
 	private bool DisplayDebugMenuItem(float x, float y, float width, string text) {
-		float height = UnityEngine.Screen.height * 0.06f;
+		float height = UnityEngine.Screen.height * 0.05f;
 		UnityEngine.GUI.color = colourLevel3;
 		UnityEngine.GUI.Label(new Rect(x - width / 2f, y - height / 2f, width, height), string.Empty, menuQuestionbar11Style);
 		UnityEngine.GUI.color = colourNormal;

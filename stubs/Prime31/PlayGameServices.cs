@@ -2,7 +2,8 @@
 // achievements). Nothing leaves the machine: the stand-in records what the game asks for.
 // authenticate() answers at once through authenticationSucceededEvent or
 // authenticationFailedEvent; the static setting authenticationSucceeds decides which
-// (default: success, since a sign-in is not a licence check).
+// (default: success, since a sign-in is not a licence check). releasedVersion is the newest
+// version of the game released, as the service reports it (the game's own 1.48 by default).
 using System;
 using System.Collections.Generic;
 
@@ -19,6 +20,7 @@ namespace Prime31
 		// Settings.
 		public static bool authenticationSucceeds = true;
 		public static string signedInPlayerName = "Player";
+		public static float releasedVersion = 1.48f;
 
 		// Events the game's listener subscribes to.
 		public static event Action<string> authenticationSucceededEvent;	// player name

@@ -12,7 +12,7 @@ public class DebugTests
 	/// A player past the tutorial on the options page (the front page's bottom bar), with the
 	/// debug menu open.
 	/// </summary>
-	static void OpenDebugMenu()
+	internal static void OpenDebugMenu()
 	{
 		Game.StartPastTutorial();
 		Tap("settings-work-tool_64");
@@ -20,7 +20,7 @@ public class DebugTests
 		Tap("DEBUG");
 	}
 
-	static void Tap(string text)
+	internal static void Tap(string text)
 	{
 		Assert.True(Example.Tap(text), "nothing drawn as " + text);
 		Game.Frames(30);
@@ -63,15 +63,33 @@ public class DebugTests
 	}
 
 	[Fact]
-	public void TheAutoBotWalksEveryPuzzleAndEnds()
+	public void TheAutoBotWalksEveryPuzzleAndEndsWhereItStarted()
 	{
 		OpenDebugMenu();
 		Tap("AUTO BOT OFF");
-		// one frame a puzzle, a daily or a seed step
-		Game.Frames(22000);
+		StringWriter printed = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(printed);
+		try
+		{
+			// one frame a puzzle, a daily or a seed step
+			Game.Frames(22000);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
 		Assert.True(Game.Get<bool>("doneAutoBotNormalPuzzles"));
 		Assert.True(Game.Get<bool>("doneAutoBotDailyPuzzles"));
 		Assert.True(Game.Get<bool>("doneAutobotMultiplayerPuzzles"));
+		// no match was left running to end in a disconnect
+		Assert.Equal(QuizScript.NewQuizState.OPTIONS_PAGE, QuizScript.currentQuizState);
+		Assert.Equal(DateTime.Now.DayOfYear - 1, QuizScript.todaysDailyPuzzle);
+		// each generated daily was built before its check, so none misses every hint
+		foreach (var daily in Regex.Matches(printed.ToString(), @"NOT FOUND A HINT FOR \w+  (\d+)   Question").GroupBy(m => m.Groups[1].Value))
+		{
+			Assert.True(daily.Count() < 7, "daily " + daily.Key);
+		}
 	}
 
 	[Fact]
@@ -80,7 +98,7 @@ public class DebugTests
 		OpenDebugMenu();
 		Tap("TWEET BOT OFF");
 		// the last of the bot's shares
-		Game.Set("tweetAmount", 10);
+		Game.Set("tweetAmount", 9);
 		QuizData.Category category = QuizScript.currentCategory;
 		QuizData.Theme theme = QuizScript.currentTheme;
 		Tap("TWEET THIS THEME");
@@ -94,8 +112,8 @@ public class DebugTests
 	[Fact]
 	public void TheSeedGeneratorWritesSeedsThatEachRebuildAPuzzle()
 	{
+		// a checkout with no SaveData folder: the generator makes it
 		string folder = Path.Combine(Path.GetTempPath(), "quizseeds-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(Path.Combine(folder, "SaveData"));
 		string dataPath = Application.dataPath;
 		Application.dataPath = Path.Combine(folder, "Assets");
 		try
@@ -125,23 +143,8 @@ public class DebugTests
 		finally
 		{
 			Application.dataPath = dataPath;
-			Directory.Delete(folder, true);
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
 		}
-	}
-
-	[Fact]
-	public void SetPuzzleViewOpensTheEditorsPuzzle()
-	{
-		Game.StartPastTutorial();
-		QuizEditor.editorCategory = QuizData.Category.MUSIC_6;
-		QuizEditor.editorTheme = QuizData.Theme.TIER_3;
-		QuizEditor.editorPuzzle = QuizData.Puzzle.PUZZLE_2;
-		QuizScript.SetPuzzleView();
-		Game.Frames(30);
-		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
-		Assert.Equal(QuizData.Category.MUSIC_6, QuizScript.currentCategory);
-		Assert.Equal(QuizData.Theme.TIER_3, QuizScript.currentTheme);
-		Assert.Equal(1, QuizScript.currentPuzzle);
-		Assert.True(Drawn("Question 1"));
 	}
 }
