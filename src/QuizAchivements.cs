@@ -22,6 +22,16 @@ public class QuizAchivements : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The steps of this achievement the signed-in account has, as the plugin keeps them.
+	/// </summary>
+	public static int GetAchivementSteps(achivementType type)
+	{
+		int steps;
+		PlayGameServices.achievementSteps.TryGetValue("achievement_" + type.ToString().ToLowerInvariant(), out steps);
+		return steps;
+	}
+
+	/// <summary>
 	/// Called when a new profile is set up. Nothing is kept here (the plugin keeps the steps of
 	/// the signed-in account), so there is nothing to reset.
 	/// </summary>

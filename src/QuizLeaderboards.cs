@@ -73,8 +73,9 @@ public class QuizLeaderboards : MonoBehaviour
 	// The newest released version the leaderboards reported; 0 = none known.
 	public static float versionUpdatedNumber;
 
-	// The date (yyyymmdd) of the last login-days write, so it happens once a day.
-	private static int lastLoginWriteDate;
+	// The date (yyyymmdd) of the last login-days write, so it happens once a day; saved with the
+	// profile so a second run on one day does not count again.
+	public static int lastLoginWriteDate;
 
 	/// <summary>
 	/// Each frame: today's date when the game has dropped it, then a wanted level board once its
@@ -107,6 +108,8 @@ public class QuizLeaderboards : MonoBehaviour
 		QuizScript.todaysDailyPuzzle = now.DayOfYear - 1;
 		gotTodaysDate = true;
 		dailyLoginTimeState = GetDailyLoginTimeState.DONE;
+		// the start cleared the reminders: a player who said yes gets the next seven days' again
+		QuizScript.SetupDailyNotifications();
 	}
 
 	public static void WriteCategoryLeaderboardScore(QuizData.Category category, QuizData.Theme theme)
@@ -174,6 +177,7 @@ public class QuizLeaderboards : MonoBehaviour
 		}
 		lastLoginWriteDate = today;
 		QuizScript.IncrementLastLeaderboardWrite();
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("profile");
 		PlayGameServices.submitScore(loginDaysLeaderboardId, QuizScript.PlayerDataLastDateLeaderboardWrite, string.Empty);
 	}
 

@@ -341,6 +341,7 @@ public static class QuizLoadSave
 				SyncFloat("timeSincePay", ref pd.timeSincePay, load);
 				SyncInt("languageUsed", ref pd.languageUsed, load);
 				SyncInt("lastDateLeaderboardWrite", ref pd.lastDateLeaderboardWrite, load);
+				SyncInt("lastLoginWriteDate", ref QuizLeaderboards.lastLoginWriteDate, load);
 				SyncInt("lastDailyPuzzle", ref pd.lastDailyPuzzle, load);
 				SyncEnum("lastThemeReleased", ref pd.lastThemeReleased, load);
 				SyncFloat("newuserVersion", ref pd.newuserVersion, load);

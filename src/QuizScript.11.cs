@@ -90,6 +90,9 @@ public partial class QuizScript : MonoBehaviour
 						questionButtonInvisStyle.fontSize = fontSize3;
 						questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 						GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.610f - generalbarHeight5 / 2, generalbarWidth, generalbarHeight5), QuizLanguage.localisedTextArray [704, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+						if (canDoNativeShare ()) {
+							MenuButton (MenuRow (7, 0.93f), "SHARE", true);
+						}
 					} else {
 						questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
 						GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.56f - generalbarHeight / 2 + tempoffset + yoffset, generalbarWidth, generalbarHeight), QuizLanguage.localisedTextArray [705, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
@@ -166,6 +169,14 @@ public partial class QuizScript : MonoBehaviour
 
 								Tweet_Button_3_Pressed = false;
 							}
+						} else if (canDoNativeShare () && MenuButton (MenuRow (7, 0.93f), "SHARE", false)) {
+							// the native share of the finished puzzle: the brag below posts it
+							// through PostNativeShareFinishPuzzle
+							StopFireworkSound ();
+							doneFacebookBrag = true;
+							doneTwitterBrag = false;
+							PostedTwitterImage = false;
+							donePostMessage = false;
 						}
 					}
 
@@ -1203,7 +1214,7 @@ public partial class QuizScript : MonoBehaviour
 							givenOutRewardSafetyFlag = true;
 
 							Dictionary<string, string> tempo = new Dictionary<string, string> ();
-							tempo.Add ("Type", bonusGiven + "");
+							tempo.Add ("Type", BonusTypeName (bonusGiven));
 							FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.MONETISATION_Success.ToString (), tempo);
 							// The coin cases leave rewardState at REWARD_WAIT_FOR_AD_SUCCESS,
 							// which moves to REWARD_HAS_BEEN_GIVEN after 2 seconds. The other

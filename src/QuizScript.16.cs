@@ -148,11 +148,13 @@ public partial class QuizScript : MonoBehaviour {
 		// Cancel all notifications - FIVE_SECONDS_NOTIFICATION
 		Prime31.EtceteraAndroid.cancelAllNotifications();		
 		// The ids in _fiveSecondNotificationId are cancelled again individually after the blanket
-		// cancel. Zero marks an empty entry and is skipped.
+		// cancel. Zero marks an empty entry and is skipped. A cancelled day no longer counts as
+		// sent, so SetupDailyNotifications schedules it again.
 		for (int i = 0; i < _fiveSecondNotificationId.Length; i++) {
 			if (_fiveSecondNotificationId[i] != 0) {
 				Prime31.EtceteraAndroid.cancelNotification(_fiveSecondNotificationId[i]);
 			}
+			SetNotificationSent(i, 0);
 		}
 	}
 	

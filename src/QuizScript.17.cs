@@ -354,11 +354,9 @@ public partial class QuizScript : MonoBehaviour {
 			if(!postingFacebookImage){
 				postingFacebookImage = true;
 
-				// The share text and the links are passed to the native intent together with the
-				// saved screenshot path.
-				StartCoroutine(saveScreenshotToSDCard((path) =>
-					Prime31.EtceteraAndroid.shareWithNativeShareIntent( "TriviaCraft - download and play\niOS " + ViralAddress_Finishpuzzle_Link_TwitteriOS + 
-				     "\nAndroid " + ViralAddress_Finishpuzzle_Link_TwitterAndroid,"I just unlocked this TriviaCraft badge","Sharing a screenshot and text...",path) ));
+				// ShareBadgeUnlocked passes the share text and the links to the native intent
+				// together with the saved screenshot path.
+				StartCoroutine(saveScreenshotToSDCard(ShareBadgeUnlocked));
 			}
 			
 		}

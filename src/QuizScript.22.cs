@@ -306,22 +306,6 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	// analytics
-	private void DoFlurryPuzzleCompletedEvent()
-	{
-		Dictionary<string, string> items = new Dictionary<string, string>();
-		items.Add("Category", currentCategory.ToString());
-		items.Add("Theme", currentTheme.ToString());
-		items.Add("Puzzle", currentPuzzle.ToString());
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_CompletedPuzzle.ToString(), items);
-	}
-
-	private void DoFlurryDailyPuzzleCompletedEvent()
-	{
-		Dictionary<string, string> items = new Dictionary<string, string>();
-		items.Add("Daily", activeDailyPuzzle.ToString());
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_CompletedDailyPuzzle.ToString(), items);
-	}
-
 	private void DoFlurryHintEvent()
 	{
 		FlurryEvents.FlurryLogEvents("Hint_Used");

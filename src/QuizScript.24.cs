@@ -43,6 +43,15 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.STORE_COINS:
 		case NewQuizState.STORE_EXTRAS:
 		case NewQuizState.STORE_FREE:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL:
 		case NewQuizState.STORE_TIER:
 		case NewQuizState.STORE_TIER_SHOWDESC:
 		case NewQuizState.GET_COINS:

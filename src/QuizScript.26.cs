@@ -15,6 +15,11 @@ public partial class QuizScript : MonoBehaviour
 	// rows of titles and badges on one page of the title and badge pages
 	private const int TITLES_PER_PAGE = 12;
 	private const int BADGES_PER_PAGE = 20;
+	// a share of the badge the machine gave, under way: to Twitter or through the native share
+	private static bool badgeShareTwitter;
+	private static bool badgeShareNative;
+	// coins for a video watched on the free coins page
+	private const int STORE_VIDEO_COINS = 50;
 
 	// the puzzle pack the pack description page shows
 	private static QuizData.Theme storeTierShown = QuizData.Theme.TIER_2;
@@ -31,6 +36,15 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.STORE_COINS:
 		case NewQuizState.STORE_EXTRAS:
 		case NewQuizState.STORE_FREE:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL:
 		case NewQuizState.STORE_TIER:
 		case NewQuizState.STORE_TIER_SHOWDESC:
 		case NewQuizState.GET_COINS:
@@ -134,6 +148,86 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.STORE_FREE:
 			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_PAGE, drawUpdate);
+			// a video for coins, and the two offer walls, each opened through its SDK
+			if (MenuButton(MenuRow(1, 0.25f), "WATCH A VIDEO FOR COINS", drawUpdate))
+			{
+				QuizAds.SetupNewVCAd();
+				SetWantedQuizState(NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS);
+			}
+			else if (MenuButton(MenuRow(2, 0.4f), "TAPJOY OFFERS", drawUpdate))
+			{
+				SetWantedQuizState(NewQuizState.STORE_FREE_TAPJOY_OFFERWALL);
+			}
+			else if (MenuButton(MenuRow(3, 0.55f), "SUPERSONIC OFFERS", drawUpdate))
+			{
+				SetWantedQuizState(NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL);
+			}
+			break;
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS:
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			// the video's answer, once the page is in
+			if (drawUpdate && wantedQuizState == currentQuizState)
+			{
+				if (QuizAds.DidVCAdSucceed())
+				{
+					QuizAds.ResetViewAdSuccess();
+					GivePlayerCoins(STORE_VIDEO_COINS, "FOR THE VIDEO");
+					SetWantedQuizState(NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS);
+				}
+				else if (QuizAds.DidVCAdFail())
+				{
+					QuizAds.ResetViewAdFailed();
+					SetWantedQuizState(NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL);
+				}
+			}
+			break;
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL:
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			// the wall opens once the SDK has connected, unless it is switched off
+			if (drawUpdate && wantedQuizState == currentQuizState)
+			{
+				if (ConnectedToTapjoy && !DISABLE_TAPJOY_OFFERWALL)
+				{
+					Tapjoy.TapjoyConnection.ShowOfferwall();
+					SetWantedQuizState(NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS);
+				}
+				else
+				{
+					SetWantedQuizState(NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL);
+				}
+			}
+			break;
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL:
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			// the wall opens once the SDK has been initialised (StartLoop, after the tutorial)
+			if (drawUpdate && wantedQuizState == currentQuizState)
+			{
+				if (QuizAds.HaveSupersonicAdsBeenInitialized())
+				{
+					SupersonicEvents.ShowOfferwall();
+					SetWantedQuizState(NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS);
+				}
+				else
+				{
+					SetWantedQuizState(NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL);
+				}
+			}
+			break;
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS:
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			MenuLabel(MenuRow(1, 0.25f), STORE_VIDEO_COINS + " COINS FOR THE VIDEO", drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS:
+			// the wall's offers pay through its listener when they are completed
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			MenuLabel(MenuRow(1, 0.25f), "OFFER WALL OPENED", drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL:
+			DrawHeadingAndBackButton("FREE COINS", NewQuizState.STORE_FREE, drawUpdate);
+			MenuLabel(MenuRow(1, 0.25f), "NOT AVAILABLE NOW", drawUpdate);
 			break;
 		case NewQuizState.STORE_TIER:
 			DrawHeadingAndBackButton("PUZZLE PACKS", NewQuizState.STORE_PAGE, drawUpdate);
@@ -248,10 +342,54 @@ public partial class QuizScript : MonoBehaviour
 			{
 				DrawBadge(new Rect(Screen.width * 0.5f - size + offsetsPosX[6], Screen.height * 0.55f - size, size * 2, size * 2), rewardbadge);
 			}
+			DoBadgeShare();
 		}
 		else
 		{
 			DoBadgeMachineRollBar();
+		}
+		// the badge just given can be shared, to Twitter or through the native share
+		if (badgemachinestate == badgeMachineSubState.REWARD && !badgeShareTwitter && !badgeShareNative)
+		{
+			if (MenuButton(MenuRow(7, 0.65f), "TWEET BADGE", drawUpdate))
+			{
+				if (!Prime31.TwitterCombo.isLoggedIn())
+				{
+					Prime31.TwitterCombo.showLoginDialog();
+				}
+				QuizTwitter.SetTwitterTextItems("I just unlocked " + BadgeTwitterHashtag[(int)rewardbadge % 1000] + " in " + ThisGamesHashtagRelease + "! iPhone " + ViralAddress_BadgeBrag_Link_TwitteriOS + " Android " + ViralAddress_BadgeBrag_Link_TwitterAndroid, string.Empty);
+				PostedTwitterImage = false;
+				TwitterPostFailed = false;
+				badgeShareTwitter = true;
+			}
+			else if (canDoNativeShare() && MenuButton(MenuRow(7, 0.74f), "SHARE BADGE", drawUpdate))
+			{
+				postingFacebookImage = false;
+				badgeShareNative = true;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Draws the share image of a badge share under way at the share size, until the tweet has
+	/// gone out (or failed) or the native share has started; then the screen size is put back.
+	/// </summary>
+	private void DoBadgeShare()
+	{
+		if ((badgeShareTwitter && (PostedTwitterImage || TwitterPostFailed)) || (badgeShareNative && postingFacebookImage))
+		{
+			badgeShareTwitter = false;
+			badgeShareNative = false;
+			Screen.SetResolution(nativeResolutionx, nativeResolutiony, true);
+		}
+		else if (badgeShareTwitter)
+		{
+			ShowTwitterBadgeViralShare(440, 330);
+		}
+		else if (badgeShareNative)
+		{
+			Screen.SetResolution(440, 330, false);
+			ShowNativeShareBadgeViralShare(440, 330);
 		}
 	}
 
@@ -368,6 +506,12 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.PROFILE_ACHIEVEMENTS:
 			DrawHeadingAndBackButton("ACHIEVEMENTS", NewQuizState.PROFILE_PAGE, drawUpdate);
+			// each achievement with the steps the signed-in account has
+			foreach (QuizAchivements.achivementType type in System.Enum.GetValues(typeof(QuizAchivements.achivementType)))
+			{
+				int row = (int)type;
+				MenuLabel(MenuRow(1 + row, 0.2f + row * 0.1f), type.ToString().Replace('_', ' ').ToUpperInvariant() + "   " + QuizAchivements.GetAchivementSteps(type), drawUpdate);
+			}
 			break;
 		case NewQuizState.PROFILE_TITLE:
 			DrawHeadingAndBackButton("TITLE", NewQuizState.PROFILE_PAGE, drawUpdate);

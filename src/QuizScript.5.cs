@@ -262,6 +262,12 @@ public partial class QuizScript : MonoBehaviour
         TapjoyCustomEventListenerObject.transform.parent = GameObject.Find("MainCamera").transform;
         TapjoyCustomEventListenerObject.name = "TapjoyCustomEventListenerObject";
         TapjoyCustomEventListenerObject.AddComponent<TapjoyCustomEventListener>();
+
+        // the SDK's own object, which connects by itself once the listener above is in place
+        TapjoyPluginObject = new GameObject();
+        TapjoyPluginObject.transform.parent = GameObject.Find("MainCamera").transform;
+        TapjoyPluginObject.name = "TapjoyPluginObject";
+        TapjoyPluginObject.AddComponent<Tapjoy.TapjoyComponent>();
     }
 
     void CreateExceteraEventListenerObject()

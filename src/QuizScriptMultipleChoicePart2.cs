@@ -69,6 +69,13 @@ public partial class QuizScript
         hintTutorialTime = 0;
         ResetHintTimer();
 
+		// A daily logs its own start (PLAY_DailyPuzzle, as PLAY_DOPUZZLE is entered), not the
+		// category and theme of the last normal puzzle.
+		if (doingDailyPuzzles)
+		{
+			return;
+		}
+
 		// Row in the localised text table for this category and theme, 20 rows per category from
 		// row 11. E.g. category 2, theme 3 gives row 54.
 		int temp = 11 + ((int)currentCategory)*20 + (int)currentTheme;
@@ -112,10 +119,10 @@ public partial class QuizScript
 				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_8_Sport.ToString(), flurryパラメータ2);
 				break;
             case QuizData.Category.TOYS_AND_GAMES_9:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_10_Television.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_9_ToysAndGames.ToString(), flurryパラメータ2);
 				break;
             case QuizData.Category.TV_10:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_9_ToysAndGames.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_10_Television.ToString(), flurryパラメータ2);
 				break;
 		}
 		

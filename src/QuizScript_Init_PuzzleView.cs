@@ -525,8 +525,6 @@ public partial class QuizScript : MonoBehaviour
 
 					playerdata.numPuzzlesCompleted++;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("numPuzzlesCompleted");
-
-					DoFlurryPuzzleCompletedEvent();
 				}
 				else
 				{
@@ -596,8 +594,6 @@ public partial class QuizScript : MonoBehaviour
 					}
 					playerdata.numDailyPuzzlesCompleted++;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("numDailyPuzzlesCompleted");
-
-					DoFlurryDailyPuzzleCompletedEvent();
 
 					double timeLast = GetCurrentTimeAsTimeStamp();
 					// Daily puzzle 0 is never announced as a last action.
