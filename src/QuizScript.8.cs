@@ -1024,6 +1024,13 @@ public partial class QuizScript : MonoBehaviour {
                         counter++;
                     }
                 }
+                // a badge and its bronze, silver and gold copies (id + 1000, 2000 and 3000) show
+                // the picture at its id
+                badgesToBadgePic = new int[3000 + (int)Badges.MAX];
+                for (int i = 0; i < badgesToBadgePic.Length; i++)
+                {
+                    badgesToBadgePic[i] = i % 1000;
+                }
                 initalisedBadgeTextures = true;
                
             }

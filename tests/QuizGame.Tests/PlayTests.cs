@@ -8,14 +8,14 @@ public class PlayTests
 	/// <summary>
 	/// A returning player on the front page, past its question about reminders.
 	/// </summary>
-	static void StartPastTutorial()
+	internal static void StartPastTutorial()
 	{
 		Game.StartPastTutorial();
 		// the front page first asks about reminders
 		TapAndSettle("NO");
 	}
 
-	static void TapAndSettle(string text)
+	internal static void TapAndSettle(string text)
 	{
 		Assert.True(Example.Tap(text), "nothing drawn as " + text);
 		Game.Frames(30);
@@ -53,7 +53,7 @@ public class PlayTests
 	/// <summary>
 	/// Taps the fragments of every word the puzzle still has open.
 	/// </summary>
-	static void SolveTheOpenWords()
+	internal static void SolveTheOpenWords()
 	{
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
 		for (int i = 0; i < 10; i++)
@@ -82,7 +82,7 @@ public class PlayTests
 		return null;
 	}
 
-	static void OpenPuzzleSelect()
+	internal static void OpenPuzzleSelect()
 	{
 		TapAndSettle("PLAY");
 		TapAndSettle("Category 1");

@@ -1,0 +1,251 @@
+using System;
+using System.IO;
+using System.Linq;
+using Prime31;
+using Tapjoy;
+using UnityEngine;
+using Xunit;
+
+public class StoreAndSharesTests
+{
+	static string NewPrefsFile()
+	{
+		return Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
+	}
+
+	static void OpenFreeCoins()
+	{
+		PlayTests.TapAndSettle("Piggy_Shaped_Bank_64");
+		PlayTests.TapAndSettle(QuizLanguage.localisedTextArray[639, 0]);
+		Assert.Equal(QuizScript.NewQuizState.STORE_FREE, QuizScript.currentQuizState);
+	}
+
+	static int LoggedCount(string name)
+	{
+		return FlurryAnalytics.loggedEvents.Count(e => e.name == name);
+	}
+
+	[Fact]
+	public void TheFreeCoinsVideoPaysAndTheTapjoyWallConnectedAtStartOpens()
+	{
+		PlayTests.StartPastTutorial();
+		OpenFreeCoins();
+		int coins = QuizScript.PlayerData.coins;
+		PlayTests.TapAndSettle("WATCH A VIDEO FOR COINS");
+		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS, QuizScript.currentQuizState);
+		Assert.Single(VideoAdNetwork.shownVideos);
+		Assert.Equal(coins + 50, QuizScript.PlayerData.coins);
+
+		UnityHost.PressBack();
+		Game.Frames(30);
+		PlayTests.TapAndSettle("TAPJOY OFFERS");
+		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS, QuizScript.currentQuizState);
+		Assert.Equal(1, TapjoyConnection.offerwallShows);
+	}
+
+	[Fact]
+	public void AFailedTapjoyConnectLeavesItsOfferWallShut()
+	{
+		Game.Start();
+		TapjoyConnection.connectSucceeds = false;
+		Game.Frames(1);
+		for (int flag = 0; flag <= 16; flag++)
+		{
+			Game.Call("SetTutorialFlag", flag);
+		}
+		Game.Frames(300);
+		PlayTests.TapAndSettle("NO");
+		OpenFreeCoins();
+		PlayTests.TapAndSettle("TAPJOY OFFERS");
+		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL, QuizScript.currentQuizState);
+		Assert.Equal(0, TapjoyConnection.offerwallShows);
+	}
+
+	[Fact]
+	public void AnOfferWallCreditIsPaidOnceAcrossARestart()
+	{
+		string prefs = NewPrefsFile();
+		Game.StartPastTutorial(prefs);
+		PlayTests.TapAndSettle("NO");
+		OpenFreeCoins();
+		PlayTests.TapAndSettle("SUPERSONIC OFFERS");
+		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS, QuizScript.currentQuizState);
+		Assert.Equal(1, SupersonicEvents.offerwallShows);
+		int coins = QuizScript.PlayerData.coins;
+		SupersonicEvents.CreditOfferwall(100);
+		Assert.Equal(coins + 100, QuizScript.PlayerData.coins);
+
+		Game.Start(prefs);
+		Game.Frames(300);
+		Assert.Equal(coins + 100, QuizScript.PlayerData.coins);
+		SupersonicEvents.CreditOfferwall(50);
+		Assert.Equal(coins + 150, QuizScript.PlayerData.coins);
+		Assert.Equal("50", FlurryAnalytics.loggedEvents.Single(e => e.name == "SUPERSONIC_PointAwards").parameters["Amount"]);
+	}
+
+	[Fact]
+	public void TheRemindersAreSetAgainAfterARestart()
+	{
+		string prefs = NewPrefsFile();
+		Game.StartPastTutorial(prefs);
+		PlayTests.TapAndSettle("YES");
+		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
+
+		Game.Start(prefs);
+		Game.Frames(300);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
+		Assert.Equal(24 * 60 * 60, EtceteraAndroid.scheduledNotifications[0].secondsFromNow);
+	}
+
+	[Fact]
+	public void TheAwardScreensShareSharesTheFinishedPuzzle()
+	{
+		PlayTests.StartPastTutorial();
+		PlayTests.OpenPuzzleSelect();
+		PlayTests.TapAndSettle("I");
+		PlayTests.SolveTheOpenWords();
+		// the chest opens once it has shown for its time
+		Game.Frames(100);
+		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
+		Game.Frames(180);
+		Assert.Equal("SHOW_AWARD_SCREEN", Game.Get<object>("dopuzzlestate").ToString());
+
+		PlayTests.TapAndSettle("SHARE");
+		EtceteraAndroid.Share share = Assert.Single(EtceteraAndroid.shares);
+		Assert.Contains("1-01", share.subject);
+		Assert.Equal(480, Screen.width);
+	}
+
+	[Fact]
+	public void ABadgeFromTheMachineIsTweetedAndShared()
+	{
+		Game.StartPastTutorial();
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.badgeTokens = 1;
+		QuizScript.PlayerData = pd;
+		PlayTests.TapAndSettle("Computer_Security_Shield_64");
+		// the token count sits on the roll bar
+		PlayTests.TapAndSettle("1");
+		Game.Frames(60);
+		QuizScript.Badges badge = Game.Get<QuizScript.Badges>("rewardbadge");
+
+		PlayTests.TapAndSettle("TWEET BADGE");
+		TwitterCombo.Post post = Assert.Single(TwitterCombo.posts);
+		Assert.True(post.delivered);
+		Assert.Contains(QuizScript.BadgeTwitterHashtag[(int)badge % 1000], post.status);
+
+		PlayTests.TapAndSettle("SHARE BADGE");
+		Assert.EndsWith("badge", Assert.Single(EtceteraAndroid.shares).subject);
+		Assert.Equal(480, Screen.width);
+		Assert.Single(TwitterCombo.posts);
+	}
+
+	[Fact]
+	public void TheAchievementsPageShowsTheAccountsSteps()
+	{
+		PlayTests.StartPastTutorial();
+		PlayTests.OpenPuzzleSelect();
+		PlayTests.TapAndSettle("I");
+		PlayTests.SolveTheOpenWords();
+		UnityHost.PressBack();
+		Game.Frames(30);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		PlayTests.TapAndSettle("PROFILE");
+		PlayTests.TapAndSettle("ACHIEVEMENTS");
+
+		string[] drawn = UnityHost.Drawn.Select(item => item.text).ToArray();
+		Assert.Contains("PUZZLES COMPLETED   1", drawn);
+		Assert.Contains("COINS EARNED   " + PlayGameServices.achievementSteps["achievement_coins_earned"], drawn);
+	}
+
+	/// <summary>
+	/// Plays this daily of the second week (day 10 taken as today, so the week's dailies are
+	/// open and none is generated) from the front page to its end.
+	/// </summary>
+	static void PlaySecondWeekDaily(int daily)
+	{
+		QuizScript.todaysDailyPuzzle = 10;
+		PlayTests.TapAndSettle("Daily Puzzle");
+		PlayTests.TapAndSettle("Daily " + daily);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		PlayTests.SolveTheOpenWords();
+		Game.Frames(30);
+		Assert.True(QuizData.DailyPuzzleCompleted[0, daily]);
+	}
+
+	[Fact]
+	public void TwoRunsOnOneDayCountOneLoginDay()
+	{
+		string prefs = NewPrefsFile();
+		Game.StartPastTutorial(prefs);
+		PlayTests.TapAndSettle("NO");
+		PlaySecondWeekDaily(8);
+		int days = QuizScript.PlayerData.lastDateLeaderboardWrite;
+		Assert.Single(PlayGameServices.submittedScores, s => s.leaderboardId == "leaderboard_login_days");
+
+		Game.Start(prefs);
+		Game.Frames(300);
+		PlaySecondWeekDaily(9);
+		Assert.Equal(days, QuizScript.PlayerData.lastDateLeaderboardWrite);
+		Assert.DoesNotContain(PlayGameServices.submittedScores, s => s.leaderboardId == "leaderboard_login_days");
+	}
+
+	[Fact]
+	public void AFinishedPuzzleAndADailyLogTheirOwnEvents()
+	{
+		PlayTests.StartPastTutorial();
+		PlayTests.OpenPuzzleSelect();
+		PlayTests.TapAndSettle("I");
+		PlayTests.SolveTheOpenWords();
+		Game.Frames(30);
+		Assert.Equal(1, LoggedCount("PLAY_CompletedPuzzle"));
+
+		for (int i = 0; i < 4; i++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		FlurryAnalytics.loggedEvents.Clear();
+		PlaySecondWeekDaily(8);
+		Assert.Equal(1, LoggedCount("PLAY_DailyPuzzle"));
+		Assert.Equal(0, LoggedCount("PLAYED_Play_Puzzle"));
+		Assert.Equal(1, LoggedCount("PLAY_CompletedDailyPuzzle"));
+	}
+
+	[Fact]
+	public void CategoryNineLogsItsOwnStart()
+	{
+		PlayTests.StartPastTutorial();
+		PlayTests.TapAndSettle("PLAY");
+		PlayTests.TapAndSettle("Category 9");
+		PlayTests.TapAndSettle("9-01");
+		PlayTests.TapAndSettle("I");
+		Assert.Equal(1, LoggedCount("PLAYED_CAT_9_ToysAndGames"));
+		Assert.Equal(0, LoggedCount("PLAYED_CAT_10_Television"));
+	}
+
+	[Fact]
+	public void AWatchedFiftyCoinChestVideoLogsItsOwnName()
+	{
+		PlayTests.StartPastTutorial();
+		PlayTests.OpenPuzzleSelect();
+		PlayTests.TapAndSettle("I");
+		PlayTests.SolveTheOpenWords();
+		Game.Frames(100);
+		// the chest's offer of 50 coins for a video (the tables' "Nothing"), as ServicesTests sets one
+		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_50);
+		Game.Set("rewardState", QuizScript.RewardState.REWARD_BEFORE_GIVEN_OUT);
+		Game.Frames(1);
+		UnityHost.QueueTap(Screen.width * 0.625f, Screen.height * 0.74f);
+		Game.Frames(90);
+		Assert.Equal("COINS_VIDEO_50", FlurryAnalytics.loggedEvents.Single(e => e.name == "MONETISATION_Success").parameters["Type"]);
+	}
+}
