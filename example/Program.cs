@@ -83,6 +83,7 @@ public static class Example
 			Console.WriteLine("  purchase " + product + " (unpaid)");
 		foreach (string video in VideoAdNetwork.shownVideos)
 			Console.WriteLine("  video shown on " + video);
+		Console.WriteLine("  offer walls opened: Tapjoy " + Tapjoy.TapjoyConnection.offerwallShows + ", Supersonic " + SupersonicEvents.offerwallShows);
 		Console.WriteLine("  analytics events: " + Prime31.FlurryAnalytics.loggedEvents.Count);
 	}
 
