@@ -74,8 +74,9 @@ public class QuizLeaderboards : MonoBehaviour
 	// The newest released version the leaderboards reported; 0 = none known.
 	public static float versionUpdatedNumber;
 
-	// The date (yyyymmdd) of the last login-days write, so it happens once a day.
-	private static int lastLoginWriteDate;
+	// The date (yyyymmdd) of the last login-days write, so it happens once a day; saved with the
+	// profile so a second run on one day does not count again.
+	public static int lastLoginWriteDate;
 
 	/// <summary>
 	/// Each frame: today's date when the game has dropped it, then a wanted level board once its
@@ -110,6 +111,8 @@ public class QuizLeaderboards : MonoBehaviour
 		versionUpdatedNumber = PlayGameServices.releasedVersion;
 		gotTodaysDate = true;
 		dailyLoginTimeState = GetDailyLoginTimeState.DONE;
+		// the start cleared the reminders: a player who said yes gets the next seven days' again
+		QuizScript.SetupDailyNotifications();
 	}
 
 	public static void WriteCategoryLeaderboardScore(QuizData.Category category, QuizData.Theme theme)
@@ -177,6 +180,7 @@ public class QuizLeaderboards : MonoBehaviour
 		}
 		lastLoginWriteDate = today;
 		QuizScript.IncrementLastLeaderboardWrite();
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("profile");
 		PlayGameServices.submitScore(loginDaysLeaderboardId, QuizScript.PlayerDataLastDateLeaderboardWrite, string.Empty);
 	}
 
