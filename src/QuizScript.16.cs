@@ -708,19 +708,20 @@ public partial class QuizScript : MonoBehaviour {
 	/// <param name="score">The score.</param>
 	private static int ScaleScoreByPuzzleDifferences(int score){
 		if ((int)QuizScriptNetworking.GetMultiDifficultySelected() == 0 && QuizScriptNetworking.AmITheClient()){// Easy
-			// This scales by room player 1's max over room player 0's max. With 20 and 10, a score
-			// of 30 becomes 60. The cast to int truncates, so 12.9 becomes 12.
-			float scaleEasy = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxEasy/ (float)QuizScriptNetworking.GetPlayerInRoom(0).maxEasy;
+			// This scales by room player 1's max over the max of the puzzle played here, which the
+			// client rebuilds from the host's seed after its intro. With 20 and 10, a score of 30
+			// becomes 60. The cast to int truncates, so 12.9 becomes 12.
+			float scaleEasy = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxEasy/ (float)GetMaxEasyScore();
 			float altScore = score*scaleEasy;
 			return (int)altScore;
 		}	
 		else if (QuizScriptNetworking.GetMultiDifficultySelected() == QuizScriptNetworking.multiDifficulty.MED && QuizScriptNetworking.AmITheClient()){ // Med
-			float scaleMed = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxMed/ (float)QuizScriptNetworking.GetPlayerInRoom(0).maxMed;
+			float scaleMed = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxMed/ (float)GetMaxMedScore();
 			float altScore = score*scaleMed;
 			return (int)altScore;
 		}	
 		else if (QuizScriptNetworking.GetMultiDifficultySelected() == QuizScriptNetworking.multiDifficulty.HARD && QuizScriptNetworking.AmITheClient()){ // Hard
-			float scaleHard = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxHard/ (float)QuizScriptNetworking.GetPlayerInRoom(0).maxHard;
+			float scaleHard = (float)QuizScriptNetworking.GetPlayerInRoom(1).maxHard/ (float)GetMaxHardScore();
 			float altScore = score*scaleHard;
 			return (int)altScore;
 		}

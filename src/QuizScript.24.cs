@@ -621,7 +621,8 @@ public partial class QuizScript : MonoBehaviour
 				GUI.Label(new Rect(bar.x + bar.width * 0.7f, bar.y, bar.width * 0.3f, bar.height), answered ? wordAnswerWithSpaces[answer] : wordAnswerNoSpaces[answer].Length + string.Empty, questionButtonInvisStyle);
 				ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
 			}
-			else if (settled && !answered && !puzzleCompleted && CanDoHints() && GUI.Button(bar, string.Empty, questionButtonInvisStyle))
+			// in a match the hints stop at the match's limit
+			else if (settled && !answered && !puzzleCompleted && CanDoHints() && (!QuizScriptNetworking.DoingMultiplayerMatch() || QuizScriptNetworking.GetCurrentMultiHints() < GetMultiHintLimit()) && GUI.Button(bar, string.Empty, questionButtonInvisStyle))
 			{
 				currentHintWanted = answer;
 				dopuzzlestate = dopuzzleSubtstate.HINT;

@@ -186,6 +186,7 @@ public partial class QuizScript : MonoBehaviour
 			{
 				currentCategory = (QuizData.Category)c;
 				currentThemePage = 0;
+				showUnlockPuzzleDialog = false;
 				SetWantedQuizState(NewQuizState.MULTIPLAY_THEME_SELECT);
 				PlayMenuClickSound();
 			}
@@ -199,7 +200,8 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Ten themes to a page (currentThemePage); a theme starts the chosen kind of match.
+	/// Ten themes to a page (currentThemePage); a theme starts the chosen kind of match, a locked
+	/// one asks to be unlocked.
 	/// </summary>
 	private void DrawMultiplayerThemeSelect(bool drawUpdate)
 	{
@@ -210,7 +212,7 @@ public partial class QuizScript : MonoBehaviour
 		{
 			int theme = currentThemePage * 10 + i;
 			Color colour = IsPuzzleUnlockedForMulti(currentCategory, theme) ? colourLevel4 : colourPuzzleLocked;
-			if (PageButton(0.5f, 0.15f + i * 0.08f, barWidth, barHeight, i + 1, ThemeName(currentCategory, theme), colour, drawUpdate))
+			if ((drawUpdate || !showUnlockPuzzleDialog) && PageButton(0.5f, 0.15f + i * 0.08f, barWidth, barHeight, i + 1, ThemeName(currentCategory, theme), colour, drawUpdate))
 			{
 				if (multiPracticeChosen)
 				{
@@ -225,6 +227,46 @@ public partial class QuizScript : MonoBehaviour
 		}
 
 		DrawThemePageArrows(drawUpdate);
+		if (showUnlockPuzzleDialog)
+		{
+			DrawUnlockMultiThemeChoice(drawUpdate);
+		}
+	}
+
+	/// <summary>
+	/// The question for the locked theme in puzzleNeedingUnlock: its locked puzzles for
+	/// GetMultiUnlockCost coins, yes or no; with too few coins it stays locked and the question shows.
+	/// </summary>
+	private void DrawUnlockMultiThemeChoice(bool drawUpdate)
+	{
+		int cost = GetMultiUnlockCost(currentCategory, puzzleNeedingUnlock);
+		float buttonWidth = Screen.width * 0.32f;
+		float buttonHeight = Screen.height * 0.064f;
+		if (drawUpdate)
+		{
+			GUI.color = colourLevel4;
+			GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.3f, Screen.width * 0.8f, Screen.height * 0.4f), string.Empty, menuQuestionbar11Style);
+		}
+		DrawMultiplayerLine(ThemeName(currentCategory, puzzleNeedingUnlock), 0.36f, drawUpdate);
+		DrawMultiplayerLine(cost + " / " + playerdata.coins, 0.46f, drawUpdate);
+		if (PageButton(0.3f, 0.6f, buttonWidth, buttonHeight, 0, QuizLanguage.localisedTextArray[650, (int)QuizLanguage.languageUsed], colourGreenButton, drawUpdate))
+		{
+			if (playerdata.coins >= cost)
+			{
+				UnlockMultiPuzzles(currentCategory, puzzleNeedingUnlock, cost);
+				PlayPuzzleUnlockPuzzleSound();
+				showUnlockPuzzleDialog = false;
+			}
+			else
+			{
+				PlayBackMenuClickSound();
+			}
+		}
+		else if (PageButton(0.7f, 0.6f, buttonWidth, buttonHeight, 0, QuizLanguage.localisedTextArray[649, (int)QuizLanguage.languageUsed], colourLevel2, drawUpdate))
+		{
+			showUnlockPuzzleDialog = false;
+			PlayBackMenuClickSound();
+		}
 	}
 
 	/// <summary>
@@ -244,6 +286,12 @@ public partial class QuizScript : MonoBehaviour
 			matchmakingDisplayTimer = 0;
 			PlayMenuClickSound();
 			SetWantedQuizState(NewQuizState.MULTIPLAY_SETUP_MATCHMAKING);
+		}
+		else if (!IsPuzzleUnlockedForMulti(currentCategory, theme))
+		{
+			showUnlockPuzzleDialog = true;
+			puzzleNeedingUnlock = theme;
+			PlayMenuClickSound();
 		}
 	}
 

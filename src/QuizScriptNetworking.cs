@@ -1125,7 +1125,7 @@ public class QuizScriptNetworking : MonoBehaviour
        
 		string message = headerIntro + stringSeparators[0];
 		
-		if (QuizScript.PlayerData.name != null) {
+		if (!string.IsNullOrEmpty(QuizScript.PlayerData.name)) {
 			message += QuizScript.PlayerData.name + stringSeparators [0];
 		} else {
 			message += "Noname" + stringSeparators [0];
@@ -1353,6 +1353,7 @@ public class QuizScriptNetworking : MonoBehaviour
 		multiplay_forfeit_me = false;
 		
 		_matchmakePlayerId = string.Empty;
+		ResetAllMessageIds();
 		
 		waitTimer = 0;
 		

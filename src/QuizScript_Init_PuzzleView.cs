@@ -57,6 +57,9 @@ public partial class QuizScript : MonoBehaviour
 				RemoveLastSplit();
 		}
 
+		if(QuizScriptNetworking.DoingMultiplayerMatch())
+			QuizScriptNetworking.IncreaseCurrentMultiHints();
+
 		string answerString = wordAnswerNoSpaces[question];
 
 		string orgstring = answerString;
@@ -882,7 +885,7 @@ public partial class QuizScript : MonoBehaviour
 				UnlockNormalPuzzle(category, (QuizData.Theme)theme, i);
 			}
 			QuizData.PuzzleUnLocked[(int)QuizLanguage.languageUsed][(int)category][theme][i] = true;
-			QuizLoadSave.SaveAnswerComplete((int)QuizLanguage.languageUsed,(int)currentCategory,theme,i);
+			QuizLoadSave.SaveAnswerComplete((int)QuizLanguage.languageUsed,(int)category,theme,i);
 		}
 		// Coins are removed only after every puzzle has been unlocked and saved.
 		RemovePlayerCoins(cost,"Unlocked puzzles");
