@@ -11,7 +11,7 @@ using Xunit;
 
 public class MultiplayerTests
 {
-	static void FramesUntil(Func<bool> done, int limit)
+	internal static void FramesUntil(Func<bool> done, int limit)
 	{
 		for (int i = 0; i < limit && !done(); i++)
 		{
@@ -20,7 +20,7 @@ public class MultiplayerTests
 		Assert.True(done());
 	}
 
-	static void TapAndSettle(string text)
+	internal static void TapAndSettle(string text)
 	{
 		Assert.True(Example.Tap(text), "nothing drawn as " + text);
 		Game.Frames(30);
@@ -29,7 +29,7 @@ public class MultiplayerTests
 	/// <summary>
 	/// From the multiplayer page, a match of the kind given on the first theme of the first category.
 	/// </summary>
-	static void ChooseTheFirstTheme(string kind)
+	internal static void ChooseTheFirstTheme(string kind)
 	{
 		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.MULTIPLAY_MATCH_SELECT);
 		Game.Frames(30);
@@ -42,7 +42,7 @@ public class MultiplayerTests
 	/// <summary>
 	/// Taps the fragments of every word still open, a frame apart.
 	/// </summary>
-	static void SolveTheOpenWords()
+	internal static void SolveTheOpenWords()
 	{
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
 		for (int i = 0; i < 10; i++)
@@ -58,7 +58,7 @@ public class MultiplayerTests
 		}
 	}
 
-	static List<string> FragmentsOf(string word)
+	internal static List<string> FragmentsOf(string word)
 	{
 		string[] splits = Game.Get<string[]>("lettersSplits");
 		bool[] selected = Game.Get<bool[]>("lettersSelected");
@@ -125,13 +125,14 @@ public class MultiplayerTests
 	/// The other player, played by the test: it waits on the room's port, as a first process
 	/// would, and speaks the room's frames (a 4-byte big-endian length, then the message).
 	/// </summary>
-	sealed class Opponent
+	internal sealed class Opponent
 	{
 		TcpClient peer;
 
-		public static Opponent Meet()
+		public static Opponent Meet(bool restart = true)
 		{
-			Game.StartPastTutorial();
+			if (restart)
+				Game.StartPastTutorial();
 			TcpListener waiting = new TcpListener(IPAddress.Loopback, 0);
 			waiting.Start();
 			GPGMultiplayer.port = ((IPEndPoint)waiting.LocalEndpoint).Port;
