@@ -1,7 +1,6 @@
 // Stand-in for the rewarded-video ad networks (Supersonic, Unity Ads, Vungle).
 // Nothing is shown: a requested video "plays" at once and finishes by default.
-// Static settings make videos unavailable (videoAvailable = false) or fail part way
-// (videoFinishes = false). The result comes back through videoFinishedEvent or
+// The static setting videoFinishes = false makes a video fail part way. The result comes back through videoFinishedEvent or
 // videoFailedEvent, naming the network.
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 public static class VideoAdNetwork
 {
 	// Settings.
-	public static bool videoAvailable = true;
 	public static bool videoFinishes = true;
 
 	// Results, with the network name.
@@ -35,7 +33,7 @@ public static class VideoAdNetwork
 
 	public static bool IsVideoAvailable(string network)
 	{
-		return IsInitialised(network) && videoAvailable;
+		return IsInitialised(network);
 	}
 
 	public static void ShowVideo(string network)

@@ -13,27 +13,20 @@ namespace Prime31
 			public int secondsFromNow;
 			public string title;
 			public string subtitle;
-			public string tickerText;
-			public string extraData;
 		}
 
 		public class Share
 		{
-			public string body;
 			public string subject;
-			public string chooserTitle;
-			public string imagePath;
 		}
 
 		public class Email
 		{
 			public string to;
 			public string subject;
-			public string body;
 		}
 
 		public static readonly List<Notification> scheduledNotifications = new List<Notification>();
-		public static readonly List<int> cancelledNotifications = new List<int>();
 		public static int cancelAllCalls;
 		public static readonly List<Share> shares = new List<Share>();
 		public static readonly List<Email> emails = new List<Email>();
@@ -47,15 +40,12 @@ namespace Prime31
 			n.secondsFromNow = secondsFromNow;
 			n.title = title;
 			n.subtitle = subtitle;
-			n.tickerText = tickerText;
-			n.extraData = extraData;
 			scheduledNotifications.Add(n);
 			return n.id;
 		}
 
 		public static void cancelNotification(int notificationId)
 		{
-			cancelledNotifications.Add(notificationId);
 		}
 
 		public static void cancelAllNotifications()
@@ -73,17 +63,13 @@ namespace Prime31
 			Email e = new Email();
 			e.to = toAddress;
 			e.subject = subject;
-			e.body = text;
 			emails.Add(e);
 		}
 
 		public static void shareWithNativeShareIntent(string body, string subject, string chooserTitle, string pathToImage)
 		{
 			Share s = new Share();
-			s.body = body;
 			s.subject = subject;
-			s.chooserTitle = chooserTitle;
-			s.imagePath = pathToImage;
 			shares.Add(s);
 		}
 	}

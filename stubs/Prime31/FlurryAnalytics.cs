@@ -10,7 +10,6 @@ namespace Prime31
 		{
 			public string name;
 			public Dictionary<string, string> parameters;
-			public bool timed;
 		}
 
 		public static readonly List<LoggedEvent> loggedEvents = new List<LoggedEvent>();
@@ -24,7 +23,6 @@ namespace Prime31
 			LoggedEvent e = new LoggedEvent();
 			e.name = eventName;
 			e.parameters = parameters;
-			e.timed = isTimed;
 			loggedEvents.Add(e);
 		}
 	}

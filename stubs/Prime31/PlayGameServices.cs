@@ -19,7 +19,6 @@ namespace Prime31
 
 		// Settings.
 		public static bool authenticationSucceeds = true;
-		public static string signedInPlayerName = "Player";
 		public static float releasedVersion = 1.48f;
 
 		// Events the game's listener subscribes to.
@@ -48,7 +47,7 @@ namespace Prime31
 			authenticateCalls++;
 			if (authenticationSucceeds)
 			{
-				authenticationSucceededEvent?.Invoke(signedInPlayerName);
+				authenticationSucceededEvent?.Invoke("Player");
 			}
 			else
 			{

@@ -1,7 +1,6 @@
 // Stand-in for the Prime31 Social Networking plugin's Twitter side (login, posting).
 // Nothing is sent: posts are recorded. isLoggedIn() is false until a login happened.
-// showLoginDialog() answers at once through loginSucceededEvent or loginFailedEvent;
-// the static setting loginSucceeds decides which (default: success). logout() stands for the
+// showLoginDialog() answers at once through loginSucceededEvent. logout() stands for the
 // player signing out of Twitter and raises loggedOutEvent.
 using System;
 using System.Collections.Generic;
@@ -15,9 +14,6 @@ namespace Prime31
 			public string status;
 			public bool delivered;
 		}
-
-		// Settings.
-		public static bool loginSucceeds = true;
 
 		// Events the game's listener subscribes to.
 		public static event Action<string> loginSucceededEvent;	// user name
@@ -43,15 +39,8 @@ namespace Prime31
 		public static void showLoginDialog()
 		{
 			loginDialogCalls++;
-			loggedIn = loginSucceeds;
-			if (loggedIn)
-			{
-				loginSucceededEvent?.Invoke("player");
-			}
-			else
-			{
-				loginFailedEvent?.Invoke("Login failed");
-			}
+			loggedIn = true;
+			loginSucceededEvent?.Invoke("player");
 		}
 
 		public static void logout()

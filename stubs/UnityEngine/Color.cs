@@ -16,10 +16,6 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public Color(float r, float g, float b) : this(r, g, b, 1f)
-		{
-		}
-
 		public override string ToString()
 		{
 			return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")";

@@ -16,11 +16,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static float value
-		{
-			get { return (float)source.NextDouble(); }
-		}
-
 		public static float Range(float min, float max)
 		{
 			return min + (float)source.NextDouble() * (max - min);

@@ -5,7 +5,6 @@ namespace UnityEngine
 	{
 		WindowsEditor,
 		WindowsPlayer,
-		OSXEditor,
 		Android,
 		IPhonePlayer
 	}

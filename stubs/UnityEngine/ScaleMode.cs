@@ -3,8 +3,6 @@ namespace UnityEngine
 {
 	public enum ScaleMode
 	{
-		StretchToFill,
-		ScaleAndCrop,
-		ScaleToFit
+		ScaleAndCrop
 	}
 }

@@ -3,7 +3,6 @@ namespace UnityEngine
 {
 	public enum TextureWrapMode
 	{
-		Repeat,
-		Clamp
+		Repeat
 	}
 }
