@@ -581,6 +581,10 @@ public partial class QuizScript : MonoBehaviour {
 						genCounter++;
 					}						
 				}
+				// a generated daily keeps the words already found in it
+				if (doingDailyPuzzles && QuizData.DailyPuzzleAnswerAnswered[(int)QuizLanguage.languageUsed, activeDailyPuzzle, i]){
+					immediatePuzzleAnswerAnswered[i] = true;
+				}
 			}
 			
 		}

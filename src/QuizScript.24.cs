@@ -27,6 +27,7 @@ public partial class QuizScript : MonoBehaviour
 			DrawPuzzlePage(drawUpdate);
 			break;
 		case NewQuizState.PLAY_DAILY_PUZZLE_SELECT:
+		case NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI:
 			DrawDailyPuzzleSelect(drawUpdate);
 			break;
 		case NewQuizState.UNLOCK_DAILY_PUZZLE:

@@ -91,20 +91,17 @@ public static class Game
 	}
 
 	/// <summary>
-	/// A generated daily as DoMultiPuzzleGenerate builds it: the theme's first seed, every
-	/// generator step, then the puzzle set up for that daily.
+	/// Today's daily, a generated one (day 346, from the date of 2026-12-13), opened by taps from
+	/// the front page, past its question about reminders.
 	/// </summary>
-	public static void SetupGeneratedDaily(QuizData.Category category, QuizData.Theme theme, int daily)
+	public static void OpenTodaysDaily()
 	{
-		int seed = QuizScript.PuzzleSeeds[0, (int)category, (int)theme][0];
-		QuizEditor.ResetGeneratePuzzleVariables();
-		for (int step = 0; step < QuizEditor.searchArray.Length; step++)
+		QuizScript.todaysDailyPuzzle = 346;
+		foreach (string text in new[] { "NO", "Daily Puzzle", QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0] })
 		{
-			Call("GeneratePuzzleFromRandomSeed", seed, category, theme, false, step, QuizLanguage.Language.English, 0);
+			Assert.True(Example.Tap(text), "nothing drawn as " + text);
+			Frames(30);
 		}
-		QuizScript.doingDailyPuzzles = true;
-		QuizScript.activeDailyPuzzle = daily;
-		QuizScript.SetupPuzzle();
 	}
 
 	public static void Frames(int n)

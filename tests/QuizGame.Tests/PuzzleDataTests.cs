@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class PuzzleDataTests
@@ -43,10 +44,19 @@ public class PuzzleDataTests
 	public void AGeneratedPuzzleIsTheSameForTheSameSeedAndFitsItsSlots()
 	{
 		Game.StartPastTutorial();
+		Game.OpenTodaysDaily();
 		List<string> first = null;
 		for (int build = 0; build < 2; build++)
 		{
-			Game.SetupGeneratedDaily(QuizData.Category.SPORTS_8, QuizData.Theme.TIER_2, 250);
+			if (build > 0)
+			{
+				// left and opened again: built anew from the same seed
+				UnityHost.PressBack();
+				Game.Frames(30);
+				Assert.True(Example.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0]));
+				Game.Frames(30);
+			}
+			Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
 			List<string> fragments = Fragments();
 			Assert.InRange(fragments.Count, 7, 20);
 			if (first == null)

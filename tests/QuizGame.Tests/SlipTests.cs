@@ -63,8 +63,7 @@ public class SlipTests
 	public void AHintInAGeneratedDailyHighlightsTheQuestionsAnswer()
 	{
 		Game.StartPastTutorial();
-		QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
-		Game.SetupGeneratedDaily(QuizData.Category.LIFESTYLE_3, QuizData.Theme.TIER_4, 433);
+		Game.OpenTodaysDaily();
 
 		// question q is the q-th answer the puzzle includes
 		int[] included = Enumerable.Range(0, 10).Where(i => QuizScript.immediatePuzzleAnswerIncluded[i]).ToArray();

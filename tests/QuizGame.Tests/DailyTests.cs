@@ -1,0 +1,88 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class DailyTests
+{
+	static void TapAndSettle(string text)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Game.Frames(30);
+	}
+
+	static string DopuzzleState()
+	{
+		return Game.Get<object>("dopuzzlestate").ToString();
+	}
+
+	/// <summary>
+	/// Taps the fragments of up to this many words the generated puzzle leaves open, in the
+	/// lengths it cut each word into.
+	/// </summary>
+	static void SolveTheGeneratedDaily(int words)
+	{
+		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
+		for (int i = 0; i < 10 && words > 0; i++)
+		{
+			if (!QuizScript.immediatePuzzleAnswerUsed[i] || QuizScript.immediatePuzzleAnswerAnswered[i])
+				continue;
+			for (int j = 0, at = 0; j < 20 && QuizScript.immediatePuzzleAnswerSplit[i, j] > 0; at += QuizScript.immediatePuzzleAnswerSplit[i, j], j++)
+			{
+				TapAndSettle(answers[i].Substring(at, QuizScript.immediatePuzzleAnswerSplit[i, j]));
+			}
+			Assert.True(QuizScript.immediatePuzzleAnswerAnswered[i]);
+			words--;
+		}
+	}
+
+	static bool Drawn(string text)
+	{
+		return UnityHost.Drawn.Any(item => item.text == text);
+	}
+
+	[Fact]
+	public void TodaysGeneratedDailyOpensTimesAndPlaysToItsAwardScreen()
+	{
+		Game.StartPastTutorial();
+		Game.OpenTodaysDaily();
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		Assert.Equal(346, QuizScript.activeDailyPuzzle);
+		// 147 days after the first generated daily: category 7 and theme 4 (from 0), as its name "8-05"
+		Assert.Equal(QuizData.Category.SPORTS_8, QuizScript.currentCategory);
+		Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
+		Assert.True(Game.Get<float>("dailyPuzzleTimer") > 0);
+
+		// a word found, the daily left and opened again: the word stays found
+		SolveTheGeneratedDaily(1);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0]);
+		Assert.Equal(6, QuizScript.immediatePuzzleAnswerAnswered.Count(answered => !answered));
+		SolveTheGeneratedDaily(7);
+		Game.Frames(100);
+		Assert.True(QuizData.DailyPuzzleCompleted[0, 346]);
+		Assert.Equal("FINISH_PUZZLE", DopuzzleState());
+		// the chest, then the award page with the daily's time
+		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
+		Game.Frames(100);
+		Assert.Equal("SHOW_AWARD_SCREEN", DopuzzleState());
+		Assert.True(Drawn("\n" + System.Math.Round(Game.Get<float>("dailyPuzzleTimer"), 2) + "s"));
+	}
+
+	[Fact]
+	public void AnOldGeneratedDailyUnlockedByVideoOpensWithItsOwnTheme()
+	{
+		Game.StartPastTutorial();
+		QuizScript.todaysDailyPuzzle = 346;
+		TapAndSettle("NO");
+		TapAndSettle("Daily Puzzle");
+		TapAndSettle("Left_arrow_button_64");
+		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(339), 0]);
+		TapAndSettle("videoad");
+		Game.Frames(60);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		Assert.Equal(339, QuizScript.activeDailyPuzzle);
+		Assert.Equal(QuizData.Category.GEOGRAPHY_1, QuizScript.currentCategory);
+		Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
+	}
+}
