@@ -555,7 +555,6 @@ public partial class QuizScript : MonoBehaviour
 				AddNewsLevelGained(1);
 				PlayLeveUpSound();
 				QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Level,1);
-				QuizLoadSave.SaveIndividualUnityPlayerPrefs("level");
 				double timeStamp = GetCurrentTimeAsTimeStamp();
 				// The level-up is pushed to the front of the last-action list and saved at once;
 				// reshuffle=true also adds it to the news feed.
@@ -569,6 +568,8 @@ public partial class QuizScript : MonoBehaviour
 				}
 			}
 		}
+		// the XP is kept with the level ("level" saves both), level-up or not
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("level");
 	}
 
 	static void RewardBadgeToken(int amount)

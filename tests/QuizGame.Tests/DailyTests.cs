@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -84,5 +85,22 @@ public class DailyTests
 		Assert.Equal(339, QuizScript.activeDailyPuzzle);
 		Assert.Equal(QuizData.Category.GEOGRAPHY_1, QuizScript.currentCategory);
 		Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
+	}
+
+	[Fact]
+	public void TheFinishPagesXpIsKeptAfterARestart()
+	{
+		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + System.Guid.NewGuid().ToString("N") + ".txt");
+		Game.StartPastTutorial(prefs);
+		Game.OpenTodaysDaily();
+		int xp = QuizScript.PlayerData.XP;
+		SolveTheGeneratedDaily(7);
+		Game.Frames(30);
+		Assert.Equal(xp + 200, QuizScript.PlayerData.XP);
+
+		PlayerPrefs.Save();
+		Game.Start(prefs);
+		Game.Frames(300);
+		Assert.Equal(xp + 200, QuizScript.PlayerData.XP);
 	}
 }
