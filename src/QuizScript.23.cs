@@ -36,6 +36,11 @@ public partial class QuizScript : MonoBehaviour
 		if (exitTimer > 0)
 		{
 			exitTimer -= Time.deltaTime;
+			// a page sent back to itself (the tutorial's redirects) enters again once its exit is done
+			if (exitTimer <= 0 && wantedQuizState == currentQuizState)
+			{
+				SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
+			}
 		}
 		else if (wantedQuizState != currentQuizState)
 		{
