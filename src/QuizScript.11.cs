@@ -219,10 +219,10 @@ public partial class QuizScript : MonoBehaviour
 				if (rewardChestTimer >= 1) {
 
 					// Random.Range with ints excludes the upper bound, so the roll is 0..99. Each
-					// table's chance values act as rising thresholds, and the first entry whose
-					// chance exceeds the roll wins. If no entry exceeds it, bonusGiven keeps
-					// whatever value it already held.
+					// table's chances add up to 100, and the first entry whose running total of
+					// chances exceeds the roll wins.
 					int tempRoll = UnityEngine.Random.Range (0, 100);
+					float rollTotal = 0;
 
 					// The first three chests (gachaRoll 0, 1 and 2) take a fixed sequence from the
 					// first-use tables instead of a random roll. The Twitter chest never uses this
@@ -256,14 +256,14 @@ public partial class QuizScript : MonoBehaviour
 					} else if (twitterGacha) {
 						if (IsTwitterBadgeAvailable ()) {
 							for (int i = 0; i < bonusTwitterGachaTable.Length; i++) {
-								if (tempRoll < bonusTwitterGachaTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusTwitterGachaTable [i].chance)) {
 									bonusGiven = bonusTwitterGachaTable [i].bonusType;
 									break;
 								}
 							}
 						} else {
 							for (int i = 0; i < bonusTwitterGachaNoBadgeTable.Length; i++) {
-								if (tempRoll < bonusTwitterGachaNoBadgeTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusTwitterGachaNoBadgeTable [i].chance)) {
 									bonusGiven = bonusTwitterGachaNoBadgeTable [i].bonusType;
 									break;
 								}
@@ -274,14 +274,14 @@ public partial class QuizScript : MonoBehaviour
 						// chosen by ad availability at roll time.
 						if (QuizAds.isAdAvailable ()) {
 							for (int i = 0; i < bonusPercentageMultiTable.Length; i++) {
-								if (tempRoll < bonusPercentageMultiTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusPercentageMultiTable [i].chance)) {
 									bonusGiven = bonusPercentageMultiTable [i].bonusType;
 									break;
 								}
 							}
 						} else {
 							for (int i = 0; i < bonusnoAdPercentageMultiTable.Length; i++) {
-								if (tempRoll < bonusnoAdPercentageMultiTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusnoAdPercentageMultiTable [i].chance)) {
 									bonusGiven = bonusnoAdPercentageMultiTable [i].bonusType;
 									break;
 								}
@@ -293,11 +293,11 @@ public partial class QuizScript : MonoBehaviour
 						// many entries. Ad availability is checked on every step, not once.
 						for (int i = 0; i < bonusDailyPercentageTable.Length; i++) {
 							if (QuizAds.isAdAvailable ()) {
-								if (tempRoll < bonusDailyPercentageTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusDailyPercentageTable [i].chance)) {
 									bonusGiven = bonusDailyPercentageTable [i].bonusType;
 									break;
 								}
-							} else if (tempRoll < bonusDailynoAdPercentageTable [i].chance) {
+							} else if (tempRoll < (rollTotal += bonusDailynoAdPercentageTable [i].chance)) {
 								bonusGiven = bonusDailynoAdPercentageTable [i].bonusType;
 								break;
 							}
@@ -305,11 +305,11 @@ public partial class QuizScript : MonoBehaviour
 					} else {
 						for (int i = 0; i < bonusNormalPercentageTable.Length; i++) {
 							if (QuizAds.isAdAvailable ()) {
-								if (tempRoll < bonusNormalPercentageTable [i].chance) {
+								if (tempRoll < (rollTotal += bonusNormalPercentageTable [i].chance)) {
 									bonusGiven = bonusNormalPercentageTable [i].bonusType;
 									break;
 								}
-							} else if (tempRoll < bonusnoAdNormalPercentageTable [i].chance) {
+							} else if (tempRoll < (rollTotal += bonusnoAdNormalPercentageTable [i].chance)) {
 								bonusGiven = bonusnoAdNormalPercentageTable [i].bonusType;
 								break;
 							}

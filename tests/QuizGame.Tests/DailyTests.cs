@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -102,5 +103,33 @@ public class DailyTests
 		Game.Start(prefs);
 		Game.Frames(300);
 		Assert.Equal(xp + 200, QuizScript.PlayerData.XP);
+	}
+
+	[Fact]
+	public void ChestsPastTheFirstThreeGiveDifferentRewards()
+	{
+		Game.StartPastTutorial();
+		Game.OpenTodaysDaily();
+		UnityHost.PressBack();
+		Game.Frames(30);
+		// the first three chests of a player always hold the same reward
+		PlayerDataStruct player = QuizScript.PlayerData;
+		player.gachaRoll = 3;
+		Game.Set("playerdata", player);
+		List<string> rewards = new List<string>();
+		for (int daily = 344; daily <= 346; daily++)
+		{
+			TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
+			SolveTheGeneratedDaily(7);
+			Game.Frames(100);
+			UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
+			Game.Frames(100);
+			rewards.Add(Game.Get<object>("bonusGiven").ToString());
+			UnityHost.PressBack();
+			Game.Frames(30);
+			Assert.Equal(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT, QuizScript.currentQuizState);
+		}
+		// a roll past a row's own chance still falls in a row of the table, so the rewards differ
+		Assert.True(rewards.Distinct().Count() > 1, string.Join(",", rewards));
 	}
 }
