@@ -603,6 +603,10 @@ public partial class QuizScript : MonoBehaviour {
 				dailyTimerTime[dailyId] = 0;
 			}	
 		}
+		else{
+			// an old daily keeps no time, so its clock starts again
+			dailyPuzzleTimer = 0;
+		}
 		if (QuizScriptNetworking.DoingMultiplayerMatch() || AmIUsingMultiplayerForDailyPuzzles(activeDailyPuzzle)){
 			int multiPuzzleCounter = 0;
 			for (int i = 0; i < 10; i++){

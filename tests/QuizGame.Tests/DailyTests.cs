@@ -72,23 +72,6 @@ public class DailyTests
 	}
 
 	[Fact]
-	public void AnOldGeneratedDailyUnlockedByVideoOpensWithItsOwnTheme()
-	{
-		Game.StartPastTutorial();
-		QuizScript.todaysDailyPuzzle = 346;
-		TapAndSettle("NO");
-		TapAndSettle("Daily Puzzle");
-		TapAndSettle("Left_arrow_button_64");
-		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(339), 0]);
-		TapAndSettle("videoad");
-		Game.Frames(60);
-		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
-		Assert.Equal(339, QuizScript.activeDailyPuzzle);
-		Assert.Equal(QuizData.Category.GEOGRAPHY_1, QuizScript.currentCategory);
-		Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
-	}
-
-	[Fact]
 	public void TheFinishPagesXpIsKeptAfterARestart()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + System.Guid.NewGuid().ToString("N") + ".txt");
@@ -131,5 +114,30 @@ public class DailyTests
 		}
 		// a roll past a row's own chance still falls in a row of the table, so the rewards differ
 		Assert.True(rewards.Distinct().Count() > 1, string.Join(",", rewards));
+	}
+
+	[Fact]
+	public void OldGeneratedDailiesUnlockedByVideoOpenOnTheirOwnThemeEachWithItsClockFromNothing()
+	{
+		Game.StartPastTutorial();
+		QuizScript.todaysDailyPuzzle = 346;
+		TapAndSettle("NO");
+		TapAndSettle("Daily Puzzle");
+		TapAndSettle("Left_arrow_button_64");
+		// named "1-05" and "2-05": categories 0 and 1, theme 4 (from 0)
+		foreach (int daily in new[] { 339, 340 })
+		{
+			TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
+			TapAndSettle("videoad");
+			Game.Frames(30);
+			Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+			Assert.Equal(daily, QuizScript.activeDailyPuzzle);
+			Assert.Equal((QuizData.Category)(daily - 339), QuizScript.currentCategory);
+			Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
+			Assert.InRange(Game.Get<float>("dailyPuzzleTimer"), 0.1f, 3f);
+			Game.Frames(300);
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
 	}
 }
