@@ -291,6 +291,12 @@ public partial class QuizScript : MonoBehaviour
     {
         if (doneStartLoopComplete == false)
         {
+            // the tutorial-gated steps that a new player's tutorial held back get their turn
+            // again once the tutorial is done
+            if (startLoopInteration >= 28 && HasTutorialBeenCompleted() == true)
+            {
+                startLoopInteration = 12;
+            }
             startLoopInteration++;
 
             // This check sits outside the switch, so it runs on the first call from the sixth on
@@ -432,9 +438,8 @@ public partial class QuizScript : MonoBehaviour
 
                     break;
                 case 13:
-                    // Tutorial-gated steps are tried only on the call whose count matches. The
-                    // counter only rises, so a step whose tutorial check fails on that call is
-                    // skipped for the rest of this run.
+                    // Tutorial-gated steps are tried only on the call whose count matches. A step
+                    // whose tutorial check fails is tried again once the tutorial is done (above).
                     if (doneStartLoop12 == false && HasTutorialBeenCompleted() == true)
                     {
                         doneStartLoop12 = true;
@@ -602,10 +607,9 @@ public partial class QuizScript : MonoBehaviour
                         {
                             QuizAds.InitQuizAdsVungle();
                         }
-                        // doneStartLoopComplete is set only here, and only when the tutorial is
-                        // completed on the 28th call. Otherwise the counter keeps rising past
-                        // every case, and the else branch that sets doneStartLoopInit is never
-                        // reached.
+                        // doneStartLoopComplete is set only here, once the tutorial is
+                        // completed; a run that starts in the tutorial comes back over the gated
+                        // steps when it ends.
                         doneStartLoopComplete = true;
                     }
                     break;

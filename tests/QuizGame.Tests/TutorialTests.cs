@@ -17,6 +17,46 @@ public class TutorialTests
 		}
 	}
 
+	static void TapAndSettle(string text)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Game.Frames(30);
+	}
+
+	/// <summary>
+	/// A new player's tutorial by taps: the tutorial puzzle's two stages, then the first puzzle
+	/// of the player's choosing, and back to the front page.
+	/// </summary>
+	static void PlayTheTutorial()
+	{
+		Game.Start();
+		Game.Frames(300);
+		foreach (string text in new[] { "NEXT", "NEXT", "Answ", "er1", "NEXT", "Question 2", "80", "YES", "Answ", "er2", "Answ", "er3", "NEXT",
+			"Category 1", "1-01", "I", "Answ", "er1", "Answ", "er2", "Answ", "er3" })
+		{
+			TapAndSettle(text);
+		}
+		Game.Frames(30);
+		for (int page = 0; page < 4; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+	}
+
+	[Fact]
+	public void OnceTheTutorialIsDoneTheRunOffersVideos()
+	{
+		PlayTheTutorial();
+		TapAndSettle("NO");
+		TapAndSettle("PLAY");
+		TapAndSettle("Category 1");
+		TapAndSettle("1-01");
+		TapAndSettle("II");
+		Assert.True(Example.Tap("videoad"));
+	}
+
 	[Fact]
 	public void BackOnTheTutorialPuzzleLeavesItsPageOnScreen()
 	{
