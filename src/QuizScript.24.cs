@@ -169,6 +169,8 @@ public partial class QuizScript : MonoBehaviour
 			currentWeek = maxWeek;
 			QuizLoadSave.LoadAllDailyPuzzles(currentWeek * 7 + 1, currentWeek * 7 + 8);
 			SetWantedQuizState(NewQuizState.PLAY_DAILY_PUZZLE_SELECT);
+			// the daily puzzles' tutorial starts with the first visit (isDailyPuzzleTutorialOn)
+			SetTutorialFlag(25);
 			PlayMenuClickSound();
 		}
 		else if (buttonsOn && PageButton(0.5f, 0.65f, barWidth, barHeight, 6, "MULTIPLAYER", colourLevel4, drawUpdate))
@@ -601,11 +603,19 @@ public partial class QuizScript : MonoBehaviour
 		}
 
 		questionButtonWidth = Screen.width * 0.9f;
+		// the idle-hint prompt: once the hint tutorial is done, a player stuck for HINT_APPEAR_TIME
+		// sees the first open clue pulse (by its slot, from 1)
+		hintCheckButton = CanShowHintCheck() ? 0 : -1;
 		for (int k = 0; k < clues && k < 7; k++)
 		{
 			int answer = questions[k];
 			bool answered = IsAnswerAnswered(answer);
-			DoQuestionButtonScaleIfHintOn(k);
+			if (hintCheckButton == 0 && !answered)
+			{
+				hintCheckButton = k + 1;
+				SetTutorialFlag((int)TutorialStage3.HINTCHECK);
+			}
+			DoQuestionButtonScaleIfHintOn(k + 1);
 			Rect bar = new Rect(Screen.width * 0.5f - questionButtonWidthActive / 2 + offsetsPosX[k + 1], Screen.height * (0.14f + k * 0.07f) - questionButtonHeightActive * 0.45f, questionButtonWidthActive, questionButtonHeightActive * 0.9f);
 			if (drawUpdate)
 			{
@@ -626,6 +636,8 @@ public partial class QuizScript : MonoBehaviour
 			{
 				currentHintWanted = answer;
 				dopuzzlestate = dopuzzleSubtstate.HINT;
+				// the hint tutorial's step: tap the question you want help with
+				SetTutorialFlag(5);
 				PlayMenuClickSound();
 			}
 		}
@@ -910,6 +922,8 @@ public partial class QuizScript : MonoBehaviour
 			bool completed = QuizData.DailyPuzzleCompleted[(int)QuizLanguage.languageUsed, daily];
 			if (PageButton(0.5f, posY, barWidth, barHeight, i + 1, QuizLanguage.localisedTextArray[GetDailyTextId(daily), (int)QuizLanguage.languageUsed], completed ? colourCompletedPuzzle : (closed ? colourPuzzleLocked : colourDailyButton), drawUpdate))
 			{
+				// a daily chosen ends the daily puzzles' tutorial
+				SetTutorialFlag(28);
 				PlayMenuClickSound();
 				if (closed)
 				{
@@ -926,6 +940,13 @@ public partial class QuizScript : MonoBehaviour
 				GUI.color = colourNormal;
 				GUI.DrawTexture(new Rect(Screen.width * 0.85f - picSize / 2 + offsetsPosX[i + 1], Screen.height * posY - picSize / 2, picSize, picSize), closed ? uiPics[4] : uiPics[34]);
 			}
+		}
+
+		if (drawUpdate && isDailyPuzzleTutorialOn())
+		{
+			questionButtonInvisStyle.fontSize = fontSize3;
+			GUI.Label(new Rect(Screen.width * 0.05f, Screen.height * 0.8f, Screen.width * 0.9f, Screen.height * 0.06f), "A NEW PUZZLE EVERY DAY: HOW FAST CAN YOU SOLVE IT?", questionButtonInvisStyle);
+			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
 		}
 
 		float arrowSize = Screen.height * 0.06f;

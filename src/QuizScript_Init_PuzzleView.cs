@@ -61,6 +61,8 @@ public partial class QuizScript : MonoBehaviour
 
 		string orgstring = answerString;
 		ResetHintTimer();
+		// the hint's highlight: from the hint tutorial's on, an idle player is prompted (CanShowHintCheck)
+		SetTutorialFlag((int)TutorialStage3.HINT3);
 		if(!AutoBot)
 			PlayGetAHintSound();
 

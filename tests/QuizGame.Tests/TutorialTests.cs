@@ -67,4 +67,44 @@ public class TutorialTests
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
 		AssertAllOnScreen();
 	}
+
+	static Rect DrawnAt(string text)
+	{
+		return UnityHost.Drawn.Last(item => item.text == text).rect;
+	}
+
+	[Fact]
+	public void AfterTheHintTutorialAPlayerStuckOnAPuzzleSeesTheFirstOpenCluePulse()
+	{
+		PlayTheTutorial();
+		TapAndSettle("NO");
+		TapAndSettle("PLAY");
+		TapAndSettle("Category 2");
+		TapAndSettle("2-01");
+		TapAndSettle("I");
+		Assert.Equal(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
+		// idle for longer than HINT_APPEAR_TIME
+		Game.Frames(315);
+		Assert.NotEqual(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
+		// a found word starts the wait again
+		TapAndSettle("Answ");
+		TapAndSettle("er1");
+		Game.Frames(30);
+		Assert.Equal(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
+	}
+
+	[Fact]
+	public void TheDailyPuzzlesTutorialShowsOnTheFirstVisitUntilADailyIsChosen()
+	{
+		const string message = "A NEW PUZZLE EVERY DAY: HOW FAST CAN YOU SOLVE IT?";
+		Game.StartPastTutorial();
+		TapAndSettle("NO");
+		TapAndSettle("Daily Puzzle");
+		Assert.True(UnityHost.Drawn.Any(item => item.text == message));
+		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(QuizScript.todaysDailyPuzzle), 0]);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT, QuizScript.currentQuizState);
+		Assert.False(UnityHost.Drawn.Any(item => item.text == message));
+	}
 }
