@@ -70,20 +70,23 @@ public partial class QuizScript : MonoBehaviour
 			if (currentQuizState == NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI && !multistartgeneratingpuzzle)
 			{
 				// a generated daily is built on the theme's first seed of its own category and theme,
-				// the ones GetDailyPuzzleBaseTextId names it by, with all seven words open as a daily
-				// needs them to be completed (DoAnswerGuess)
+				// the ones GetDailyPuzzleBaseTextId names it by
 				int row = GetDailyPuzzleBaseTextId(activeDailyPuzzle) - 0xb;
 				currentCategory = (QuizData.Category)(row / TWEETCHANCEPERCENTAGE);
 				currentTheme = (QuizData.Theme)(row % TWEETCHANCEPERCENTAGE);
 				QuizScriptNetworking.OverridePlayerSeeds(0);
-				QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
 			}
 			DoMultiPuzzleGenerate(0);
 		}
 		else if (currentQuizState == NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI && wantedQuizState == currentQuizState)
 		{
-			// the generated daily is set up as puzzle 1 (DoMultiPuzzleGenerate), so it starts
+			// the generated daily is set up as puzzle 1 (DoMultiPuzzleGenerate), so it starts, with
+			// all seven words open as DoAnswerGuess needs them for a daily; the matches keep their
+			// own difficulty
+			QuizScriptNetworking.multiDifficulty matchDifficulty = QuizScriptNetworking.GetMultiDifficultySelected();
+			QuizScriptNetworking.SetMultiDifficultySelected(QuizScriptNetworking.multiDifficulty.HARD);
 			SetupAndStartPuzzle(1);
+			QuizScriptNetworking.SetMultiDifficultySelected(matchDifficulty);
 		}
 
 		if (wantedQuizState != currentQuizState)
