@@ -584,6 +584,10 @@ public partial class QuizScript : MonoBehaviour {
 						genCounter++;
 					}						
 				}
+				// a generated daily keeps the words already found in it
+				if (doingDailyPuzzles && QuizData.DailyPuzzleAnswerAnswered[(int)QuizLanguage.languageUsed, activeDailyPuzzle, i]){
+					immediatePuzzleAnswerAnswered[i] = true;
+				}
 			}
 			
 		}
@@ -601,6 +605,10 @@ public partial class QuizScript : MonoBehaviour {
 				dailyTimerId[dailyId] = activeDailyPuzzle;
 				dailyTimerTime[dailyId] = 0;
 			}	
+		}
+		else{
+			// an old daily keeps no time, so its clock starts again
+			dailyPuzzleTimer = 0;
 		}
 		if (QuizScriptNetworking.DoingMultiplayerMatch() || AmIUsingMultiplayerForDailyPuzzles(activeDailyPuzzle)){
 			int multiPuzzleCounter = 0;

@@ -43,7 +43,8 @@ public partial class QuizScript : MonoBehaviour
 		if (exitTimer > 0)
 		{
 			exitTimer -= Time.deltaTime;
-			// a screen already set at once (SetPuzzleView) enters once the exit has run
+			// a page already current (set at once by SetPuzzleView, or sent back to itself by the
+			// tutorial's redirects) enters again once its exit is done
 			if (exitTimer <= 0 && wantedQuizState == currentQuizState)
 			{
 				SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
