@@ -68,7 +68,7 @@ public class DailyTests
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
 		Game.Frames(100);
 		Assert.Equal("SHOW_AWARD_SCREEN", DopuzzleState());
-		Assert.True(Drawn("\n" + System.Math.Round(Game.Get<float>("dailyPuzzleTimer"), 2) + "s"));
+		Assert.True(Drawn(QuizLanguage.localisedTextArray[698, 0] + "\n" + System.Math.Round(Game.Get<float>("dailyPuzzleTimer"), 2) + "s"));
 	}
 
 	[Fact]
