@@ -39,39 +39,6 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.SHOW_DAILY_PUZZLE_HIGHSCORE:
 			DrawDailyPuzzleHighscore(drawUpdate);
 			break;
-		case NewQuizState.NEWS_PAGE:
-		case NewQuizState.STORE_PAGE:
-		case NewQuizState.STORE_COINS:
-		case NewQuizState.STORE_EXTRAS:
-		case NewQuizState.STORE_FREE:
-		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS:
-		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS:
-		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL:
-		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL:
-		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS:
-		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL:
-		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL:
-		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS:
-		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL:
-		case NewQuizState.STORE_TIER:
-		case NewQuizState.STORE_TIER_SHOWDESC:
-		case NewQuizState.GET_COINS:
-		case NewQuizState.OPTIONS_PAGE:
-		case NewQuizState.OPTIONS_FRIENDS:
-		case NewQuizState.OPTIONS_FEEDBACK:
-		case NewQuizState.OPTIONS_ABOUT:
-		case NewQuizState.OPTIONS_ABOUT_CREDITS:
-		case NewQuizState.BADGE_MACHINE:
-		case NewQuizState.BADGE_MACHINE_ROLL:
-		case NewQuizState.PROFILE_PAGE:
-		case NewQuizState.PROFILE_TITLE:
-		case NewQuizState.PROFILE_ACHIEVEMENTS:
-		case NewQuizState.PROFILE_LEVEL:
-		case NewQuizState.PROFILE_MULTILEVEL:
-		case NewQuizState.PROFILE_AVATAR:
-		case NewQuizState.PROFILE_COUNTRY:
-			DrawMenuScreen(drawUpdate);
-			break;
 		case NewQuizState.MULTIPLAY_MATCH_SELECT:
 		case NewQuizState.MULTIPLAY_CATEGORY_SELECT:
 		case NewQuizState.MULTIPLAY_CHALLENGE_SELECT:
@@ -85,6 +52,10 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.MULTIPLAY_DISCONNECT_OPPONENT_INLOBBY:
 		case NewQuizState.MULTIPLAY_DISCONNECT_ME:
 			DrawMultiplayerScreen(drawUpdate);
+			break;
+		default:
+			// the menu pages (news, store, options, badge machine, profile) pick their own
+			DrawMenuScreen(drawUpdate);
 			break;
 		}
 	}

@@ -72,14 +72,7 @@ public partial class QuizScript : MonoBehaviour {
 		dictionary.Add("Type", "Video_DailyPuzzle");
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), dictionary);
 		Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-		// Puzzle numbers up to 200 map to localised names starting at row 213. Larger numbers use
-		// a plain generated label, because the text table only covers that range.
-		if (wantToUnlockPuzzle <= 200) {
-			dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[213 + wantToUnlockPuzzle, 0].ToString());
-		}
-		else {
-			dictionary2.Add("DailyPuzzle", "DAILY PUZZLE " + wantToUnlockPuzzle);
-		}
+		dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(wantToUnlockPuzzle), 0].ToString());
 
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.UNLOCK_Dailypuzzle.ToString(), dictionary2);
 		QuizScript.FlagVideoviewEvent("Video_DailyPuzzle");
