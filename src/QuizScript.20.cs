@@ -488,9 +488,6 @@ public partial class QuizScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Pairs a bonus type with its chance value. Callers give meaning to the chance figure.
-	/// </summary>
-	/// <summary>
 	/// The reward's own name. The chest tables' names (Nothing, Extras, ...) are aliases of
 	/// rewards, and ToString may give the alias: a 50-coin video would log as Nothing. The rewards
 	/// are declared first, in value order.
@@ -500,6 +497,9 @@ public partial class QuizScript : MonoBehaviour {
 		return typeof(BonusType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)[(int)type].Name;
 	}
 
+	/// <summary>
+	/// Pairs a bonus type with its chance value. Callers give meaning to the chance figure.
+	/// </summary>
 	public struct bonusPercentage
 	{
 		public BonusType bonusType;
