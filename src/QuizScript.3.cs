@@ -318,13 +318,14 @@ private void InitialiseNewsArray()
 		QuizScript.friendsnewsarray[count].lastActionData = 0;
 		QuizScript.friendsnewsarray[count].timestamp = 0;
 	}
-	// the player's saved actions go back into the news, newest first; the name is set at sign-in
+	// the player's saved actions go back into the news, newest first, with the text they were
+	// saved with; the name is set at sign-in
 	for (int count = 0; count < QuizScript.lastActionArray.Length; count++)
 	{
 		if (QuizScript.lastActionArray[count].lastAction != QuizScript.LastActionType.NONE)
 		{
 			QuizScript.AddActionToNews("LOCALPLAYER", QuizScript.lastActionArray[count].lastAction, QuizScript.lastActionArray[count].lastActionData, QuizScript.lastActionArray[count].timeStamp,
-				GenerateLastAction(QuizScript.lastActionArray[count].lastAction, QuizScript.lastActionArray[count].lastActionData), playerdata.badge, 0);
+				QuizScript.lastActionArray[count].lastActionDesc, playerdata.badge, 0);
 		}
 	}
 }

@@ -39,7 +39,9 @@ public class NewsTests
 		StartOnFrontPage(prefs);
 		double now = QuizScript.GetCurrentTimeAsTimeStamp();
 		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme, 0, now - 60, true, true);
-		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Levelled_Up, 2, now, true, true);
+		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_DailyPuzzle, 346, now, true, true);
+		TapAndWait("commenting_64");
+		string[] inRun = NewsItems();
 		PlayerPrefs.Save();
 
 		Game.Start(prefs);
@@ -48,7 +50,8 @@ public class NewsTests
 		Assert.Equal(QuizScript.NewQuizState.NEWS_PAGE, QuizScript.currentQuizState);
 		string[] items = NewsItems();
 		Assert.Equal(2, items.Length);
-		Assert.EndsWith("\n2\n" + new DateTime(1970, 1, 1, 8, 0, 0, DateTimeKind.Utc).AddSeconds(now).ToString("yyyy-MM-dd HH:mm"), items[0]);
+		Assert.Equal(inRun, items);
+		Assert.Contains("8-05", items[0]);
 		Assert.Contains("1-01", items[1]);
 	}
 
