@@ -32,7 +32,15 @@ public partial class QuizScript : MonoBehaviour
 			doingDailyPuzzles = false;
 		}
 
-		SetupPuzzle();
+		// a generated daily is built first, as on the daily page, and then starts
+		if(doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle))
+		{
+			currentQuizState = NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
+			wantedQuizState = NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI;
+			QuizScriptNetworking.ResetMultiPuzzleGenVars();
+		}
+		else
+			SetupPuzzle();
 
 		viewingQuiz = true;
 

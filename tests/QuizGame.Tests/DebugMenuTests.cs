@@ -82,5 +82,12 @@ public class DebugMenuTests
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT, QuizScript.currentQuizState);
+
+		// a generated daily is built on its own category and theme, then opens
+		Assert.True(Example.View("daily 300"));
+		Game.Frames(30);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		Assert.True(DrawnAs("2-01").rect.y > -10);
+		Assert.True(DrawnAs("Question 1").rect.x >= 0);
 	}
 }
