@@ -6,35 +6,9 @@ using Xunit;
 
 public class DailyTests
 {
-	static void TapAndSettle(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
-	}
-
 	static string DopuzzleState()
 	{
 		return Game.Get<object>("dopuzzlestate").ToString();
-	}
-
-	/// <summary>
-	/// Taps the fragments of up to this many words the generated puzzle leaves open, in the
-	/// lengths it cut each word into.
-	/// </summary>
-	static void SolveTheGeneratedDaily(int words)
-	{
-		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		for (int i = 0; i < 10 && words > 0; i++)
-		{
-			if (!QuizScript.immediatePuzzleAnswerUsed[i] || QuizScript.immediatePuzzleAnswerAnswered[i])
-				continue;
-			for (int j = 0, at = 0; j < 20 && QuizScript.immediatePuzzleAnswerSplit[i, j] > 0; at += QuizScript.immediatePuzzleAnswerSplit[i, j], j++)
-			{
-				TapAndSettle(answers[i].Substring(at, QuizScript.immediatePuzzleAnswerSplit[i, j]));
-			}
-			Assert.True(QuizScript.immediatePuzzleAnswerAnswered[i]);
-			words--;
-		}
 	}
 
 	static bool Drawn(string text)
@@ -55,12 +29,12 @@ public class DailyTests
 		Assert.True(Game.Get<float>("dailyPuzzleTimer") > 0);
 
 		// a word found, the daily left and opened again: the word stays found
-		SolveTheGeneratedDaily(1);
+		Game.SolveOpenWords(1);
 		UnityHost.PressBack();
 		Game.Frames(30);
-		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0]);
+		Game.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0]);
 		Assert.Equal(6, QuizScript.immediatePuzzleAnswerAnswered.Count(answered => !answered));
-		SolveTheGeneratedDaily(7);
+		Game.SolveOpenWords(7);
 		Game.Frames(100);
 		Assert.True(QuizData.DailyPuzzleCompleted[0, 346]);
 		Assert.Equal("FINISH_PUZZLE", DopuzzleState());
@@ -78,7 +52,7 @@ public class DailyTests
 		Game.StartPastTutorial(prefs);
 		Game.OpenTodaysDaily();
 		int xp = QuizScript.PlayerData.XP;
-		SolveTheGeneratedDaily(7);
+		Game.SolveOpenWords(7);
 		Game.Frames(30);
 		Assert.Equal(xp + 200, QuizScript.PlayerData.XP);
 
@@ -102,8 +76,8 @@ public class DailyTests
 		List<string> rewards = new List<string>();
 		for (int daily = 344; daily <= 346; daily++)
 		{
-			TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
-			SolveTheGeneratedDaily(7);
+			Game.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
+			Game.SolveOpenWords(7);
 			Game.Frames(100);
 			UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
 			Game.Frames(100);
@@ -121,14 +95,14 @@ public class DailyTests
 	{
 		Game.StartPastTutorial();
 		QuizScript.todaysDailyPuzzle = 346;
-		TapAndSettle("NO");
-		TapAndSettle("Daily Puzzle");
-		TapAndSettle("Left_arrow_button_64");
+		Game.Tap("NO");
+		Game.Tap("Daily Puzzle");
+		Game.Tap("Left_arrow_button_64");
 		// named "1-05" and "2-05": categories 0 and 1, theme 4 (from 0)
 		foreach (int daily in new[] { 339, 340 })
 		{
-			TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
-			TapAndSettle("videoad");
+			Game.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0]);
+			Game.Tap("videoad");
 			Game.Frames(30);
 			Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
 			Assert.Equal(daily, QuizScript.activeDailyPuzzle);

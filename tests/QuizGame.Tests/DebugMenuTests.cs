@@ -15,7 +15,7 @@ public class DebugMenuTests
 	public void TheTweetBotPostsTenTimesAndStops()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("TWEET BOT OFF");
+		Game.Tap("TWEET BOT OFF");
 		UnityHost.PressBack();
 		// a round takes about 40 s of frames
 		Game.Frames(15000);
@@ -27,7 +27,7 @@ public class DebugMenuTests
 	public void WithTheMenuOpenATapOnAnOptionsRowOpensThatPage()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("Find new friends");
+		Game.Tap("Find new friends");
 		Assert.Equal(QuizScript.NewQuizState.OPTIONS_FRIENDS, QuizScript.currentQuizState);
 		Assert.False(Game.Get<bool>("TWEET_AUTOBOT_IS_ACTIVE"));
 	}
@@ -36,7 +36,7 @@ public class DebugMenuTests
 	public void TheVersionRowShowsTheReleasedVersionAndTodaysDate()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("VERSION OFF");
+		Game.Tap("VERSION OFF");
 		Assert.NotNull(DrawnAs("Version:1.48"));
 		Assert.NotNull(DrawnAs("GP date:  D: " + DateTime.Now.Day + "  M: " + DateTime.Now.Month + "  Y: " + DateTime.Now.Year));
 	}
@@ -47,7 +47,7 @@ public class DebugMenuTests
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
 		Game.StartPastTutorial(prefs);
 		// the front page first asks about reminders
-		DebugTests.Tap("NO");
+		Game.Tap("NO");
 		PlayerPrefs.Save();
 		// the next start finds a newer release reported
 		Game.Start(prefs);
@@ -55,7 +55,7 @@ public class DebugMenuTests
 		Game.Frames(300);
 		Assert.NotNull(DrawnAs("Version 1.5 has been released"));
 
-		DebugTests.Tap("NEW VERSION AVAILABLE");
+		Game.Tap("NEW VERSION AVAILABLE");
 		Assert.Null(DrawnAs("NEW VERSION AVAILABLE"));
 		// the tap went to the message, not to the page beneath it
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);

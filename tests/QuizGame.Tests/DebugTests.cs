@@ -15,15 +15,9 @@ public class DebugTests
 	internal static void OpenDebugMenu()
 	{
 		Game.StartPastTutorial();
-		Tap("settings-work-tool_64");
+		Game.Tap("settings-work-tool_64");
 		Assert.Equal(QuizScript.NewQuizState.OPTIONS_PAGE, QuizScript.currentQuizState);
-		Tap("DEBUG");
-	}
-
-	internal static void Tap(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
+		Game.Tap("DEBUG");
 	}
 
 	static bool Drawn(string text)
@@ -37,12 +31,12 @@ public class DebugTests
 		OpenDebugMenu();
 		Assert.True(Drawn("AUTO BOT OFF"));
 
-		Tap("TIMING OFF");
+		Game.Tap("TIMING OFF");
 		Assert.True(Drawn("NEXT"));
-		Tap("TIMING ON");
+		Game.Tap("TIMING ON");
 		Assert.False(Drawn("NEXT"));
 
-		Tap("DEBUG");
+		Game.Tap("DEBUG");
 		Assert.False(Drawn("TIMING OFF"));
 	}
 
@@ -51,13 +45,13 @@ public class DebugTests
 	{
 		OpenDebugMenu();
 		int spawned = CFX_SpawnSystem.spawnCount;
-		Tap("PARTICLES OFF");
+		Game.Tap("PARTICLES OFF");
 		Game.Frames(40);
 		// one effect for the one star, named and placed as the star
 		Assert.Equal(spawned + 1, CFX_SpawnSystem.spawnCount);
 		Assert.NotNull(GameObject.Find("particleinstance0").GetComponent<ParticleSystem>());
 
-		Tap("PARTICLES ON");
+		Game.Tap("PARTICLES ON");
 		Game.Frames(120);
 		Assert.Equal(spawned + 1, CFX_SpawnSystem.spawnCount);
 	}
@@ -66,7 +60,7 @@ public class DebugTests
 	public void TheAutoBotWalksEveryPuzzleAndEndsWhereItStarted()
 	{
 		OpenDebugMenu();
-		Tap("AUTO BOT OFF");
+		Game.Tap("AUTO BOT OFF");
 		StringWriter printed = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(printed);
@@ -96,12 +90,12 @@ public class DebugTests
 	public void TheTweetBotSharesTheCurrentThemeOnRequestAndStopsAtItsLimit()
 	{
 		OpenDebugMenu();
-		Tap("TWEET BOT OFF");
+		Game.Tap("TWEET BOT OFF");
 		// the last of the bot's shares
 		Game.Set("tweetAmount", 9);
 		QuizData.Category category = QuizScript.currentCategory;
 		QuizData.Theme theme = QuizScript.currentTheme;
-		Tap("TWEET THIS THEME");
+		Game.Tap("TWEET THIS THEME");
 		Game.Frames(1500);
 		Assert.Equal(QuizScript.tweetBotState.REACHED_TWEET_LIMITS, Game.Get<QuizScript.tweetBotState>("tweetState"));
 		Assert.True(Assert.Single(Prime31.TwitterCombo.posts).delivered);
@@ -119,7 +113,7 @@ public class DebugTests
 		try
 		{
 			OpenDebugMenu();
-			Tap("GENERATE SEEDS");
+			Game.Tap("GENERATE SEEDS");
 			// one theme a frame, then the file is closed and the menu hidden
 			Game.Frames(700);
 			Assert.False(QuizScript.showDebugMenu);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -102,6 +103,96 @@ public static class Game
 			Assert.True(Example.Tap(text), "nothing drawn as " + text);
 			Frames(30);
 		}
+	}
+
+	/// <summary>
+	/// Taps the item drawn with this text or picture name and runs the frames after it.
+	/// </summary>
+	public static void Tap(string text, int frames = 30)
+	{
+		Assert.True(Example.Tap(text), "nothing drawn as " + text);
+		Frames(frames);
+	}
+
+	/// <summary>
+	/// The free fragments on the puzzle page that spell the word, front first.
+	/// </summary>
+	public static List<string> FragmentsOf(string word)
+	{
+		string[] splits = Get<string[]>("lettersSplits");
+		bool[] selected = Get<bool[]>("lettersSelected");
+		List<string> free = new List<string>();
+		for (int j = 0; j < splits.Length; j++)
+		{
+			if (!selected[j] && !string.IsNullOrEmpty(splits[j]))
+				free.Add(splits[j]);
+		}
+		List<string> fragments = Plan(word, free);
+		Assert.True(fragments != null, "no fragments spell " + word);
+		return fragments;
+	}
+
+	static List<string> Plan(string rest, List<string> free)
+	{
+		if (rest.Length == 0)
+			return new List<string>();
+		foreach (string f in free.Distinct())
+		{
+			if (!rest.StartsWith(f, StringComparison.Ordinal))
+				continue;
+			List<string> left = new List<string>(free);
+			left.Remove(f);
+			List<string> tail = Plan(rest.Substring(f.Length), left);
+			if (tail != null)
+			{
+				tail.Insert(0, f);
+				return tail;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Taps the fragments of up to this many words the puzzle on screen leaves open, running the
+	/// frames given after each tap; gives the last word found.
+	/// </summary>
+	public static string SolveOpenWords(int words = 10, int frames = 30)
+	{
+		string[] answers = Get<string[]>("wordAnswerNoSpaces");
+		string word = null;
+		for (int i = 0; i < 10 && words > 0; i++)
+		{
+			if (!(bool)Call("IsAnswerUsed", i) || (bool)Call("IsAnswerAnswered", i))
+				continue;
+			foreach (string fragment in FragmentsOf(answers[i]))
+			{
+				Tap(fragment, frames);
+			}
+			Assert.True((bool)Call("IsAnswerAnswered", i), "not found: " + answers[i]);
+			word = answers[i];
+			words--;
+		}
+		return word;
+	}
+
+	/// <summary>
+	/// The badge machine, opened from the front page, rolled once for each of this many tokens;
+	/// gives the badges won in turn.
+	/// </summary>
+	public static List<QuizScript.Badges> RollTheBadgeMachine(int tokens)
+	{
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.badgeTokens = tokens;
+		QuizScript.PlayerData = pd;
+		Tap("Computer_Security_Shield_64");
+		List<QuizScript.Badges> won = new List<QuizScript.Badges>();
+		for (; tokens > 0; tokens--)
+		{
+			// the token count sits on the roll bar
+			Tap(tokens.ToString(), 90);
+			won.Add(Get<QuizScript.Badges>("rewardbadge"));
+		}
+		return won;
 	}
 
 	public static void Frames(int n)

@@ -54,21 +54,6 @@ public class MatchTests
 		Game.Frames(15);
 	}
 
-	/// <summary>
-	/// Taps the fragments of the first open word of the match puzzle, a frame apart.
-	/// </summary>
-	static string SolveAWord()
-	{
-		int answer = Game.Get<int[]>("questions").First(q => QuizScript.immediatePuzzleAnswerUsed[q] && !QuizScript.immediatePuzzleAnswerAnswered[q]);
-		string word = Game.Get<string[]>("wordAnswerNoSpaces")[answer];
-		foreach (string fragment in MultiplayerTests.FragmentsOf(word))
-		{
-			Assert.True(Example.Tap(fragment));
-			Game.Frames(1);
-		}
-		return word;
-	}
-
 	[Fact]
 	public void ANewMatchSendsNoMessageOfTheMatchBefore()
 	{
@@ -79,7 +64,7 @@ public class MatchTests
 		MultiplayerTests.FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
 		for (int word = 0; word < 3; word++)
 		{
-			SolveAWord();
+			Game.SolveOpenWords(1, 1);
 			Game.Frames(8);
 		}
 		MultiplayerTests.FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
@@ -119,7 +104,7 @@ public class MatchTests
 		Assert.True(QuizScriptNetworking.AmITheClient());
 		opponent.Received();
 
-		string word = SolveAWord();
+		string word = Game.SolveOpenWords(1, 1);
 		Game.Frames(2);
 		string score = opponent.Received().First(m => m.StartsWith("Score[Sep]"));
 		Assert.Equal(word.Length.ToString(), Fields(score)[1]);
@@ -133,18 +118,18 @@ public class MatchTests
 		Assert.Equal(1, QuizScript.GetMultiHintLimit());
 		StartThePracticeMatch();
 		int coins = QuizScript.PlayerData.coins;
-		MultiplayerTests.TapAndSettle(OpenClues()[0]);
-		MultiplayerTests.TapAndSettle("80");
-		MultiplayerTests.TapAndSettle("YES");
+		Game.Tap(OpenClues()[0]);
+		Game.Tap("80");
+		Game.Tap("YES");
 		Assert.Equal(coins - 80, QuizScript.PlayerData.coins);
 
 		// the limit is reached: a clue no longer opens the hint choice
-		MultiplayerTests.TapAndSettle(OpenClues()[1]);
+		Game.Tap(OpenClues()[1]);
 		Assert.Equal("PLAY", Game.Get<object>("dopuzzlestate").ToString());
 
 		// the next match counts afresh
 		StartThePracticeMatch();
-		MultiplayerTests.TapAndSettle(OpenClues()[0]);
+		Game.Tap(OpenClues()[0]);
 		Assert.Equal("HINT", Game.Get<object>("dopuzzlestate").ToString());
 	}
 
@@ -155,23 +140,23 @@ public class MatchTests
 		Game.StartPastTutorial(prefs);
 		QuizScript.GivePlayerCoins(150 - QuizScript.PlayerData.coins);
 		// the notification ask first
-		MultiplayerTests.TapAndSettle("NO");
-		MultiplayerTests.TapAndSettle("MULTIPLAYER");
-		MultiplayerTests.TapAndSettle("ONLINE MATCH");
-		MultiplayerTests.TapAndSettle("Category 1");
+		Game.Tap("NO");
+		Game.Tap("MULTIPLAYER");
+		Game.Tap("ONLINE MATCH");
+		Game.Tap("Category 1");
 
 		// four locked puzzles at 50 coins each: too few coins are refused
-		MultiplayerTests.TapAndSettle("1-02");
+		Game.Tap("1-02");
 		Assert.Contains(UnityHost.Drawn, item => item.text == "200 / 150");
-		MultiplayerTests.TapAndSettle("YES");
+		Game.Tap("YES");
 		Assert.Equal(150, QuizScript.PlayerData.coins);
 		Assert.Contains(UnityHost.Drawn, item => item.text == "200 / 150");
-		MultiplayerTests.TapAndSettle("NO");
+		Game.Tap("NO");
 		Assert.DoesNotContain(UnityHost.Drawn, item => item.text == "200 / 150");
 
 		QuizScript.GivePlayerCoins(100);
-		MultiplayerTests.TapAndSettle("1-02");
-		MultiplayerTests.TapAndSettle("YES");
+		Game.Tap("1-02");
+		Game.Tap("YES");
 		Assert.Equal(50, QuizScript.PlayerData.coins);
 		Assert.Equal(QuizScript.NewQuizState.MULTIPLAY_THEME_SELECT, QuizScript.currentQuizState);
 
@@ -188,7 +173,7 @@ public class MatchTests
 		Game.StartPastTutorial(prefs);
 		// a practice match won saves the profile
 		StartThePracticeMatch();
-		MultiplayerTests.SolveTheOpenWords();
+		Game.SolveOpenWords(10, 1);
 		MultiplayerTests.FramesUntil(() => QuizScript.PlayerData.multi1Points == 1, 100);
 		PlayerPrefs.Save();
 		Game.StartPastTutorial(prefs);

@@ -20,12 +20,6 @@ public class MultiplayerTests
 		Assert.True(done());
 	}
 
-	internal static void TapAndSettle(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
-	}
-
 	/// <summary>
 	/// From the multiplayer page, a match of the kind given on the first theme of the first category.
 	/// </summary>
@@ -33,62 +27,10 @@ public class MultiplayerTests
 	{
 		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.MULTIPLAY_MATCH_SELECT);
 		Game.Frames(30);
-		TapAndSettle(kind);
-		TapAndSettle("Category 1");
+		Game.Tap(kind);
+		Game.Tap("Category 1");
 		Assert.True(Example.Tap("1-01"));
 		Game.Frames(1);
-	}
-
-	/// <summary>
-	/// Taps the fragments of every word still open, a frame apart.
-	/// </summary>
-	internal static void SolveTheOpenWords()
-	{
-		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		for (int i = 0; i < 10; i++)
-		{
-			if (!QuizScript.immediatePuzzleAnswerUsed[i] || QuizScript.immediatePuzzleAnswerAnswered[i])
-				continue;
-			foreach (string fragment in FragmentsOf(answers[i]))
-			{
-				Assert.True(Example.Tap(fragment));
-				Game.Frames(1);
-			}
-			Assert.True(QuizScript.immediatePuzzleAnswerAnswered[i]);
-		}
-	}
-
-	internal static List<string> FragmentsOf(string word)
-	{
-		string[] splits = Game.Get<string[]>("lettersSplits");
-		bool[] selected = Game.Get<bool[]>("lettersSelected");
-		List<string> free = new List<string>();
-		for (int j = 0; j < splits.Length; j++)
-		{
-			if (!selected[j] && !string.IsNullOrEmpty(splits[j]))
-				free.Add(splits[j]);
-		}
-		return Plan(word, free);
-	}
-
-	static List<string> Plan(string rest, List<string> free)
-	{
-		if (rest.Length == 0)
-			return new List<string>();
-		foreach (string f in free.Distinct())
-		{
-			if (!rest.StartsWith(f))
-				continue;
-			List<string> left = new List<string>(free);
-			left.Remove(f);
-			List<string> tail = Plan(rest.Substring(f.Length), left);
-			if (tail != null)
-			{
-				tail.Insert(0, f);
-				return tail;
-			}
-		}
-		return null;
 	}
 
 	[Fact]
@@ -109,7 +51,7 @@ public class MultiplayerTests
 
 		// the player finishes first, with about 28 seconds left; the bot is then given its last
 		// word and its own finishing time
-		SolveTheOpenWords();
+		Game.SolveOpenWords(10, 1);
 		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
 		Game.Frames(2);
 		QuizScriptNetworking.multiplayerRound round = QuizScriptNetworking.GetMultiRoundScore();
@@ -220,7 +162,7 @@ public class MultiplayerTests
 		opponent.Send(received.First(m => m.StartsWith("Intro[Sep]")).Replace("Intro[Sep]Noname[Sep]", "Intro[Sep]Other[Sep]"));
 		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
 
-		SolveTheOpenWords();
+		Game.SolveOpenWords(10, 1);
 		Game.Frames(2);
 		List<int> scores = opponent.Received().Where(m => m.StartsWith("Score[Sep]"))
 			.Select(m => int.Parse(m.Split(new[] { "[Sep]" }, StringSplitOptions.None)[1])).Distinct().ToList();
@@ -252,15 +194,20 @@ public class MultiplayerTests
 	[Fact]
 	public void PracticeMatchesInARowKeepToTheConfirmQueue()
 	{
-		// each practice match queues its score and finish messages (3 here) in the 50-slot queue
+		// each practice match queues its score and finish messages (3 here) in the 50-slot queue,
+		// so 18 matches would run past its end if a match did not start the queue again
 		Game.StartPastTutorial();
-		for (int match = 0; match < 18; match++)
+		for (int match = 1; match <= 18; match++)
 		{
 			ChooseTheFirstTheme("PRACTICE MATCH");
 			FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
 			Game.Frames(15);
-			SolveTheOpenWords();
+			Game.SolveOpenWords(10, 1);
 			FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
+			Game.Frames(2);
+			// each match won reaches its result and is counted
+			Assert.Contains(UnityHost.Drawn, item => item.text == "YOU WIN");
+			Assert.Equal(match, QuizScript.PlayerData.multi1Points);
 		}
 	}
 }

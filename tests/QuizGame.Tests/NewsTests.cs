@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -17,14 +18,8 @@ public class NewsTests
 	static void StartOnFrontPage(string prefs)
 	{
 		Game.StartPastTutorial(prefs);
-		TapAndWait("NO");
+		Game.Tap("NO");
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
-	}
-
-	static void TapAndWait(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
 	}
 
 	static string[] NewsItems()
@@ -44,7 +39,7 @@ public class NewsTests
 
 		Game.Start(prefs);
 		Game.Frames(300);
-		TapAndWait("commenting_64");
+		Game.Tap("commenting_64");
 		Assert.Equal(QuizScript.NewQuizState.NEWS_PAGE, QuizScript.currentQuizState);
 		string[] items = NewsItems();
 		Assert.Equal(2, items.Length);
@@ -56,27 +51,22 @@ public class NewsTests
 	public void ABadgeWonIsNewsAndItsMarkerClearsOnceItsSetHasBeenSeen()
 	{
 		StartOnFrontPage(NewPrefsFile());
-		PlayerDataStruct pd = QuizScript.PlayerData;
-		pd.badgeTokens = 1;
-		QuizScript.PlayerData = pd;
-		TapAndWait("Computer_Security_Shield_64");
-		TapAndWait("1");
-		Game.Frames(60);
+		Game.RollTheBadgeMachine(1);
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.Equal(1, QuizScript.GetNewsBadgeCount());
 
-		TapAndWait("commenting_64");
+		Game.Tap("commenting_64");
 		Assert.Single(NewsItems());
 		UnityHost.PressBack();
 		Game.Frames(30);
 
-		TapAndWait("PROFILE");
-		TapAndWait("Change your badge");
+		Game.Tap("PROFILE");
+		Game.Tap("Change your badge");
 		// the set's count shows by its name until the player moves on: every set in turn
 		foreach (string set in new[] { "NORMAL", "BRONZE", "SILVER" })
 		{
-			TapAndWait(set);
+			Game.Tap(set);
 		}
 		UnityHost.PressBack();
 		Game.Frames(30);
@@ -84,14 +74,29 @@ public class NewsTests
 	}
 
 	[Fact]
+	public void ABadgeInTheNewsWonAgainLeavesTheOtherBadgesNews()
+	{
+		StartOnFrontPage(NewPrefsFile());
+		List<QuizScript.Badges> won = Game.RollTheBadgeMachine(2);
+		QuizScript.Badges first = won[0];
+		QuizScript.Badges second = won[1];
+		Assert.NotEqual(first, second);
+
+		// the machine offers only badges not owned, so the second is given again by the game's own call
+		QuizScript.GivePlayerBadge(second);
+		Assert.True(QuizScript.IsThisBagdeInNews(first));
+		Assert.Equal(2, QuizScript.GetNewsBadgeCount());
+	}
+
+	[Fact]
 	public void TheNewTitlesAreMarkedOnTheProfileUntilTheTitlePageIsLeft()
 	{
 		StartOnFrontPage(NewPrefsFile());
 		QuizScript.AddTitleToNews((QuizData.Titles)1);
-		TapAndWait("PROFILE");
+		Game.Tap("PROFILE");
 		Assert.Contains(UnityHost.Drawn, item => item.text == "1");
 
-		TapAndWait("Change your title");
+		Game.Tap("Change your title");
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.PROFILE_PAGE, QuizScript.currentQuizState);
@@ -104,9 +109,9 @@ public class NewsTests
 	{
 		string prefs = NewPrefsFile();
 		StartOnFrontPage(prefs);
-		TapAndWait("PROFILE");
-		TapAndWait("COUNTRY");
-		TapAndWait("FRANCE_03");
+		Game.Tap("PROFILE");
+		Game.Tap("COUNTRY");
+		Game.Tap("FRANCE_03");
 		PlayerPrefs.Save();
 
 		Game.Start(prefs);

@@ -8,64 +8,16 @@ public class PlayTests
 	/// <summary>
 	/// A returning player on the front page, past its question about reminders.
 	/// </summary>
-	internal static void StartPastTutorial()
+	internal static void StartPastTutorial(string prefsFile = null)
 	{
-		Game.StartPastTutorial();
+		Game.StartPastTutorial(prefsFile);
 		// the front page first asks about reminders
-		TapAndSettle("NO");
-	}
-
-	internal static void TapAndSettle(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
+		Game.Tap("NO");
 	}
 
 	static bool Answered(int answer)
 	{
 		return (bool)Game.Call("IsAnswerAnswered", answer);
-	}
-
-	/// <summary>
-	/// The free fragments that spell the word, front first.
-	/// </summary>
-	static List<string> FragmentsOf(string word)
-	{
-		string[] splits = Game.Get<string[]>("lettersSplits");
-		bool[] selected = (bool[])Game.Get<bool[]>("lettersSelected").Clone();
-		List<string> fragments = new List<string>();
-		while (word.Length > 0)
-		{
-			int j;
-			for (j = 0; j < splits.Length; j++)
-			{
-				if (!selected[j] && !string.IsNullOrEmpty(splits[j]) && word.StartsWith(splits[j]))
-					break;
-			}
-			Assert.True(j < splits.Length, "no fragment starts " + word);
-			selected[j] = true;
-			fragments.Add(splits[j]);
-			word = word.Substring(splits[j].Length);
-		}
-		return fragments;
-	}
-
-	/// <summary>
-	/// Taps the fragments of every word the puzzle still has open.
-	/// </summary>
-	internal static void SolveTheOpenWords()
-	{
-		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		for (int i = 0; i < 10; i++)
-		{
-			if (!(bool)Game.Call("IsAnswerUsed", i) || Answered(i))
-				continue;
-			foreach (string fragment in FragmentsOf(answers[i]))
-			{
-				TapAndSettle(fragment);
-			}
-			Assert.True(Answered(i));
-		}
 	}
 
 	/// <summary>
@@ -84,9 +36,9 @@ public class PlayTests
 
 	internal static void OpenPuzzleSelect()
 	{
-		TapAndSettle("PLAY");
-		TapAndSettle("Category 1");
-		TapAndSettle("1-01");
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		Game.Tap("1-01");
 		Assert.Equal(QuizScript.NewQuizState.PLAY_PUZZLE_SELECT, QuizScript.currentQuizState);
 	}
 
@@ -95,11 +47,11 @@ public class PlayTests
 	{
 		StartPastTutorial();
 		OpenPuzzleSelect();
-		TapAndSettle("I");
+		Game.Tap("I");
 		int xp = QuizScript.PlayerData.XP;
 		int coins = QuizScript.PlayerData.coins;
 
-		SolveTheOpenWords();
+		Game.SolveOpenWords();
 		Game.Frames(30);
 
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
@@ -120,21 +72,21 @@ public class PlayTests
 	{
 		StartPastTutorial();
 		OpenPuzzleSelect();
-		TapAndSettle("I");
+		Game.Tap("I");
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		List<string> word = FragmentsOf(answers[0]);
+		List<string> word = Game.FragmentsOf(answers[0]);
 
 		// the word's fragments back to front
-		TapAndSettle(word[word.Count - 1]);
-		TapAndSettle(word[0]);
+		Game.Tap(word[word.Count - 1]);
+		Game.Tap(word[0]);
 		Assert.Equal(2, Game.Get<List<int>>("currentAnswerList").Count);
 		for (int i = 0; i < 10; i++)
 		{
 			Assert.False(Answered(i));
 		}
 
-		TapAndSettle(Game.Get<string>("currentAnswer"));
-		TapAndSettle(Game.Get<string>("currentAnswer"));
+		Game.Tap(Game.Get<string>("currentAnswer"));
+		Game.Tap(Game.Get<string>("currentAnswer"));
 		Assert.Empty(Game.Get<List<int>>("currentAnswerList"));
 		Assert.DoesNotContain(true, Game.Get<bool[]>("lettersSelected"));
 	}
@@ -144,12 +96,12 @@ public class PlayTests
 	{
 		StartPastTutorial();
 		OpenPuzzleSelect();
-		TapAndSettle("I");
+		Game.Tap("I");
 		int coins = QuizScript.PlayerData.coins;
 
-		TapAndSettle(FirstOpenClue());
-		TapAndSettle("80");
-		TapAndSettle("YES");
+		Game.Tap(FirstOpenClue());
+		Game.Tap("80");
+		Game.Tap("YES");
 		Assert.Equal(coins - 80, QuizScript.PlayerData.coins);
 		string word = Game.Get<string[]>("wordAnswerNoSpaces")[Game.Get<int>("currentHintWanted")];
 		string[] splits = Game.Get<string[]>("lettersSplits");
@@ -166,9 +118,9 @@ public class PlayTests
 		Assert.Equal(word.Length, length);
 
 		QuizScript.GivePlayerCoins(79 - QuizScript.PlayerData.coins);
-		TapAndSettle(FirstOpenClue());
-		TapAndSettle("80");
-		TapAndSettle("YES");
+		Game.Tap(FirstOpenClue());
+		Game.Tap("80");
+		Game.Tap("YES");
 		Assert.Equal(79, QuizScript.PlayerData.coins);
 		Assert.Equal("HINT", Game.Get<object>("dopuzzlestate").ToString());
 	}
@@ -179,23 +131,23 @@ public class PlayTests
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + System.Guid.NewGuid().ToString("N") + ".txt");
 		Game.Start(prefs);
 		Game.Frames(300);
-		TapAndSettle("NEXT");
-		TapAndSettle("NEXT");
-		SolveTheOpenWords();
+		Game.Tap("NEXT");
+		Game.Tap("NEXT");
+		Game.SolveOpenWords();
 		// well done, now a hint
-		TapAndSettle("NEXT");
-		TapAndSettle(FirstOpenClue());
-		TapAndSettle("80");
-		TapAndSettle("YES");
-		SolveTheOpenWords();
-		TapAndSettle("NEXT");
+		Game.Tap("NEXT");
+		Game.Tap(FirstOpenClue());
+		Game.Tap("80");
+		Game.Tap("YES");
+		Game.SolveOpenWords();
+		Game.Tap("NEXT");
 		Assert.Equal(QuizScript.NewQuizState.PLAY_CATEGORY_SELECT, QuizScript.currentQuizState);
 
 		// stage 3: a puzzle of the player's choosing
-		TapAndSettle("Category 1");
-		TapAndSettle("1-01");
-		TapAndSettle("I");
-		SolveTheOpenWords();
+		Game.Tap("Category 1");
+		Game.Tap("1-01");
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		Game.Frames(30);
 		for (int i = 0; i < 4; i++)
 		{
@@ -219,16 +171,16 @@ public class PlayTests
 		OpenPuzzleSelect();
 		QuizScript.GivePlayerCoins(10 - QuizScript.PlayerData.coins);
 
-		TapAndSettle("II");
-		TapAndSettle("50");
-		TapAndSettle("YES");
+		Game.Tap("II");
+		Game.Tap("50");
+		Game.Tap("YES");
 		Assert.Equal(10, QuizScript.PlayerData.coins);
 		Assert.True((bool)Game.Call("IsNormalPuzzleLocked", 1));
 
 		QuizScript.GivePlayerCoins(90);
-		TapAndSettle("NO");
-		TapAndSettle("50");
-		TapAndSettle("YES");
+		Game.Tap("NO");
+		Game.Tap("50");
+		Game.Tap("YES");
 		Assert.Equal(50, QuizScript.PlayerData.coins);
 		Assert.False((bool)Game.Call("IsNormalPuzzleLocked", 1));
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
@@ -241,19 +193,19 @@ public class PlayTests
 		StartPastTutorial();
 		// day 10 is in the second week; the first week's dailies are locked
 		QuizScript.todaysDailyPuzzle = 10;
-		TapAndSettle("Daily Puzzle");
-		TapAndSettle("Left_arrow_button_64");
+		Game.Tap("Daily Puzzle");
+		Game.Tap("Left_arrow_button_64");
 		Assert.True((bool)Game.Call("IsDailyPuzzleClosed", 2));
 
-		TapAndSettle("Daily 2");
+		Game.Tap("Daily 2");
 		Assert.Equal(QuizScript.NewQuizState.UNLOCK_DAILY_PUZZLE, QuizScript.currentQuizState);
-		TapAndSettle("videoad");
+		Game.Tap("videoad");
 		Game.Frames(60);
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
 		Assert.True(QuizScript.doingDailyPuzzles);
 		Assert.Equal(2, QuizScript.activeDailyPuzzle);
 
-		SolveTheOpenWords();
+		Game.SolveOpenWords();
 		Game.Frames(30);
 		Assert.True(QuizData.DailyPuzzleCompleted[0, 2]);
 		Assert.Equal("FINISH_PUZZLE", Game.Get<object>("dopuzzlestate").ToString());
@@ -265,10 +217,10 @@ public class PlayTests
 		StartPastTutorial();
 		QuizScript.todaysDailyPuzzle = 10;
 		VideoAdNetwork.videoFinishes = false;
-		TapAndSettle("Daily Puzzle");
-		TapAndSettle("Left_arrow_button_64");
-		TapAndSettle("Daily 2");
-		TapAndSettle("videoad");
+		Game.Tap("Daily Puzzle");
+		Game.Tap("Left_arrow_button_64");
+		Game.Tap("Daily 2");
+		Game.Tap("videoad");
 		Game.Frames(60);
 		Assert.Equal(QuizScript.NewQuizState.UNLOCK_DAILY_PUZZLE, QuizScript.currentQuizState);
 		Assert.True((bool)Game.Call("IsDailyPuzzleClosed", 2));

@@ -5,12 +5,6 @@ using Xunit;
 
 public class PromptTests
 {
-	static void TapAndWait(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
-	}
-
 	static bool IsDrawn(string text)
 	{
 		return UnityHost.Drawn.Any(item => item.text == text);
@@ -28,19 +22,19 @@ public class PromptTests
 	static void FinishAPuzzleAndItsChestAtLevelTen()
 	{
 		Game.StartPastTutorial();
-		TapAndWait("NO");
+		Game.Tap("NO");
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		pd.level = 10;
 		QuizScript.PlayerData = pd;
-		TapAndWait("PLAY");
-		TapAndWait("Category 1");
-		TapAndWait("1-01");
-		TapAndWait("I");
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		Game.Tap("1-01");
+		Game.Tap("I");
 		// each answer is "Answ" and its own ending
 		for (int i = 1; i <= 7; i++)
 		{
-			TapAndWait("Answ");
-			TapAndWait("er" + i);
+			Game.Tap("Answ");
+			Game.Tap("er" + i);
 		}
 		Game.Frames(100);
 		// the chest fills the middle of the page
@@ -52,12 +46,12 @@ public class PromptTests
 	public void YesOnTheQuitPromptSavesAndQuits()
 	{
 		Game.StartPastTutorial();
-		TapAndWait("NO");
+		Game.Tap("NO");
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.True(IsDrawn("QUIT GAME"));
 
-		TapAndWait("tick_64");
+		Game.Tap("tick_64");
 		Assert.True(Application.quitRequested);
 	}
 
@@ -92,8 +86,8 @@ public class PromptTests
 		Assert.True(IsDrawn("No thanks"));
 
 		// the fifth star is the last drawn
-		TapAndWait("star129_64");
-		TapAndWait("YES");
+		Game.Tap("star129_64");
+		Game.Tap("YES");
 		Assert.Equal(1, EtceteraAndroid.reviewPageOpens);
 		Assert.True(QuizScript.PlayerData.haveDoneVote);
 		Assert.False(IsDrawn("No thanks"));
@@ -103,7 +97,7 @@ public class PromptTests
 	public void NoThanksClosesTheRatingPromptWithoutTheReviewPage()
 	{
 		FinishAPuzzleAndItsChestAtLevelTen();
-		TapAndWait("No thanks");
+		Game.Tap("No thanks");
 		Assert.Equal(0, EtceteraAndroid.reviewPageOpens);
 		Assert.True(QuizScript.PlayerData.haveDoneVote);
 		Assert.False(IsDrawn("No thanks"));

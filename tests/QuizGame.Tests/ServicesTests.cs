@@ -10,28 +10,28 @@ using Xunit;
 public class ServicesTests
 {
 	/// <summary>
-	/// Opens the page of a finished normal puzzle at the given step (FINISH_PUZZLE, with its
-	/// reward chest, or SHOW_AWARD_SCREEN, with the chest for a post to Twitter).
+	/// Puzzle I of the given theme of the first category, opened from the front page and played
+	/// to its end: its page shows its reward chest.
 	/// </summary>
-	static void OpenFinishedPuzzlePage(string step)
+	static void FinishAPuzzle(string theme)
 	{
-		QuizScript.currentCategory = QuizData.Category.GEOGRAPHY_1;
-		QuizScript.currentTheme = QuizData.Theme.TIER_2;
-		QuizScript.doingDailyPuzzles = false;
-		Game.Call("SetupAndStartPuzzle", 0);
-		Game.Set("dopuzzlestate", Enum.Parse(typeof(QuizScript).GetNestedType("dopuzzleSubtstate", BindingFlags.NonPublic), step));
-		Game.Frames(30);
-		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		Game.Tap(theme);
+		Game.Tap("I");
+		Game.SolveOpenWords();
+		Game.Frames(100);
+		Assert.Equal("FINISH_PUZZLE", Game.Get<object>("dopuzzlestate").ToString());
 	}
 
 	/// <summary>
 	/// The finished puzzle's chest holds 100 coins for a video (no roll of the chest's tables gives
-	/// a video offer as the bonus names now stand, so it is set here); its watch-video button is
+	/// that reward, so it is set here, in place of the chest's own roll); its watch-video button is
 	/// tapped. Gives the coins the player had before the tap.
 	/// </summary>
 	static int WatchTheChestsVideo()
 	{
-		OpenFinishedPuzzlePage("FINISH_PUZZLE");
+		FinishAPuzzle("1-01");
 		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_100);
 		Game.Set("rewardState", QuizScript.RewardState.REWARD_BEFORE_GIVEN_OUT);
 		Game.Frames(1);
@@ -42,14 +42,22 @@ public class ServicesTests
 	}
 
 	[Fact]
-	public void SignInGivesItsCoinsOnce()
+	public void AFirstRunStartsFromTheStartingValuesAndSignInGivesItsCoinsOnce()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
+		Assert.False(File.Exists(prefs));
 		Game.StartPastTutorial(prefs);
 		Assert.Equal(1, PlayGameServices.authenticateCalls);
 		Assert.True(QuizProfile.UserSignedIn);
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
-		Assert.Equal(200 + 100, QuizScript.PlayerData.coins);
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		// 200 to start, and 100 for the sign-in of the boot
+		Assert.Equal(200 + 100, pd.coins);
+		Assert.Equal(1, pd.level);
+		Assert.Equal(QuizScript.Badges.BADGE_INITITAL, pd.badge);
+		Assert.Equal(QuizData.Category.MAX, pd.lastPlayedCategory);
+		Assert.False(QuizData.PuzzleCompleted[0][0][0][0]);
+		Assert.True(QuizData.PuzzleUnLocked[0][0][0][0]);
 
 		Game.Start(prefs);
 		Game.Frames(300);
@@ -81,7 +89,7 @@ public class ServicesTests
 	[Fact]
 	public void AWatchedVideoGivesTheChestsReward()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		int coins = WatchTheChestsVideo();
 		Assert.Single(VideoAdNetwork.shownVideos);
 		Assert.Equal(coins + 100, QuizScript.PlayerData.coins);
@@ -90,7 +98,7 @@ public class ServicesTests
 	[Fact]
 	public void AFailedVideoGivesNothing()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		VideoAdNetwork.videoFinishes = false;
 		int coins = WatchTheChestsVideo();
 		Assert.Single(VideoAdNetwork.shownVideos);
@@ -120,8 +128,24 @@ public class ServicesTests
 	[Fact]
 	public void ATwitterLoginGivesItsCoinsOnceAndAFinishedPuzzleIsPostedWithItsHashtag()
 	{
-		Game.StartPastTutorial();
-		OpenFinishedPuzzlePage("SHOW_AWARD_SCREEN");
+		PlayTests.StartPastTutorial();
+		// the second puzzle pack, bought and paid
+		BillingService.MarkNextPurchasePaid();
+		Game.Tap("Piggy_Shaped_Bank_64");
+		Game.Tap("Unlock puzzle packs");
+		Game.Tap("PUZZLE PACK 2");
+		Game.Tap("BUY");
+		for (int page = 0; page < 3; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		FinishAPuzzle("1-02");
+		// the chest, then the award page with the chest for a post to Twitter
+		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
+		Game.Frames(180);
+		Assert.Equal("SHOW_AWARD_SCREEN", Game.Get<object>("dopuzzlestate").ToString());
 		int coins = QuizScript.PlayerData.coins;
 		// the chest's post-to-Twitter button
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.705f);

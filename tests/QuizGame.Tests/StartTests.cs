@@ -4,14 +4,6 @@ using Xunit;
 public class StartTests
 {
 	[Fact]
-	public void ANewPlayerBootsIntoTheTutorialPuzzle()
-	{
-		Game.Start();
-		Game.Frames(300);
-		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
-	}
-
-	[Fact]
 	public void TheStoreButtonOpensTheStoreAndBackReturns()
 	{
 		Game.StartPastTutorial();

@@ -15,8 +15,8 @@ public class StoreAndSharesTests
 
 	static void OpenFreeCoins()
 	{
-		PlayTests.TapAndSettle("Piggy_Shaped_Bank_64");
-		PlayTests.TapAndSettle(QuizLanguage.localisedTextArray[639, 0]);
+		Game.Tap("Piggy_Shaped_Bank_64");
+		Game.Tap(QuizLanguage.localisedTextArray[639, 0]);
 		Assert.Equal(QuizScript.NewQuizState.STORE_FREE, QuizScript.currentQuizState);
 	}
 
@@ -31,14 +31,14 @@ public class StoreAndSharesTests
 		PlayTests.StartPastTutorial();
 		OpenFreeCoins();
 		int coins = QuizScript.PlayerData.coins;
-		PlayTests.TapAndSettle("WATCH A VIDEO FOR COINS");
+		Game.Tap("WATCH A VIDEO FOR COINS");
 		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS, QuizScript.currentQuizState);
 		Assert.Single(VideoAdNetwork.shownVideos);
 		Assert.Equal(coins + 50, QuizScript.PlayerData.coins);
 
 		UnityHost.PressBack();
 		Game.Frames(30);
-		PlayTests.TapAndSettle("TAPJOY OFFERS");
+		Game.Tap("TAPJOY OFFERS");
 		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS, QuizScript.currentQuizState);
 		Assert.Equal(1, TapjoyConnection.offerwallShows);
 	}
@@ -54,9 +54,9 @@ public class StoreAndSharesTests
 			Game.Call("SetTutorialFlag", flag);
 		}
 		Game.Frames(300);
-		PlayTests.TapAndSettle("NO");
+		Game.Tap("NO");
 		OpenFreeCoins();
-		PlayTests.TapAndSettle("TAPJOY OFFERS");
+		Game.Tap("TAPJOY OFFERS");
 		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL, QuizScript.currentQuizState);
 		Assert.Equal(0, TapjoyConnection.offerwallShows);
 	}
@@ -66,9 +66,9 @@ public class StoreAndSharesTests
 	{
 		string prefs = NewPrefsFile();
 		Game.StartPastTutorial(prefs);
-		PlayTests.TapAndSettle("NO");
+		Game.Tap("NO");
 		OpenFreeCoins();
-		PlayTests.TapAndSettle("SUPERSONIC OFFERS");
+		Game.Tap("SUPERSONIC OFFERS");
 		Assert.Equal(QuizScript.NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS, QuizScript.currentQuizState);
 		Assert.Equal(1, SupersonicEvents.offerwallShows);
 		int coins = QuizScript.PlayerData.coins;
@@ -88,7 +88,7 @@ public class StoreAndSharesTests
 	{
 		string prefs = NewPrefsFile();
 		Game.StartPastTutorial(prefs);
-		PlayTests.TapAndSettle("YES");
+		Game.Tap("YES");
 		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
 
 		Game.Start(prefs);
@@ -103,15 +103,15 @@ public class StoreAndSharesTests
 	{
 		PlayTests.StartPastTutorial();
 		PlayTests.OpenPuzzleSelect();
-		PlayTests.TapAndSettle("I");
-		PlayTests.SolveTheOpenWords();
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		// the chest opens once it has shown for its time
 		Game.Frames(100);
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
 		Game.Frames(180);
 		Assert.Equal("SHOW_AWARD_SCREEN", Game.Get<object>("dopuzzlestate").ToString());
 
-		PlayTests.TapAndSettle("SHARE");
+		Game.Tap("SHARE");
 		EtceteraAndroid.Share share = Assert.Single(EtceteraAndroid.shares);
 		Assert.Contains("1-01", share.subject);
 		Assert.Equal(480, Screen.width);
@@ -121,21 +121,14 @@ public class StoreAndSharesTests
 	public void ABadgeFromTheMachineIsTweetedAndShared()
 	{
 		Game.StartPastTutorial();
-		PlayerDataStruct pd = QuizScript.PlayerData;
-		pd.badgeTokens = 1;
-		QuizScript.PlayerData = pd;
-		PlayTests.TapAndSettle("Computer_Security_Shield_64");
-		// the token count sits on the roll bar
-		PlayTests.TapAndSettle("1");
-		Game.Frames(60);
-		QuizScript.Badges badge = Game.Get<QuizScript.Badges>("rewardbadge");
+		QuizScript.Badges badge = Game.RollTheBadgeMachine(1)[0];
 
-		PlayTests.TapAndSettle("TWEET BADGE");
+		Game.Tap("TWEET BADGE");
 		TwitterCombo.Post post = Assert.Single(TwitterCombo.posts);
 		Assert.True(post.delivered);
 		Assert.Contains(QuizScript.BadgeTwitterHashtag[(int)badge % 1000], post.status);
 
-		PlayTests.TapAndSettle("SHARE BADGE");
+		Game.Tap("SHARE BADGE");
 		Assert.EndsWith("badge", Assert.Single(EtceteraAndroid.shares).subject);
 		Assert.Equal(480, Screen.width);
 		Assert.Single(TwitterCombo.posts);
@@ -146,8 +139,8 @@ public class StoreAndSharesTests
 	{
 		PlayTests.StartPastTutorial();
 		PlayTests.OpenPuzzleSelect();
-		PlayTests.TapAndSettle("I");
-		PlayTests.SolveTheOpenWords();
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		UnityHost.PressBack();
 		Game.Frames(30);
 		UnityHost.PressBack();
@@ -157,8 +150,8 @@ public class StoreAndSharesTests
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
-		PlayTests.TapAndSettle("PROFILE");
-		PlayTests.TapAndSettle("ACHIEVEMENTS");
+		Game.Tap("PROFILE");
+		Game.Tap("ACHIEVEMENTS");
 
 		string[] drawn = UnityHost.Drawn.Select(item => item.text).ToArray();
 		Assert.Contains("PUZZLES COMPLETED   1", drawn);
@@ -172,10 +165,10 @@ public class StoreAndSharesTests
 	static void PlaySecondWeekDaily(int daily)
 	{
 		QuizScript.todaysDailyPuzzle = 10;
-		PlayTests.TapAndSettle("Daily Puzzle");
-		PlayTests.TapAndSettle("Daily " + daily);
+		Game.Tap("Daily Puzzle");
+		Game.Tap("Daily " + daily);
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
-		PlayTests.SolveTheOpenWords();
+		Game.SolveOpenWords();
 		Game.Frames(30);
 		Assert.True(QuizData.DailyPuzzleCompleted[0, daily]);
 	}
@@ -185,7 +178,7 @@ public class StoreAndSharesTests
 	{
 		string prefs = NewPrefsFile();
 		Game.StartPastTutorial(prefs);
-		PlayTests.TapAndSettle("NO");
+		Game.Tap("NO");
 		PlaySecondWeekDaily(8);
 		int days = QuizScript.PlayerData.lastDateLeaderboardWrite;
 		Assert.Single(PlayGameServices.submittedScores, s => s.leaderboardId == "leaderboard_login_days");
@@ -202,8 +195,8 @@ public class StoreAndSharesTests
 	{
 		PlayTests.StartPastTutorial();
 		PlayTests.OpenPuzzleSelect();
-		PlayTests.TapAndSettle("I");
-		PlayTests.SolveTheOpenWords();
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		Game.Frames(30);
 		Assert.Equal(1, LoggedCount("PLAY_CompletedPuzzle"));
 
@@ -224,10 +217,10 @@ public class StoreAndSharesTests
 	public void CategoryNineLogsItsOwnStart()
 	{
 		PlayTests.StartPastTutorial();
-		PlayTests.TapAndSettle("PLAY");
-		PlayTests.TapAndSettle("Category 9");
-		PlayTests.TapAndSettle("9-01");
-		PlayTests.TapAndSettle("I");
+		Game.Tap("PLAY");
+		Game.Tap("Category 9");
+		Game.Tap("9-01");
+		Game.Tap("I");
 		Assert.Equal(1, LoggedCount("PLAYED_CAT_9_ToysAndGames"));
 		Assert.Equal(0, LoggedCount("PLAYED_CAT_10_Television"));
 	}
@@ -237,8 +230,8 @@ public class StoreAndSharesTests
 	{
 		PlayTests.StartPastTutorial();
 		PlayTests.OpenPuzzleSelect();
-		PlayTests.TapAndSettle("I");
-		PlayTests.SolveTheOpenWords();
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		Game.Frames(100);
 		// the chest's offer of 50 coins for a video (the tables' "Nothing"), as ServicesTests sets one
 		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_50);

@@ -17,12 +17,6 @@ public class TutorialTests
 		}
 	}
 
-	static void TapAndSettle(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
-	}
-
 	/// <summary>
 	/// A new player's tutorial by taps: the tutorial puzzle's two stages, then the first puzzle
 	/// of the player's choosing, and back to the front page.
@@ -34,7 +28,7 @@ public class TutorialTests
 		foreach (string text in new[] { "NEXT", "NEXT", "Answ", "er1", "NEXT", "Question 2", "80", "YES", "Answ", "er2", "Answ", "er3", "NEXT",
 			"Category 1", "1-01", "I", "Answ", "er1", "Answ", "er2", "Answ", "er3" })
 		{
-			TapAndSettle(text);
+			Game.Tap(text);
 		}
 		Game.Frames(30);
 		for (int page = 0; page < 4; page++)
@@ -49,11 +43,11 @@ public class TutorialTests
 	public void OnceTheTutorialIsDoneTheRunOffersVideos()
 	{
 		PlayTheTutorial();
-		TapAndSettle("NO");
-		TapAndSettle("PLAY");
-		TapAndSettle("Category 1");
-		TapAndSettle("1-01");
-		TapAndSettle("II");
+		Game.Tap("NO");
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		Game.Tap("1-01");
+		Game.Tap("II");
 		Assert.True(Example.Tap("videoad"));
 	}
 
@@ -77,18 +71,18 @@ public class TutorialTests
 	public void AfterTheHintTutorialAPlayerStuckOnAPuzzleSeesTheFirstOpenCluePulse()
 	{
 		PlayTheTutorial();
-		TapAndSettle("NO");
-		TapAndSettle("PLAY");
-		TapAndSettle("Category 2");
-		TapAndSettle("2-01");
-		TapAndSettle("I");
+		Game.Tap("NO");
+		Game.Tap("PLAY");
+		Game.Tap("Category 2");
+		Game.Tap("2-01");
+		Game.Tap("I");
 		Assert.Equal(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
 		// idle for longer than HINT_APPEAR_TIME
 		Game.Frames(315);
 		Assert.NotEqual(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
 		// a found word starts the wait again
-		TapAndSettle("Answ");
-		TapAndSettle("er1");
+		Game.Tap("Answ");
+		Game.Tap("er1");
 		Game.Frames(30);
 		Assert.Equal(DrawnAt("Question 2").width, DrawnAt("Question 1").width);
 	}
@@ -98,10 +92,10 @@ public class TutorialTests
 	{
 		const string message = "A NEW PUZZLE EVERY DAY: HOW FAST CAN YOU SOLVE IT?";
 		Game.StartPastTutorial();
-		TapAndSettle("NO");
-		TapAndSettle("Daily Puzzle");
+		Game.Tap("NO");
+		Game.Tap("Daily Puzzle");
 		Assert.True(UnityHost.Drawn.Any(item => item.text == message));
-		TapAndSettle(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(QuizScript.todaysDailyPuzzle), 0]);
+		Game.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(QuizScript.todaysDailyPuzzle), 0]);
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.PLAY_DAILY_PUZZLE_SELECT, QuizScript.currentQuizState);
