@@ -16,17 +16,18 @@ public class PuzzleDataTests
 	[Fact]
 	public void APuzzlesFragmentsRebuildEachUsedAnswerExactly()
 	{
-		Game.StartPastTutorial();
-		QuizScript.currentCategory = QuizData.Category.MOVIES_5;
-		QuizScript.currentTheme = QuizData.Theme.TIER_3;
-		Game.Call("SetupAndStartPuzzle", 2);
+		PlayTests.StartPastTutorial();
+		Game.Tap("PLAY");
+		Game.Tap("Category 5");
+		Game.Tap("5-01");
+		Game.Tap("I");
 
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		int[][] splits = QuizData.PuzzleAnswerSplit[0][(int)QuizData.Category.MOVIES_5][(int)QuizData.Theme.TIER_3][2];
+		int[][] splits = QuizData.PuzzleAnswerSplit[0][(int)QuizData.Category.MOVIES_5][(int)QuizData.Theme.TIER_1][0];
 		List<string> expected = new List<string>();
 		for (int answer = 0; answer < 10; answer++)
 		{
-			if (!QuizData.PuzzleAnswerUsed[0][(int)QuizData.Category.MOVIES_5][(int)QuizData.Theme.TIER_3][2][answer])
+			if (!QuizData.PuzzleAnswerUsed[0][(int)QuizData.Category.MOVIES_5][(int)QuizData.Theme.TIER_1][0][answer])
 				continue;
 			int at = 0;
 			foreach (int length in splits[answer].Where(l => l > 0))
@@ -69,11 +70,24 @@ public class PuzzleDataTests
 	[Fact]
 	public void XpPastTheLevelsThresholdLevelsUp()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		int level = QuizScript.PlayerData.level;
-		Game.Call("GiveXpReward", (float)QuizData.levelData[level]);
+		// a finished puzzle gives 200 XP: the first brings the XP to the level's threshold, the next past it
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.XP = QuizData.levelData[level] - 200;
+		QuizScript.PlayerData = pd;
+		PlayTests.OpenPuzzleSelect();
+		Game.Tap("I");
+		Game.SolveOpenWords();
+		Game.Frames(30);
+		Assert.Equal(QuizData.levelData[level], QuizScript.PlayerData.XP);
 		Assert.Equal(level, QuizScript.PlayerData.level);
-		Game.Call("GiveXpReward", 1f);
+		for (int page = 0; page < 4; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		StoreAndSharesTests.PlaySecondWeekDaily(8);
 		Assert.Equal(level + 1, QuizScript.PlayerData.level);
 		Assert.Equal(0, QuizScript.PlayerData.XP);
 	}

@@ -25,14 +25,14 @@ public class ServicesTests
 	}
 
 	/// <summary>
-	/// The finished puzzle's chest holds 100 coins for a video (no roll of the chest's tables gives
-	/// that reward, so it is set here, in place of the chest's own roll); its watch-video button is
-	/// tapped. Gives the coins the player had before the tap.
+	/// The finished puzzle's chest holds 50 coins for a video (the tables' "Nothing": only a random
+	/// roll past a player's first three chests gives it, so it is set here, in place of the chest's
+	/// own roll); its watch-video button is tapped. Gives the coins the player had before the tap.
 	/// </summary>
 	static int WatchTheChestsVideo()
 	{
 		FinishAPuzzle("1-01");
-		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_100);
+		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_50);
 		Game.Set("rewardState", QuizScript.RewardState.REWARD_BEFORE_GIVEN_OUT);
 		Game.Frames(1);
 		int coins = QuizScript.PlayerData.coins;
@@ -92,7 +92,9 @@ public class ServicesTests
 		PlayTests.StartPastTutorial();
 		int coins = WatchTheChestsVideo();
 		Assert.Single(VideoAdNetwork.shownVideos);
-		Assert.Equal(coins + 100, QuizScript.PlayerData.coins);
+		Assert.Equal(coins + 50, QuizScript.PlayerData.coins);
+		// logged by its own name, not by its alias in the tables
+		Assert.Equal("COINS_VIDEO_50", FlurryAnalytics.loggedEvents.Single(e => e.name == "MONETISATION_Success").parameters["Type"]);
 	}
 
 	[Fact]
@@ -165,21 +167,5 @@ public class ServicesTests
 		TwitterCombo.showLoginDialog();
 		Assert.True(QuizScript.PlayerData.loggedInWithTwitter);
 		Assert.Equal(coins, QuizScript.PlayerData.coins);
-	}
-
-	[Fact]
-	public void TheDailyNotificationsAreScheduled()
-	{
-		Game.StartPastTutorial();
-		// what the notification question's YES does (on the front page its button lies under the
-		// Daily Puzzle button, which takes the tap)
-		PlayerDataStruct pd = QuizScript.PlayerData;
-		pd.notificationsOn = true;
-		QuizScript.PlayerData = pd;
-		QuizScript.SetupDailyNotifications();
-
-		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
-		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Select(n => n.id).Distinct().Count());
-		Assert.Equal(24 * 60 * 60, EtceteraAndroid.scheduledNotifications[0].secondsFromNow);
 	}
 }

@@ -5,27 +5,16 @@ using Xunit;
 
 public class SlipTests
 {
-	/// <summary>
-	/// The finish of a daily puzzle, as the puzzle page calls it once the last answer is found.
-	/// </summary>
-	static void CompleteDaily(int daily)
-	{
-		QuizScript.doingDailyPuzzles = true;
-		QuizScript.activeDailyPuzzle = daily;
-		Game.Set("puzzleCompleted", true);
-		Game.Call("DoPuzzleCompleted");
-	}
-
 	[Fact]
 	public void TheDailyLeaderboardScoreCarriesThePlayersLevel()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		pd.level = 5;
 		QuizScript.PlayerData = pd;
 
-		CompleteDaily(3);
-		string board = QuizLeaderboards.dailyLeaderboardsAndroidAndiOS[QuizLeaderboards.GetDailyPuzzleSlot(3)];
+		StoreAndSharesTests.PlaySecondWeekDaily(8);
+		string board = QuizLeaderboards.dailyLeaderboardsAndroidAndiOS[QuizLeaderboards.GetDailyPuzzleSlot(8)];
 		long score = Prime31.PlayGameServices.submittedScores.Single(s => s.leaderboardId == board).score;
 		Assert.Equal(5, (score >> 18) & 0xFF);
 	}
@@ -34,28 +23,32 @@ public class SlipTests
 	public void AGeneratedDailyIsNamedByItsDailyTextInTheNewsAndTheReminders()
 	{
 		Game.StartPastTutorial();
-		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(433), 0];
+		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0];
+		// the reminders, asked for on the front page the day before
+		QuizScript.todaysDailyPuzzle = 345;
+		Game.Tap("YES");
+		Assert.Equal(name, Prime31.EtceteraAndroid.scheduledNotifications[0].subtitle);
 
-		CompleteDaily(433);
+		QuizScript.todaysDailyPuzzle = 346;
+		Game.Tap("Daily Puzzle");
+		Game.Tap(name);
+		Prime31.FlurryAnalytics.loggedEvents.Clear();
+		Game.SolveOpenWords();
+		Game.Frames(30);
+		Assert.True(QuizData.DailyPuzzleCompleted[0, 346]);
 		Assert.EndsWith(" " + name, QuizScript.lastActionArray[0].lastActionDesc);
 		Assert.Contains(Prime31.FlurryAnalytics.loggedEvents, e => e.parameters != null && e.parameters.GetValueOrDefault("DailyPuzzle") == name);
-
-		PlayerDataStruct pd = QuizScript.PlayerData;
-		pd.notificationsOn = true;
-		QuizScript.PlayerData = pd;
-		QuizScript.todaysDailyPuzzle = 432;
-		QuizScript.SetupDailyNotifications();
-		Assert.Equal(name, Prime31.EtceteraAndroid.scheduledNotifications[0].subtitle);
 	}
 
 	[Fact]
 	public void StartingGeneratedDaily200LogsItsDailyText()
 	{
-		Game.StartPastTutorial();
-		QuizScript.doingDailyPuzzles = true;
-		QuizScript.activeDailyPuzzle = 200;
-		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.PLAY_DOPUZZLE);
+		PlayTests.StartPastTutorial();
+		QuizScript.todaysDailyPuzzle = 200;
 		string name = QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(200), 0];
+		Game.Tap("Daily Puzzle");
+		Game.Tap(name);
+		Assert.Equal(QuizScript.NewQuizState.PLAY_DOPUZZLE, QuizScript.currentQuizState);
 		Assert.Contains(Prime31.FlurryAnalytics.loggedEvents, e => e.parameters != null && e.parameters.GetValueOrDefault("DailyPuzzle") == name);
 	}
 
@@ -64,16 +57,19 @@ public class SlipTests
 	{
 		Game.StartPastTutorial();
 		Game.OpenTodaysDaily();
+		QuizScript.GivePlayerCoins(1000);
 
 		// question q is the q-th answer the puzzle includes
 		int[] included = Enumerable.Range(0, 10).Where(i => QuizScript.immediatePuzzleAnswerIncluded[i]).ToArray();
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
-		string[] splits = Game.Get<string[]>("lettersSplits");
-		bool[] highlight = Game.Get<bool[]>("lettersHintHighlight");
+		string[] clues = Game.Get<string[]>("questionUsed");
 		for (int q = 0; q < included.Length; q++)
 		{
-			Random.seed = q;
-			Game.Call("DoPuzzleHint", q);
+			Game.Tap(clues[q]);
+			Game.Tap("80");
+			Game.Tap("YES");
+			string[] splits = Game.Get<string[]>("lettersSplits");
+			bool[] highlight = Game.Get<bool[]>("lettersHintHighlight");
 			Assert.Equal(answers[included[q]].Length, Enumerable.Range(0, splits.Length).Where(i => highlight[i]).Sum(i => splits[i].Length));
 		}
 	}

@@ -90,6 +90,7 @@ public class StoreAndSharesTests
 		Game.StartPastTutorial(prefs);
 		Game.Tap("YES");
 		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
+		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Select(n => n.id).Distinct().Count());
 
 		Game.Start(prefs);
 		Game.Frames(300);
@@ -162,7 +163,7 @@ public class StoreAndSharesTests
 	/// Plays this daily of the second week (day 10 taken as today, so the week's dailies are
 	/// open and none is generated) from the front page to its end.
 	/// </summary>
-	static void PlaySecondWeekDaily(int daily)
+	internal static void PlaySecondWeekDaily(int daily)
 	{
 		QuizScript.todaysDailyPuzzle = 10;
 		Game.Tap("Daily Puzzle");
@@ -223,22 +224,5 @@ public class StoreAndSharesTests
 		Game.Tap("I");
 		Assert.Equal(1, LoggedCount("PLAYED_CAT_9_ToysAndGames"));
 		Assert.Equal(0, LoggedCount("PLAYED_CAT_10_Television"));
-	}
-
-	[Fact]
-	public void AWatchedFiftyCoinChestVideoLogsItsOwnName()
-	{
-		PlayTests.StartPastTutorial();
-		PlayTests.OpenPuzzleSelect();
-		Game.Tap("I");
-		Game.SolveOpenWords();
-		Game.Frames(100);
-		// the chest's offer of 50 coins for a video (the tables' "Nothing"), as ServicesTests sets one
-		Game.Set("bonusGiven", QuizScript.BonusType.COINS_VIDEO_50);
-		Game.Set("rewardState", QuizScript.RewardState.REWARD_BEFORE_GIVEN_OUT);
-		Game.Frames(1);
-		UnityHost.QueueTap(Screen.width * 0.625f, Screen.height * 0.74f);
-		Game.Frames(90);
-		Assert.Equal("COINS_VIDEO_50", FlurryAnalytics.loggedEvents.Single(e => e.name == "MONETISATION_Success").parameters["Type"]);
 	}
 }
