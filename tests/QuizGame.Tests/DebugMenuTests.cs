@@ -12,15 +12,21 @@ public class DebugMenuTests
 	}
 
 	[Fact]
-	public void TheTweetBotPostsTenTimesAndStops()
+	public void TheTweetBotSharesTheCurrentThemeOnRequestThenPostsTenTimesAndStops()
 	{
 		DebugTests.OpenDebugMenu();
 		Game.Tap("TWEET BOT OFF");
-		UnityHost.PressBack();
+		QuizData.Category category = QuizScript.currentCategory;
+		QuizData.Theme theme = QuizScript.currentTheme;
+		Game.Tap("TWEET THIS THEME");
 		// a round takes about 40 s of frames
 		Game.Frames(15000);
 		Assert.Equal(QuizScript.tweetBotState.REACHED_TWEET_LIMITS, Game.Get<QuizScript.tweetBotState>("tweetState"));
 		Assert.Equal(10, Prime31.TwitterCombo.posts.Count(p => p.delivered));
+		// the first share is of the theme current at the request
+		Assert.Contains(QuizScript.NormalPuzzleTwitterHashtag[(int)category, (int)theme], Prime31.TwitterCombo.posts[0].status);
+		Assert.True(QuizData.PuzzleCompleted[0][(int)category][(int)theme][1]);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 	}
 
 	[Fact]

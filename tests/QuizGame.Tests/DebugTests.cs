@@ -87,23 +87,6 @@ public class DebugTests
 	}
 
 	[Fact]
-	public void TheTweetBotSharesTheCurrentThemeOnRequestAndStopsAtItsLimit()
-	{
-		OpenDebugMenu();
-		Game.Tap("TWEET BOT OFF");
-		// the last of the bot's shares
-		Game.Set("tweetAmount", 9);
-		QuizData.Category category = QuizScript.currentCategory;
-		QuizData.Theme theme = QuizScript.currentTheme;
-		Game.Tap("TWEET THIS THEME");
-		Game.Frames(1500);
-		Assert.Equal(QuizScript.tweetBotState.REACHED_TWEET_LIMITS, Game.Get<QuizScript.tweetBotState>("tweetState"));
-		Assert.True(Assert.Single(Prime31.TwitterCombo.posts).delivered);
-		Assert.True(QuizData.PuzzleCompleted[0][(int)category][(int)theme][1]);
-		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
-	}
-
-	[Fact]
 	public void TheSeedGeneratorWritesSeedsThatEachRebuildAPuzzle()
 	{
 		// a checkout with no SaveData folder: the generator makes it

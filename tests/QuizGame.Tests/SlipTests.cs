@@ -100,14 +100,24 @@ public class SlipTests
 	[Fact]
 	public void TheTweetBotMarksTheDailyItPlayed()
 	{
-		Game.StartPastTutorial();
-		Game.Set("TWEET_AUTOBOT_IS_ACTIVE", true);
-		Game.Frames(2);
-		// the player is on daily 5 when the manual share is asked for
-		QuizScript.doingDailyPuzzles = true;
-		QuizScript.activeDailyPuzzle = 5;
-		Game.Call("TwitterBotSetupManualTweet");
-		Game.Frames(90);
+		PlayTests.StartPastTutorial();
+		Game.Tap("settings-work-tool_64");
+		Game.Tap("DEBUG");
+		Game.Tap("TWEET BOT OFF");
+		UnityHost.PressBack();
+		Game.Frames(30);
+		// the player has opened daily 5 when the manual share is asked for
+		QuizScript.todaysDailyPuzzle = 5;
+		Game.Tap("Daily Puzzle");
+		Game.Tap("Daily 5");
+		for (int page = 0; page < 2; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		Game.Tap("settings-work-tool_64");
+		Assert.True(QuizScript.doingDailyPuzzles);
+		Game.Tap("TWEET THIS THEME", 90);
 		Assert.True(QuizData.DailyPuzzleCompleted[0, 5]);
 		Assert.False(QuizData.DailyPuzzleCompleted[0, 1]);
 	}
