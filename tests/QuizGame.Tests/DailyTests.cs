@@ -72,7 +72,7 @@ public class DailyTests
 		// the first three chests of a player always hold the same reward
 		PlayerDataStruct player = QuizScript.PlayerData;
 		player.gachaRoll = 3;
-		Game.Set("playerdata", player);
+		QuizScript.PlayerData = player;
 		List<string> rewards = new List<string>();
 		for (int daily = 344; daily <= 346; daily++)
 		{

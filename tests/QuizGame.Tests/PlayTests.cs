@@ -129,32 +129,7 @@ public class PlayTests
 	public void TheTutorialEndsAtTheFrontPageAndTheNextStartRunsEveryStartStep()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + System.Guid.NewGuid().ToString("N") + ".txt");
-		Game.Start(prefs);
-		Game.Frames(300);
-		Game.Tap("NEXT");
-		Game.Tap("NEXT");
-		Game.SolveOpenWords();
-		// well done, now a hint
-		Game.Tap("NEXT");
-		Game.Tap(FirstOpenClue());
-		Game.Tap("80");
-		Game.Tap("YES");
-		Game.SolveOpenWords();
-		Game.Tap("NEXT");
-		Assert.Equal(QuizScript.NewQuizState.PLAY_CATEGORY_SELECT, QuizScript.currentQuizState);
-
-		// stage 3: a puzzle of the player's choosing
-		Game.Tap("Category 1");
-		Game.Tap("1-01");
-		Game.Tap("I");
-		Game.SolveOpenWords();
-		Game.Frames(30);
-		for (int i = 0; i < 4; i++)
-		{
-			UnityHost.PressBack();
-			Game.Frames(30);
-		}
-		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
+		TutorialTests.PlayTheTutorial(prefs);
 		Assert.True((bool)Game.Call("HasTutorialBeenCompleted"));
 
 		PlayerPrefs.Save();

@@ -30,12 +30,7 @@ public class PromptTests
 		Game.Tap("Category 1");
 		Game.Tap("1-01");
 		Game.Tap("I");
-		// each answer is "Answ" and its own ending
-		for (int i = 1; i <= 7; i++)
-		{
-			Game.Tap("Answ");
-			Game.Tap("er" + i);
-		}
+		Game.SolveOpenWords();
 		Game.Frames(100);
 		// the chest fills the middle of the page
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.585f);

@@ -21,15 +21,21 @@ public class TutorialTests
 	/// A new player's tutorial by taps: the tutorial puzzle's two stages, then the first puzzle
 	/// of the player's choosing, and back to the front page.
 	/// </summary>
-	static void PlayTheTutorial()
+	internal static void PlayTheTutorial(string prefsFile = null)
 	{
-		Game.Start();
+		Game.Start(prefsFile);
 		Game.Frames(300);
-		foreach (string text in new[] { "NEXT", "NEXT", "Answ", "er1", "NEXT", "Question 2", "80", "YES", "Answ", "er2", "Answ", "er3", "NEXT",
-			"Category 1", "1-01", "I", "Answ", "er1", "Answ", "er2", "Answ", "er3" })
+		foreach (string text in new[] { "NEXT", "NEXT", "Answ", "er1", "NEXT", "Question 2", "80", "YES", "Answ", "er2", "Answ", "er3", "NEXT" })
 		{
 			Game.Tap(text);
 		}
+		Assert.Equal(QuizScript.NewQuizState.PLAY_CATEGORY_SELECT, QuizScript.currentQuizState);
+		// stage 3: a puzzle of the player's choosing
+		foreach (string text in new[] { "Category 1", "1-01", "I" })
+		{
+			Game.Tap(text);
+		}
+		Game.SolveOpenWords();
 		Game.Frames(30);
 		for (int page = 0; page < 4; page++)
 		{
