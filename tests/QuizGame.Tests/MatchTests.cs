@@ -114,7 +114,7 @@ public class MatchTests
 	[Fact]
 	public void HintsInAMatchStopAtTheMatchLimit()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		Assert.Equal(1, QuizScript.GetMultiHintLimit());
 		StartThePracticeMatch();
 		int coins = QuizScript.PlayerData.coins;
@@ -170,7 +170,7 @@ public class MatchTests
 	public void AfterASaveTheOpponentIsToldNoname()
 	{
 		string prefs = NewPrefsFile();
-		Game.StartPastTutorial(prefs);
+		PlayTests.StartPastTutorial(prefs);
 		// a practice match won saves the profile
 		StartThePracticeMatch();
 		Game.SolveOpenWords(10, 1);

@@ -21,12 +21,19 @@ public class MultiplayerTests
 	}
 
 	/// <summary>
-	/// From the multiplayer page, a match of the kind given on the first theme of the first category.
+	/// From the front page (past its question about reminders), or back from a match or its
+	/// results to the multiplayer page, a match of the kind given on the first theme of the first
+	/// category.
 	/// </summary>
 	internal static void ChooseTheFirstTheme(string kind)
 	{
-		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.MULTIPLAY_MATCH_SELECT);
-		Game.Frames(30);
+		for (int page = 0; page < 12 && QuizScript.currentQuizState != QuizScript.NewQuizState.MULTIPLAY_MATCH_SELECT && QuizScript.currentQuizState != QuizScript.NewQuizState.FRONT_PAGE; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		if (QuizScript.currentQuizState == QuizScript.NewQuizState.FRONT_PAGE)
+			Game.Tap("MULTIPLAYER");
 		Game.Tap(kind);
 		Game.Tap("Category 1");
 		Assert.True(Example.Tap("1-01"));
@@ -36,7 +43,7 @@ public class MultiplayerTests
 	[Fact]
 	public void APracticeMatchIsPlayedToItsResult()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		ChooseTheFirstTheme("PRACTICE MATCH");
 		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE, 300);
 
@@ -74,7 +81,7 @@ public class MultiplayerTests
 		public static Opponent Meet(bool restart = true)
 		{
 			if (restart)
-				Game.StartPastTutorial();
+				PlayTests.StartPastTutorial();
 			TcpListener waiting = new TcpListener(IPAddress.Loopback, 0);
 			waiting.Start();
 			GPGMultiplayer.port = ((IPEndPoint)waiting.LocalEndpoint).Port;
@@ -196,7 +203,7 @@ public class MultiplayerTests
 	{
 		// each practice match queues its score and finish messages (3 here) in the 50-slot queue,
 		// so 18 matches would run past its end if a match did not start the queue again
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		for (int match = 1; match <= 18; match++)
 		{
 			ChooseTheFirstTheme("PRACTICE MATCH");
