@@ -110,9 +110,11 @@ public class ServicesTests
 	[Fact]
 	public void OnlyAPaidPurchaseUnlocksItsItem()
 	{
-		Game.StartPastTutorial();
-		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.STORE_EXTRAS);
-		Game.Frames(30);
+		PlayTests.StartPastTutorial();
+		Game.Tap("Piggy_Shaped_Bank_64");
+		// the store's extras
+		Game.Tap(QuizLanguage.localisedTextArray[637, 0]);
+		Assert.Equal(QuizScript.NewQuizState.STORE_EXTRAS, QuizScript.currentQuizState);
 		// the store's "unlock all daily puzzles" button
 		string unlockDailies = QuizLanguage.localisedTextArray[638, 0];
 		Assert.True(Example.Tap(unlockDailies));

@@ -21,8 +21,10 @@ public class StartTests
 	[Fact]
 	public void ARequestedScreenBecomesCurrentOnlyAfterItsExit()
 	{
-		Game.StartPastTutorial();
-		QuizScript.SetWantedQuizState(QuizScript.NewQuizState.NEWS_PAGE);
+		PlayTests.StartPastTutorial();
+		// the news button, taken in the next frame
+		Assert.True(Example.Tap("commenting_64"));
+		Game.Frames(1);
 		float exit = Game.Get<float>("exitTimer");
 		Assert.True(exit > 0);
 
