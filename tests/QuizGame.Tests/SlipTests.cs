@@ -77,19 +77,42 @@ public class SlipTests
 	[Fact]
 	public void EachCompletedThemeKeepsItsTitleInTheNews()
 	{
-		Game.StartPastTutorial();
-		QuizScript.doingDailyPuzzles = false;
-		QuizScript.currentCategory = QuizData.Category.GEOGRAPHY_1;
-		for (int theme = 0; theme < 3; theme++)
+		PlayTests.StartPastTutorial();
+		// the second and third puzzle packs, bought and paid
+		Game.Tap("Piggy_Shaped_Bank_64");
+		Game.Tap("Unlock puzzle packs");
+		foreach (string pack in new[] { "PUZZLE PACK 2", "PUZZLE PACK 3" })
 		{
-			for (int puzzle = 0; puzzle < 5; puzzle++)
+			BillingService.MarkNextPurchasePaid();
+			Game.Tap(pack);
+			Game.Tap("BUY");
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		for (int page = 0; page < 2; page++)
+		{
+			UnityHost.PressBack();
+			Game.Frames(30);
+		}
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		// every puzzle of the first three themes, each one past the first unlocked by a video
+		for (int theme = 1; theme <= 3; theme++)
+		{
+			Game.Tap("1-0" + theme);
+			foreach (string puzzle in new[] { "I", "II", "III", "IV", "V" })
 			{
-				QuizData.PuzzleCompleted[0][0][theme][puzzle] = true;
+				Game.Tap(puzzle);
+				if (QuizScript.currentQuizState != QuizScript.NewQuizState.PLAY_DOPUZZLE)
+					Game.Tap("videoad", 60);
+				Game.SolveOpenWords();
+				Game.Frames(30);
+				UnityHost.PressBack();
+				Game.Frames(30);
+				Assert.Equal(QuizScript.NewQuizState.PLAY_PUZZLE_SELECT, QuizScript.currentQuizState);
 			}
-			QuizScript.currentTheme = (QuizData.Theme)theme;
-			QuizScript.currentPuzzle = 4;
-			Game.Set("puzzleCompleted", true);
-			Game.Call("DoPuzzleCompleted");
+			UnityHost.PressBack();
+			Game.Frames(30);
 		}
 		for (int theme = 0; theme < 3; theme++)
 		{
