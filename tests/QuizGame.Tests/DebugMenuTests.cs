@@ -12,22 +12,28 @@ public class DebugMenuTests
 	}
 
 	[Fact]
-	public void TheTweetBotPostsTenTimesAndStops()
+	public void TheTweetBotSharesTheCurrentThemeOnRequestThenPostsTenTimesAndStops()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("TWEET BOT OFF");
-		UnityHost.PressBack();
+		Game.Tap("TWEET BOT OFF");
+		QuizData.Category category = QuizScript.currentCategory;
+		QuizData.Theme theme = QuizScript.currentTheme;
+		Game.Tap("TWEET THIS THEME");
 		// a round takes about 40 s of frames
 		Game.Frames(15000);
 		Assert.Equal(QuizScript.tweetBotState.REACHED_TWEET_LIMITS, Game.Get<QuizScript.tweetBotState>("tweetState"));
 		Assert.Equal(10, Prime31.TwitterCombo.posts.Count(p => p.delivered));
+		// the first share is of the theme current at the request
+		Assert.Contains(QuizScript.NormalPuzzleTwitterHashtag[(int)category, (int)theme], Prime31.TwitterCombo.posts[0].status);
+		Assert.True(QuizData.PuzzleCompleted[0][(int)category][(int)theme][1]);
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 	}
 
 	[Fact]
 	public void WithTheMenuOpenATapOnAnOptionsRowOpensThatPage()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("Find new friends");
+		Game.Tap("Find new friends");
 		Assert.Equal(QuizScript.NewQuizState.OPTIONS_FRIENDS, QuizScript.currentQuizState);
 		Assert.False(Game.Get<bool>("TWEET_AUTOBOT_IS_ACTIVE"));
 	}
@@ -36,7 +42,7 @@ public class DebugMenuTests
 	public void TheVersionRowShowsTheReleasedVersionAndTodaysDate()
 	{
 		DebugTests.OpenDebugMenu();
-		DebugTests.Tap("VERSION OFF");
+		Game.Tap("VERSION OFF");
 		Assert.NotNull(DrawnAs("Version:1.48"));
 		Assert.NotNull(DrawnAs("GP date:  D: " + DateTime.Now.Day + "  M: " + DateTime.Now.Month + "  Y: " + DateTime.Now.Year));
 	}
@@ -47,7 +53,7 @@ public class DebugMenuTests
 		string prefs = Path.Combine(Path.GetTempPath(), "quiztest-" + Guid.NewGuid().ToString("N") + ".txt");
 		Game.StartPastTutorial(prefs);
 		// the front page first asks about reminders
-		DebugTests.Tap("NO");
+		Game.Tap("NO");
 		PlayerPrefs.Save();
 		// the next start finds a newer release reported
 		Game.Start(prefs);
@@ -55,7 +61,7 @@ public class DebugMenuTests
 		Game.Frames(300);
 		Assert.NotNull(DrawnAs("Version 1.5 has been released"));
 
-		DebugTests.Tap("NEW VERSION AVAILABLE");
+		Game.Tap("NEW VERSION AVAILABLE");
 		Assert.Null(DrawnAs("NEW VERSION AVAILABLE"));
 		// the tap went to the message, not to the page beneath it
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);

@@ -5,12 +5,6 @@ using Xunit;
 
 public class PromptTests
 {
-	static void TapAndWait(string text)
-	{
-		Assert.True(Example.Tap(text), "nothing drawn as " + text);
-		Game.Frames(30);
-	}
-
 	static bool IsDrawn(string text)
 	{
 		return UnityHost.Drawn.Any(item => item.text == text);
@@ -28,20 +22,15 @@ public class PromptTests
 	static void FinishAPuzzleAndItsChestAtLevelTen()
 	{
 		Game.StartPastTutorial();
-		TapAndWait("NO");
+		Game.Tap("NO");
 		PlayerDataStruct pd = QuizScript.PlayerData;
 		pd.level = 10;
 		QuizScript.PlayerData = pd;
-		TapAndWait("PLAY");
-		TapAndWait("Category 1");
-		TapAndWait("1-01");
-		TapAndWait("I");
-		// each answer is "Answ" and its own ending
-		for (int i = 1; i <= 7; i++)
-		{
-			TapAndWait("Answ");
-			TapAndWait("er" + i);
-		}
+		Game.Tap("PLAY");
+		Game.Tap("Category 1");
+		Game.Tap("1-01");
+		Game.Tap("I");
+		Game.SolveOpenWords();
 		Game.Frames(100);
 		// the chest fills the middle of the page
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.585f);
@@ -52,12 +41,12 @@ public class PromptTests
 	public void YesOnTheQuitPromptSavesAndQuits()
 	{
 		Game.StartPastTutorial();
-		TapAndWait("NO");
+		Game.Tap("NO");
 		UnityHost.PressBack();
 		Game.Frames(30);
 		Assert.True(IsDrawn("QUIT GAME"));
 
-		TapAndWait("tick_64");
+		Game.Tap("tick_64");
 		Assert.True(Application.quitRequested);
 	}
 
@@ -92,8 +81,8 @@ public class PromptTests
 		Assert.True(IsDrawn("No thanks"));
 
 		// the fifth star is the last drawn
-		TapAndWait("star129_64");
-		TapAndWait("YES");
+		Game.Tap("star129_64");
+		Game.Tap("YES");
 		Assert.Equal(1, EtceteraAndroid.reviewPageOpens);
 		Assert.True(QuizScript.PlayerData.haveDoneVote);
 		Assert.False(IsDrawn("No thanks"));
@@ -103,7 +92,7 @@ public class PromptTests
 	public void NoThanksClosesTheRatingPromptWithoutTheReviewPage()
 	{
 		FinishAPuzzleAndItsChestAtLevelTen();
-		TapAndWait("No thanks");
+		Game.Tap("No thanks");
 		Assert.Equal(0, EtceteraAndroid.reviewPageOpens);
 		Assert.True(QuizScript.PlayerData.haveDoneVote);
 		Assert.False(IsDrawn("No thanks"));
