@@ -35,7 +35,7 @@ public class NewsTests
 		double now = QuizScript.GetCurrentTimeAsTimeStamp();
 		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme, 0, now - 60, true, true);
 		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_DailyPuzzle, 346, now, true, true);
-		TapAndWait("commenting_64");
+		Game.Tap("commenting_64");
 		string[] inRun = NewsItems();
 		PlayerPrefs.Save();
 
