@@ -109,6 +109,8 @@ public class DailyTests
 			Assert.Equal((QuizData.Category)(daily - 339), QuizScript.currentCategory);
 			Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
 			Assert.InRange(Game.Get<float>("dailyPuzzleTimer"), 0.1f, 3f);
+			// the unlock is logged under the daily's own name
+			Assert.Equal(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0], Prime31.FlurryAnalytics.loggedEvents.Last(e => e.name == "UNLOCK_Dailypuzzle").parameters["DailyPuzzle"]);
 			Game.Frames(300);
 			UnityHost.PressBack();
 			Game.Frames(30);
