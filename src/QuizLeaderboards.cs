@@ -178,8 +178,12 @@ public class QuizLeaderboards : MonoBehaviour
 		{
 			return;
 		}
+		// the count starts at 1 on the first day; each later day adds one
+		if (lastLoginWriteDate != 0)
+		{
+			QuizScript.IncrementLastLeaderboardWrite();
+		}
 		lastLoginWriteDate = today;
-		QuizScript.IncrementLastLeaderboardWrite();
 		QuizLoadSave.SaveIndividualUnityPlayerPrefs("profile");
 		PlayGameServices.submitScore(loginDaysLeaderboardId, QuizScript.PlayerDataLastDateLeaderboardWrite, string.Empty);
 	}

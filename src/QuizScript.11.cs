@@ -339,7 +339,7 @@ public partial class QuizScript : MonoBehaviour
 					// BONUS_GIVEN_OUT is logged when the bonus is rolled. BONUS_CLAIMED is logged
 					// separately when it is actually granted.
 					Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-					tempo2.Add ("Type", bonusGiven.ToString ());
+					tempo2.Add ("Type", BonusTypeName (bonusGiven));
 					FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_GIVEN_OUT.ToString (), tempo2);
 
 
@@ -408,7 +408,7 @@ public partial class QuizScript : MonoBehaviour
 						hasRewardBeenGiven = true;
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -427,7 +427,7 @@ public partial class QuizScript : MonoBehaviour
 						GivePlayerTwitterBadge ();
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -499,7 +499,7 @@ public partial class QuizScript : MonoBehaviour
 						}
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -573,7 +573,7 @@ public partial class QuizScript : MonoBehaviour
 						QuizLoadSave.SaveIndividualUnityPlayerPrefs ("hb1");
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -649,7 +649,7 @@ public partial class QuizScript : MonoBehaviour
 
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -749,7 +749,7 @@ public partial class QuizScript : MonoBehaviour
 						GiveXpReward (20);
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 					}
 
@@ -916,7 +916,7 @@ public partial class QuizScript : MonoBehaviour
 						DoMultiplayerPointReward (1);
 
 						Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-						tempo2.Add ("Type", bonusGiven.ToString ());
+						tempo2.Add ("Type", BonusTypeName (bonusGiven));
 						FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 						hasRewardBeenGiven = true;
 					}
@@ -1226,7 +1226,7 @@ public partial class QuizScript : MonoBehaviour
 								GivePlayerCoins (DO_REWARD_CHEST_NOAD_CHANCE, QuizLanguage.localisedTextArray [1044, (int)QuizLanguage.languageUsed]);
 
 								Dictionary<string, string> tempo5 = new Dictionary<string, string> ();
-								tempo5.Add ("Type", bonusGiven.ToString ());
+								tempo5.Add ("Type", BonusTypeName (bonusGiven));
 								FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo5);
 								break;
 							case BonusType.COINS_VIDEO_100://give the player 100 coins
@@ -1234,7 +1234,7 @@ public partial class QuizScript : MonoBehaviour
 								GivePlayerCoins (100, QuizLanguage.localisedTextArray [1044, (int)QuizLanguage.languageUsed]);
 
 								Dictionary<string, string> tempo3 = new Dictionary<string, string> ();
-								tempo3.Add ("Type", bonusGiven.ToString ());
+								tempo3.Add ("Type", BonusTypeName (bonusGiven));
 								FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo3);
 								break;
 							case BonusType.VIDEO_BADGE_TOKEN_2:
@@ -1245,7 +1245,7 @@ public partial class QuizScript : MonoBehaviour
 									hasRewardBeenGiven = true;
 									RewardBadgeToken (2);
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 									rewardState = RewardState.REWARD_REMOVE_REWARDBOX;
 								}
@@ -1257,7 +1257,7 @@ public partial class QuizScript : MonoBehaviour
 									hasRewardBeenGiven = true;
 									RewardBadgeToken (5);
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 									rewardState = RewardState.REWARD_REMOVE_REWARDBOX;
 								}
@@ -1270,7 +1270,7 @@ public partial class QuizScript : MonoBehaviour
 									GiveXpReward (100);
 									rewardState = RewardState.REWARD_REMOVE_REWARDBOX;
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 								}
 								break;
@@ -1280,7 +1280,7 @@ public partial class QuizScript : MonoBehaviour
 									GiveXpReward (250);
 									rewardState = RewardState.REWARD_REMOVE_REWARDBOX;
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 								}
 								break;
@@ -1290,7 +1290,7 @@ public partial class QuizScript : MonoBehaviour
 
 								if (hasRewardBeenGiven == false) {
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 
 									// Non-multiplayer doubling grants a fixed 200 XP plus
@@ -1336,7 +1336,7 @@ public partial class QuizScript : MonoBehaviour
 									DoMultiplayerPointReward (2);
 									rewardState = RewardState.REWARD_HAS_BEEN_GIVEN;
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 								}
 								break;
@@ -1345,7 +1345,7 @@ public partial class QuizScript : MonoBehaviour
 									DoMultiplayerPointReward (3);
 									rewardState = RewardState.REWARD_HAS_BEEN_GIVEN;
 									Dictionary<string, string> tempo2 = new Dictionary<string, string> ();
-									tempo2.Add ("Type", bonusGiven.ToString ());
+									tempo2.Add ("Type", BonusTypeName (bonusGiven));
 									FlurryEvents.FlurryLogEvents (FlurryEvents.flurryEventId.BONUS_CLAIMED.ToString (), tempo2);
 								}
 								break;

@@ -140,7 +140,8 @@ public partial class QuizScript : MonoBehaviour
 		{
 			hintTutorialTime += Time.deltaTime;
 		}
-		if (currentQuizState == NewQuizState.PLAY_DOPUZZLE && doingDailyPuzzles && dopuzzlestate == dopuzzleSubtstate.PLAY)
+		// a completed daily keeps the time it was solved in
+		if (currentQuizState == NewQuizState.PLAY_DOPUZZLE && doingDailyPuzzles && dopuzzlestate == dopuzzleSubtstate.PLAY && !QuizData.DailyPuzzleCompleted[(int)QuizLanguage.languageUsed, activeDailyPuzzle])
 		{
 			dailyPuzzleTimer += Time.deltaTime;
 		}
@@ -208,7 +209,9 @@ public partial class QuizScript : MonoBehaviour
 		bool asking = askNotifications || CanIShowAskForVote() || CanIShowQuitButtons() || doingVersionMessage;
 		if (drawUpdate || !asking)
 		{
+			GUI.enabled = !asking;
 			DrawScreen(drawUpdate);
+			GUI.enabled = true;
 		}
 		DrawAwardBanners(drawUpdate);
 

@@ -688,6 +688,17 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The clue in currentHintWanted as DoPuzzleHint takes it: a match and a generated daily count
+	/// only their included answers, so there it is the clue's place.
+	/// </summary>
+	private static int GetHintQuestion()
+	{
+		if (QuizScriptNetworking.DoingMultiplayerMatch() || (doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle)))
+			return System.Array.IndexOf(questions, currentHintWanted);
+		return currentHintWanted;
+	}
+
+	/// <summary>
 	/// Help with the clue in currentHintWanted: GetCurrentHintCost coins, a video, or asking
 	/// friends through a share. The coins and the video end in DoPuzzleHint.
 	/// </summary>
@@ -754,7 +765,7 @@ public partial class QuizScript : MonoBehaviour
 					playerdata.numHintsUsed++;
 					QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Hints_Used, 1);
 					DoFlurryHintEvent();
-					DoPuzzleHint(currentHintWanted);
+					DoPuzzleHint(GetHintQuestion());
 					SetTutorialFlag(6);
 					dopuzzlestate = dopuzzleSubtstate.PLAY;
 				}
@@ -816,6 +827,7 @@ public partial class QuizScript : MonoBehaviour
 			rewardState = RewardState.WAIT_FOR_PRESS;
 			hasRewardBeenGiven = false;
 			SetVoteRewardSequence(false);
+			PlayFireworkSound();
 		}
 
 		if (drawUpdate)

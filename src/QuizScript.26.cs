@@ -310,6 +310,10 @@ public partial class QuizScript : MonoBehaviour
 			break;
 		case NewQuizState.OPTIONS_FEEDBACK:
 			DrawHeadingAndBackButton("FEEDBACK", NewQuizState.OPTIONS_PAGE, drawUpdate);
+			if (MenuButton(MenuRow(1, 0.25f), QuizLanguage.localisedTextArray[645, (int)QuizLanguage.languageUsed], drawUpdate))
+			{
+				Prime31.EtceteraAndroid.showEmailComposer("feedback@quizgame.example", "Feedback", string.Empty, false);
+			}
 			break;
 		case NewQuizState.OPTIONS_ABOUT:
 			DrawHeadingAndBackButton("ABOUT", NewQuizState.OPTIONS_PAGE, drawUpdate);
@@ -344,11 +348,8 @@ public partial class QuizScript : MonoBehaviour
 			}
 			DoBadgeShare();
 		}
-		else
-		{
-			DoBadgeMachineRollBar();
-		}
-		// the badge just given can be shared, to Twitter or through the native share
+		// the badge just given can be shared, to Twitter or through the native share; these
+		// buttons sit on the roll bar's tap area, so they take their taps first
 		if (badgemachinestate == badgeMachineSubState.REWARD && !badgeShareTwitter && !badgeShareNative)
 		{
 			if (MenuButton(MenuRow(7, 0.65f), "TWEET BADGE", drawUpdate))
@@ -367,6 +368,10 @@ public partial class QuizScript : MonoBehaviour
 				postingFacebookImage = false;
 				badgeShareNative = true;
 			}
+		}
+		if (!drawUpdate)
+		{
+			DoBadgeMachineRollBar();
 		}
 	}
 

@@ -318,9 +318,9 @@ private void InitialiseNewsArray()
 		QuizScript.friendsnewsarray[count].lastActionData = 0;
 		QuizScript.friendsnewsarray[count].timestamp = 0;
 	}
-	// the player's saved actions go back into the news, newest first, with the text they were
-	// saved with; the name is set at sign-in
-	for (int count = 0; count < QuizScript.lastActionArray.Length; count++)
+	// the player's saved actions go back into the news, oldest first so the newest ends on top,
+	// with the text they were saved with; the name is set at sign-in
+	for (int count = QuizScript.lastActionArray.Length - 1; count >= 0; count--)
 	{
 		if (QuizScript.lastActionArray[count].lastAction != QuizScript.LastActionType.NONE)
 		{

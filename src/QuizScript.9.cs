@@ -72,7 +72,14 @@ public partial class QuizScript : MonoBehaviour {
 		dictionary.Add("Type", "Video_DailyPuzzle");
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), dictionary);
 		Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-		dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(wantToUnlockPuzzle), 0].ToString());
+		// Puzzle numbers up to 200 read their daily text (GetDailyTextId). Larger numbers use a
+		// plain generated label.
+		if (wantToUnlockPuzzle <= 200) {
+			dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(wantToUnlockPuzzle), 0].ToString());
+		}
+		else {
+			dictionary2.Add("DailyPuzzle", "DAILY PUZZLE " + wantToUnlockPuzzle);
+		}
 
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.UNLOCK_Dailypuzzle.ToString(), dictionary2);
 		QuizScript.FlagVideoviewEvent("Video_DailyPuzzle");
@@ -175,7 +182,7 @@ public partial class QuizScript : MonoBehaviour {
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), dictionary);
 		// The hint is applied only after the ad counts as watched. Both ad result flags are then
 		// cleared, so this success is not handled again on the next frame.
-		DoPuzzleHint(currentHintWanted);
+		DoPuzzleHint(GetHintQuestion());
 		dopuzzlestate = QuizScript.dopuzzleSubtstate.PLAY;
 		QuizAds.ResetViewAdSuccess();
 		QuizAds.ResetViewAdFailed();

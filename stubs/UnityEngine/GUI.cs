@@ -4,6 +4,8 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static Color color = new Color(1f, 1f, 1f, 1f);
+		// a disabled button is drawn but takes no tap
+		public static bool enabled = true;
 
 		public static void DrawTexture(Rect position, Texture image)
 		{
@@ -33,7 +35,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			UnityHost.Record(position, text, null, true);
-			return UnityHost.ConsumeTap(position);
+			return enabled && UnityHost.ConsumeTap(position);
 		}
 	}
 }

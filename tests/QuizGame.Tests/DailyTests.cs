@@ -42,7 +42,16 @@ public class DailyTests
 		UnityHost.QueueTap(Screen.width * 0.5f, Screen.height * 0.6f);
 		Game.Frames(100);
 		Assert.Equal("SHOW_AWARD_SCREEN", DopuzzleState());
-		Assert.True(Drawn(QuizLanguage.localisedTextArray[698, 0] + "\n" + System.Math.Round(Game.Get<float>("dailyPuzzleTimer"), 2) + "s"));
+		float time = Game.Get<float>("dailyPuzzleTimer");
+		Assert.True(Drawn(QuizLanguage.localisedTextArray[698, 0] + "\n" + System.Math.Round(time, 2) + "s"));
+
+		// opened again once complete, its clock stands still
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Game.Tap(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(346), 0], 150);
+		UnityHost.PressBack();
+		Game.Frames(30);
+		Assert.Equal(time, Game.Get<float[]>("dailyTimerTime")[346 % 7]);
 	}
 
 	[Fact]
@@ -109,8 +118,8 @@ public class DailyTests
 			Assert.Equal((QuizData.Category)(daily - 339), QuizScript.currentCategory);
 			Assert.Equal(QuizData.Theme.TIER_5, QuizScript.currentTheme);
 			Assert.InRange(Game.Get<float>("dailyPuzzleTimer"), 0.1f, 3f);
-			// the unlock is logged under the daily's own name
-			Assert.Equal(QuizLanguage.localisedTextArray[QuizScript.GetDailyTextId(daily), 0], Prime31.FlurryAnalytics.loggedEvents.Last(e => e.name == "UNLOCK_Dailypuzzle").parameters["DailyPuzzle"]);
+			// the unlock of a daily past 200 is logged under its number
+			Assert.Equal("DAILY PUZZLE " + daily, Prime31.FlurryAnalytics.loggedEvents.Last(e => e.name == "UNLOCK_Dailypuzzle").parameters["DailyPuzzle"]);
 			Game.Frames(300);
 			UnityHost.PressBack();
 			Game.Frames(30);

@@ -14,7 +14,7 @@ public class DebugTests
 	/// </summary>
 	internal static void OpenDebugMenu()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		Game.Tap("settings-work-tool_64");
 		Assert.Equal(QuizScript.NewQuizState.OPTIONS_PAGE, QuizScript.currentQuizState);
 		Game.Tap("DEBUG");

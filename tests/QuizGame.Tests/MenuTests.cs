@@ -8,7 +8,7 @@ public class MenuTests
 	/// </summary>
 	static void StartOnFrontPage()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 	}
 
@@ -59,5 +59,17 @@ public class MenuTests
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 		Assert.Equal(now, QuizScript.PlayerData.myNewsTimeStamp);
+	}
+
+	[Fact]
+	public void TheFeedbackPageSendsItsMail()
+	{
+		StartOnFrontPage();
+		Game.Tap("settings-work-tool_64");
+		string feedback = QuizLanguage.localisedTextArray[645, 0];
+		Game.Tap(feedback);
+		Assert.Equal(QuizScript.NewQuizState.OPTIONS_FEEDBACK, QuizScript.currentQuizState);
+		Game.Tap(feedback);
+		Assert.Equal("feedback@quizgame.example", Assert.Single(Prime31.EtceteraAndroid.emails).to);
 	}
 }

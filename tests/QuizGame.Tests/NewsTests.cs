@@ -32,8 +32,9 @@ public class NewsTests
 	{
 		string prefs = NewPrefsFile();
 		StartOnFrontPage(prefs);
+		// both in the same second
 		double now = QuizScript.GetCurrentTimeAsTimeStamp();
-		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme, 0, now - 60, true, true);
+		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme, 0, now, true, true);
 		QuizScript.AddLastActionPlayer(QuizScript.LastActionType.Complete_DailyPuzzle, 346, now, true, true);
 		Game.Tap("commenting_64");
 		string[] inRun = NewsItems();

@@ -58,6 +58,8 @@ public class PlayTests
 		Assert.Equal(xp + 200, QuizScript.PlayerData.XP);
 		Assert.Equal(coins + 10, QuizScript.PlayerData.coins);
 		Assert.True(QuizData.PuzzleCompleted[0][0][0][0]);
+		// the rewards come with the firework
+		Assert.Single(AudioSource.played, clip => clip == "Firework");
 
 		UnityHost.PressBack();
 		Game.Frames(30);

@@ -38,12 +38,18 @@ public class PromptTests
 	}
 
 	[Fact]
-	public void YesOnTheQuitPromptSavesAndQuits()
+	public void UnderAQuestionOnlyItsButtonsAnswerAndYesOnTheQuitPromptSavesAndQuits()
 	{
 		Game.StartPastTutorial();
+		// the bottom bar under the question about reminders
+		Game.Tap("Computer_Security_Shield_64");
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 		Game.Tap("NO");
 		UnityHost.PressBack();
 		Game.Frames(30);
+		Assert.True(IsDrawn("QUIT GAME"));
+		Game.Tap("Piggy_Shaped_Bank_64");
+		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 		Assert.True(IsDrawn("QUIT GAME"));
 
 		Game.Tap("tick_64");

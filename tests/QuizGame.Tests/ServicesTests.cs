@@ -94,6 +94,7 @@ public class ServicesTests
 		Assert.Equal(coins + 50, QuizScript.PlayerData.coins);
 		// logged by its own name, not by its alias in the tables
 		Assert.Equal("COINS_VIDEO_50", FlurryAnalytics.loggedEvents.Single(e => e.name == "MONETISATION_Success").parameters["Type"]);
+		Assert.Equal("COINS_VIDEO_50", FlurryAnalytics.loggedEvents.Single(e => e.name == "BONUS_CLAIMED").parameters["Type"]);
 	}
 
 	[Fact]

@@ -53,24 +53,33 @@ public class SlipTests
 	}
 
 	[Fact]
-	public void AHintInAGeneratedDailyHighlightsTheQuestionsAnswer()
+	public void AHintInAGeneratedDailyLightsTheTappedCluesOwnWord()
 	{
 		Game.StartPastTutorial();
 		Game.OpenTodaysDaily();
 		QuizScript.GivePlayerCoins(1000);
 
-		// question q is the q-th answer the puzzle includes
+		// the q-th clue is the q-th answer the puzzle includes; its hint for coins, then by video
 		int[] included = Enumerable.Range(0, 10).Where(i => QuizScript.immediatePuzzleAnswerIncluded[i]).ToArray();
 		string[] answers = Game.Get<string[]>("wordAnswerNoSpaces");
 		string[] clues = Game.Get<string[]>("questionUsed");
 		for (int q = 0; q < included.Length; q++)
 		{
 			Game.Tap(clues[q]);
-			Game.Tap("80");
-			Game.Tap("YES");
+			if (q % 2 == 0)
+			{
+				Game.Tap("80");
+				Game.Tap("YES");
+			}
+			else
+			{
+				Game.Tap("videoad", 60);
+			}
 			string[] splits = Game.Get<string[]>("lettersSplits");
 			bool[] highlight = Game.Get<bool[]>("lettersHintHighlight");
-			Assert.Equal(answers[included[q]].Length, Enumerable.Range(0, splits.Length).Where(i => highlight[i]).Sum(i => splits[i].Length));
+			int[] lit = Enumerable.Range(0, splits.Length).Where(i => highlight[i]).ToArray();
+			Assert.All(lit, i => Assert.Contains(splits[i], answers[included[q]]));
+			Assert.Equal(answers[included[q]].Length, lit.Sum(i => splits[i].Length));
 		}
 	}
 

@@ -6,7 +6,7 @@ public class StartTests
 	[Fact]
 	public void TheStoreButtonOpensTheStoreAndBackReturns()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 
 		Assert.True(Example.Tap("Piggy_Shaped_Bank_64"));

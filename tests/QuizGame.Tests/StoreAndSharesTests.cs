@@ -121,18 +121,23 @@ public class StoreAndSharesTests
 	[Fact]
 	public void ABadgeFromTheMachineIsTweetedAndShared()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		QuizScript.Badges badge = Game.RollTheBadgeMachine(1)[0];
+		// with a token left the roll bar is live under the share buttons
+		PlayerDataStruct pd = QuizScript.PlayerData;
+		pd.badgeTokens = 1;
+		QuizScript.PlayerData = pd;
 
 		Game.Tap("TWEET BADGE");
 		TwitterCombo.Post post = Assert.Single(TwitterCombo.posts);
 		Assert.True(post.delivered);
-		Assert.Contains(QuizScript.BadgeTwitterHashtag[(int)badge % 1000], post.status);
+		Assert.Contains("I just unlocked " + QuizScript.BadgeTwitterHashtag[(int)badge % 1000] + " in ", post.status);
 
 		Game.Tap("SHARE BADGE");
 		Assert.EndsWith("badge", Assert.Single(EtceteraAndroid.shares).subject);
 		Assert.Equal(480, Screen.width);
 		Assert.Single(TwitterCombo.posts);
+		Assert.Equal(1, QuizScript.PlayerData.badgeTokens);
 	}
 
 	[Fact]
@@ -181,8 +186,9 @@ public class StoreAndSharesTests
 		Game.StartPastTutorial(prefs);
 		Game.Tap("NO");
 		PlaySecondWeekDaily(8);
+		// the first day counts as one
 		int days = QuizScript.PlayerData.lastDateLeaderboardWrite;
-		Assert.Single(PlayGameServices.submittedScores, s => s.leaderboardId == "leaderboard_login_days");
+		Assert.Single(PlayGameServices.submittedScores, s => s.leaderboardId == "leaderboard_login_days" && s.score == 1);
 
 		Game.Start(prefs);
 		Game.Frames(300);

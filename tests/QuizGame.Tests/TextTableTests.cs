@@ -6,7 +6,7 @@ public class TextTableTests
 	[Fact]
 	public void TheBadgeMachineBarReadsASentenceWhereItDrewBlank()
 	{
-		Game.StartPastTutorial();
+		PlayTests.StartPastTutorial();
 		Assert.True(Example.Tap("Computer_Security_Shield_64"));
 		Game.Frames(30);
 		Assert.Equal(QuizScript.NewQuizState.BADGE_MACHINE, QuizScript.currentQuizState);
