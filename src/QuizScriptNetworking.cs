@@ -1669,6 +1669,7 @@ public class QuizScriptNetworking : MonoBehaviour
 		} 
 	
 		if (QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS ||
+		    QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS_DISCONNECT_OPPONENT ||
 		    QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_REWARDS ||
 		    QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_DISCONNECT_ME ||
 		    QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_DISCONNECT_OPPONENT 	||

@@ -160,7 +160,7 @@ public class MultiplayerTests
 	}
 
 	[Fact]
-	public void EachScoreMessageCarriesTheRunningTotal()
+	public void EachScoreMessageCarriesTheRunningTotalAndALeavingOpponentEndsInTheRewards()
 	{
 		Opponent opponent = Opponent.Meet();
 		// the opponent answers with the game's own intro, so both build the same scored puzzle
@@ -178,7 +178,16 @@ public class MultiplayerTests
 		{
 			Assert.True(scores[i] > scores[i - 1]);
 		}
+
+		// the player waits for the opponent's finish; the opponent leaves instead: the results
+		// page says so and goes on to the rewards
+		FramesUntil(() => QuizScript.currentQuizState == QuizScript.NewQuizState.MULTIPLAY_RESULTS, 100);
 		opponent.Close();
+		Game.Frames(240);
+		Assert.Equal(QuizScript.NewQuizState.MULTIPLAY_RESULTS_DISCONNECT_OPPONENT, QuizScript.currentQuizState);
+		Assert.Contains(UnityHost.Drawn, item => item.text == "Other HAS DISCONNECTED");
+		Game.Tap("RESULTS");
+		Assert.Equal(QuizScript.NewQuizState.MULTIPLAY_REWARDS, QuizScript.currentQuizState);
 	}
 
 	[Fact]
