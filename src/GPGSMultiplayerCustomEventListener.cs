@@ -3,8 +3,7 @@ using Prime31;
 
 /// <summary>
 /// Listens to the real-time multiplayer plugin's room and message events and hands them to
-/// QuizScriptNetworking. Every frame it has the plugin raise the events that arrived since
-/// the last, so they reach the game on its frame thread.
+/// QuizScriptNetworking.
 /// </summary>
 public class GPGSMultiplayerCustomEventListener : MonoBehaviour
 {
@@ -18,11 +17,6 @@ public class GPGSMultiplayerCustomEventListener : MonoBehaviour
 	void OnDestroy()
 	{
 		Unsubscribe();
-	}
-
-	void Update()
-	{
-		GPGMultiplayer.deliverQueuedEvents();
 	}
 
 	private void Subscribe()

@@ -5,8 +5,9 @@
 // waits (its room is created); the second finds it and joins; then both rooms are connected.
 // Messages sent to all reach the other process, and leaveRoom (or the other process ending)
 // tells the other side. No matchmaking rules, accounts or internet.
-// The plugin calls the game's listeners on the main thread; here the socket thread queues each
-// event and deliverQueuedEvents, which the game's listener runs every frame, raises them.
+// The plugin calls the game's listeners on the main thread, from its manager object's Update;
+// here the socket thread queues each event and a manager object, made with the first room,
+// raises them in its Update.
 // The game picks host and client by comparing participantId.GetHashCode() on both sides. On
 // the device every process hashes a string alike; .NET seeds the hash per process. So each
 // side names the two players so that its own comparison makes the waiting process the host.
@@ -41,6 +42,7 @@ namespace Prime31
 		static TcpClient peer;
 		// events from the socket thread, each with the room it belongs to
 		static readonly Queue<KeyValuePair<object, Action>> pending = new Queue<KeyValuePair<object, Action>>();
+		static UnityEngine.GameObject manager;
 
 		// the players, as the main thread sees them
 		static string selfId = string.Empty;
@@ -60,6 +62,11 @@ namespace Prime31
 		public static void createRoomProgrammatically(int minAutoMatchPlayers, int maxAutoMatchPlayers, int variant, int exclusiveBitMask)
 		{
 			leaveRoom();
+			if (manager == null)
+			{
+				manager = new UnityEngine.GameObject("GPGMultiplayerManager");
+				manager.AddComponent<Manager>();
+			}
 			object token = new object();
 			lock (gate)
 			{
@@ -124,10 +131,18 @@ namespace Prime31
 			return selfId;
 		}
 
+		sealed class Manager : UnityEngine.MonoBehaviour
+		{
+			void Update()
+			{
+				DeliverQueuedEvents();
+			}
+		}
+
 		/// <summary>
-		/// Raises, on the calling (main) thread, the events that arrived since the last call.
+		/// Raises, on the frame thread, the events that arrived since the last frame.
 		/// </summary>
-		public static void deliverQueuedEvents()
+		static void DeliverQueuedEvents()
 		{
 			while (true)
 			{
