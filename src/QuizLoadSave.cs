@@ -668,7 +668,11 @@ public static class QuizLoadSave
 	{
 		if (!load)
 		{
-			PlayerPrefs.SetString(key, value ?? string.Empty);
+			// a string never set stays unset
+			if (value != null)
+			{
+				PlayerPrefs.SetString(key, value);
+			}
 		}
 		else if (PlayerPrefs.HasKey(key))
 		{

@@ -1125,7 +1125,7 @@ public class QuizScriptNetworking : MonoBehaviour
        
 		string message = headerIntro + stringSeparators[0];
 		
-		if (!string.IsNullOrEmpty(QuizScript.PlayerData.name)) {
+		if (QuizScript.PlayerData.name != null) {
 			message += QuizScript.PlayerData.name + stringSeparators [0];
 		} else {
 			message += "Noname" + stringSeparators [0];
