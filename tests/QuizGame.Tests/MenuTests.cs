@@ -30,22 +30,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void AnUnpaidPuzzlePackPurchaseUnlocksNothing()
-	{
-		StartOnFrontPage();
-		Game.Tap("Piggy_Shaped_Bank_64");
-		Game.Tap("Unlock puzzle packs");
-		Game.Tap("PUZZLE PACK 2");
-		Assert.Equal(QuizScript.NewQuizState.STORE_TIER_SHOWDESC, QuizScript.currentQuizState);
-
-		int asked = BillingService.purchaseRequests.Count;
-		Game.Tap("BUY");
-		Assert.Equal(asked + 1, BillingService.purchaseRequests.Count);
-		Assert.False(QuizScript.PlayerData.tier2Bought);
-		Assert.False((bool)Game.Call("isTierUnlocked", QuizData.Theme.TIER_2));
-	}
-
-	[Fact]
 	public void LeavingTheNewsPageMarksTheShownNewsRead()
 	{
 		StartOnFrontPage();

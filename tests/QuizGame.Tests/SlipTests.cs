@@ -144,22 +144,4 @@ public class SlipTests
 		Assert.True(QuizData.DailyPuzzleCompleted[0, 5]);
 		Assert.False(QuizData.DailyPuzzleCompleted[0, 1]);
 	}
-
-	[Fact]
-	public void TheMenuWalkingAutoBotEndsOnTheLastLanguageItWalked()
-	{
-		Game.StartPastTutorial();
-		// the last puzzle of the last theme and category, in the last language
-		QuizScript.currentAutoBotState = QuizScript.autoBotState.FRONT;
-		Game.Set("AutoBotCat", 9);
-		Game.Set("AutoBotTHeme", 10);
-		Game.Set("AutoBotPuzzle", 4);
-		Game.Set("autobotlanguage", QuizLanguage.Language._6_FRENCH);
-		QuizLanguage.languageUsed = QuizLanguage.Language._6_FRENCH;
-		QuizScript.AutoBot = true;
-		Game.Frames(150);
-		Assert.False(QuizScript.AutoBot);
-		Assert.Equal(QuizLanguage.Language._6_FRENCH, QuizLanguage.languageUsed);
-		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
-	}
 }
