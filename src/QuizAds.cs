@@ -3,8 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The game's video-for-reward flow. SetupNewVCAd asks an initialised ad network for a video;
 /// the network's answer sets the success or failure flag, which the game polls with
-/// DidVCAdSucceed / DidVCAdFail and clears with the Reset calls. The networks are the
-/// VideoAdNetwork stand-in.
+/// DidVCAdSucceed / DidVCAdFail and clears with the Reset calls.
 /// </summary>
 public class QuizAds : MonoBehaviour
 {

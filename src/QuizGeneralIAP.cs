@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The game's in-app purchases. Buy asks the billing plugin (BillingService stand-in) for the
+/// The game's in-app purchases. Buy asks the billing plugin (BillingService) for the
 /// item, named by its purchaseType; a paid answer reaches the game through
 /// GoogleIABCustomEventListener, which calls PurchaseSucceeded, and only then is the item
 /// unlocked with QuizScript.SetExtraUnlocked.

@@ -3,10 +3,9 @@ using UnityEngine;
 using Prime31;
 
 /// <summary>
-/// The game's leaderboard service. Scores go to the PlayGameServices plugin, which records
-/// them; nothing is fetched back, so the "want/got" flags only track what the game asked
-/// for. Today's date comes from this machine's clock, the newest released version from the
-/// plugin.
+/// The game's leaderboard service. Scores go to the PlayGameServices plugin; nothing is
+/// fetched back, so the "want/got" flags only track what the game asked for. Today's date
+/// comes from the device's clock, the newest released version from the plugin.
 /// </summary>
 public class QuizLeaderboards : MonoBehaviour
 {
@@ -93,7 +92,6 @@ public class QuizLeaderboards : MonoBehaviour
 			wantedMultiLevelDelay -= Time.deltaTime;
 			if (wantedMultiLevelDelay <= 0f)
 			{
-				// Nothing to fetch from the stand-in: the board counts as loaded.
 				gotLevelLeaderboards = true;
 			}
 		}

@@ -17,7 +17,7 @@ public partial class QuizScript : MonoBehaviour
 	// the fade screen is the last transition slot
 	private const int MAXTRANSITIONS = NUMOFFSETS;
 
-	// art the scene assigns; missing art is a blank placeholder
+	// art the scene assigns
 	public Texture2D[] categoryPics = BlankArt("category", 10);
 	public Texture2D[] countryPics = BlankArt("country", (int)Country.MAX);
 	public Texture2D[] themePics_01_Geography = BlankArt("theme01_", (int)QuizData.Theme.MAX);
@@ -59,7 +59,7 @@ public partial class QuizScript : MonoBehaviour
 	// the question whose button pulses for the hint check; -1 is none
 	private int hintCheckButton = -1;
 
-	// the scene assigns the sounds; missing sounds are blank placeholders of a second
+	// the sounds the scene assigns
 	public QuizScript()
 	{
 		audioMenuSelectClick_SFX = new AudioClip("MenuSelectClick", 1f);

@@ -1117,7 +1117,7 @@ public partial class QuizScript : MonoBehaviour
 	private static float nextRandomParticleTime;
 	
 	/// <summary>
-	/// Inspector-assigned clips. Each is null until set on the component in the editor.
+	/// Inspector-assigned clips.
 	/// </summary>
 	public AudioClip audioMenuSelectClick_SFX;
 	public AudioClip audioMenuBack_SFX;

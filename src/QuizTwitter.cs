@@ -11,8 +11,8 @@ public class QuizTwitter : MonoBehaviour
 {
 	public static bool twitterLoggedIn;
 	public static bool twitterFailedLoggedIn;
-	// True while a screenshot is being taken for a post. The engine here draws nothing, so
-	// there is no shot to wait for and it is never left set.
+	// True while a screenshot is being taken for a post. Posts go out with the text only, so
+	// it is never set.
 	public static bool wantCaptureScreenShot;
 
 	private static string twitterText = string.Empty;
@@ -25,8 +25,7 @@ public class QuizTwitter : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Posts the text set with SetTwitterTextItems. There is no screen to capture at xSize here,
-	/// so the post goes out with the text only.
+	/// Posts the text set with SetTwitterTextItems, with no screenshot.
 	/// </summary>
 	public static void CaptureScreenshotThenPostToTwitter(int xSize)
 	{

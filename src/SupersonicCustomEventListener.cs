@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Listens to the Supersonic offer wall (SupersonicEvents stand-in) and reports each new
+/// Listens to the Supersonic offer wall (SupersonicEvents) and reports each new
 /// running total to QuizScript.SetSupersonicPointTotal, which turns the difference into coins.
 /// </summary>
 public class SupersonicCustomEventListener : MonoBehaviour
