@@ -1,6 +1,6 @@
 // Stand-in for the Prime31 Etcetera Android plugin (local notifications, native share
 // sheet, e-mail composer, Play Store review page). Nothing is shown: each request is
-// recorded. scheduleNotification returns a new id each call.
+// recorded. scheduleNotification returns a new id each call; a cancel removes what it cancels.
 using System.Collections.Generic;
 
 namespace Prime31
@@ -27,7 +27,6 @@ namespace Prime31
 		}
 
 		public static readonly List<Notification> scheduledNotifications = new List<Notification>();
-		public static int cancelAllCalls;
 		public static readonly List<Share> shares = new List<Share>();
 		public static readonly List<Email> emails = new List<Email>();
 		public static int reviewPageOpens;
@@ -46,11 +45,12 @@ namespace Prime31
 
 		public static void cancelNotification(int notificationId)
 		{
+			scheduledNotifications.RemoveAll(n => n.id == notificationId);
 		}
 
 		public static void cancelAllNotifications()
 		{
-			cancelAllCalls++;
+			scheduledNotifications.Clear();
 		}
 
 		public static void openReviewPageInPlayStore(bool openInBrowser)

@@ -97,6 +97,11 @@ public class StoreAndSharesTests
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
 		Assert.Equal(24 * 60 * 60, EtceteraAndroid.scheduledNotifications[0].secondsFromNow);
+		// back after more than ten minutes away: the date is read again and the reminders set again in place of the old
+		UnityHost.Pause(true);
+		UnityHost.Pause(false, 700f);
+		Game.Frames(300);
+		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
 	}
 
 	[Fact]
