@@ -293,15 +293,15 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Writes the screen to a file and hands its path on. The engine here draws nothing, so the
-	/// shot is an empty image file.
+	/// Has the engine write the screen to a file and hands its path on.
 	/// </summary>
 	private IEnumerator saveScreenshotToSDCard(Action<string> onSaved)
 	{
 		yield return null;
-		string path = Path.Combine(Path.GetTempPath(), "screenshot.png");
-		File.WriteAllBytes(path, new byte[0]);
-		onSaved(path);
+		Application.CaptureScreenshot("screenshot.png");
+		// the engine writes the shot at the end of the frame, under the persistent data path
+		yield return null;
+		onSaved(Path.Combine(Application.persistentDataPath, "screenshot.png"));
 	}
 
 	// analytics

@@ -18,6 +18,7 @@ namespace Prime31
 		public class Share
 		{
 			public string subject;
+			public string image;
 		}
 
 		public class Email
@@ -70,6 +71,7 @@ namespace Prime31
 		{
 			Share s = new Share();
 			s.subject = subject;
+			s.image = pathToImage;
 			shares.Add(s);
 		}
 	}

@@ -117,9 +117,12 @@ public class StoreAndSharesTests
 		Game.Frames(180);
 		Assert.Equal("SHOW_AWARD_SCREEN", Game.Get<object>("dopuzzlestate").ToString());
 
+		File.Delete(Path.Combine(Application.persistentDataPath, "screenshot.png"));
 		Game.Tap("SHARE");
 		EtceteraAndroid.Share share = Assert.Single(EtceteraAndroid.shares);
 		Assert.Contains("1-01", share.subject);
+		// the screenshot shared, written by the engine
+		Assert.True(File.Exists(share.image));
 		Assert.Equal(480, Screen.width);
 	}
 
