@@ -97,6 +97,11 @@ public class StoreAndSharesTests
 		Assert.Equal(QuizScript.NewQuizState.FRONT_PAGE, QuizScript.currentQuizState);
 		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
 		Assert.Equal(24 * 60 * 60, EtceteraAndroid.scheduledNotifications[0].secondsFromNow);
+		// back after more than ten minutes away: the date is read again and the reminders set again in place of the old
+		UnityHost.Pause(true);
+		UnityHost.Pause(false, 700f);
+		Game.Frames(300);
+		Assert.Equal(7, EtceteraAndroid.scheduledNotifications.Count);
 	}
 
 	[Fact]
@@ -112,9 +117,12 @@ public class StoreAndSharesTests
 		Game.Frames(180);
 		Assert.Equal("SHOW_AWARD_SCREEN", Game.Get<object>("dopuzzlestate").ToString());
 
+		File.Delete(Path.Combine(Application.persistentDataPath, "screenshot.png"));
 		Game.Tap("SHARE");
 		EtceteraAndroid.Share share = Assert.Single(EtceteraAndroid.shares);
 		Assert.Contains("1-01", share.subject);
+		// the screenshot shared, written by the engine
+		Assert.True(File.Exists(share.image));
 		Assert.Equal(480, Screen.width);
 	}
 
