@@ -108,7 +108,7 @@ public static class Example
 		foreach (var steps in Prime31.PlayGameServices.achievementSteps)
 			Console.WriteLine("  achievement " + steps.Key + " +" + steps.Value);
 		foreach (Prime31.TwitterCombo.Post post in Prime31.TwitterCombo.posts)
-			Console.WriteLine("  tweet \"" + post.status + "\"" + (post.delivered ? "" : " (not delivered)"));
+			Console.WriteLine("  tweet \"" + post.status + "\" with " + post.pathToImage + (post.delivered ? "" : " (not delivered)"));
 		foreach (Prime31.EtceteraAndroid.Notification note in Prime31.EtceteraAndroid.scheduledNotifications)
 			Console.WriteLine("  notification " + note.id + " in " + note.secondsFromNow + "s: " + note.title);
 		foreach (Prime31.EtceteraAndroid.Share share in Prime31.EtceteraAndroid.shares)

@@ -1,19 +1,21 @@
+using System.Collections;
+using System.IO;
 using UnityEngine;
 using Prime31;
 
 /// <summary>
-/// The game's Twitter sharing. The text is set with SetTwitterTextItems and posted by
-/// CaptureScreenshotThenPostToTwitter through the TwitterCombo plugin. The login and post
-/// results come back through TwitterCustomEventListener. Hashtags come from the tables
-/// QuizScript builds (InitDailyPuzzleHashtags, InitPuzzleHashtags).
+/// The game's Twitter sharing. The text is set with SetTwitterTextItems and posted with a shot
+/// of the share page by CaptureScreenshotThenPostToTwitter through the TwitterCombo plugin. The
+/// login and post results come back through TwitterCustomEventListener. Hashtags come from the
+/// tables QuizScript builds (InitDailyPuzzleHashtags, InitPuzzleHashtags).
 /// </summary>
 public class QuizTwitter : MonoBehaviour
 {
 	public static bool twitterLoggedIn;
 	public static bool twitterFailedLoggedIn;
-	// True while a screenshot is being taken for a post. Posts go out with the text only, so
-	// it is never set.
+	// True from the post's request until its screenshot is written and the post handed on.
 	public static bool wantCaptureScreenShot;
+	private static QuizTwitter instance;
 
 	private static string twitterText = string.Empty;
 	private static string twitterUrl = string.Empty;
@@ -24,17 +26,34 @@ public class QuizTwitter : MonoBehaviour
 		twitterUrl = url;
 	}
 
+	void Awake()
+	{
+		instance = this;
+	}
+
 	/// <summary>
-	/// Posts the text set with SetTwitterTextItems, with no screenshot.
+	/// Takes a shot of the share page, drawn xSize wide for it, and posts it with the text set
+	/// with SetTwitterTextItems.
 	/// </summary>
 	public static void CaptureScreenshotThenPostToTwitter(int xSize)
 	{
+		wantCaptureScreenShot = true;
+		instance.StartCoroutine(CaptureThenPost());
+	}
+
+	private static IEnumerator CaptureThenPost()
+	{
+		yield return null;
+		Application.CaptureScreenshot("twitter.png");
+		// the engine writes the shot at the end of the frame, under the persistent data path
+		yield return null;
 		string status = twitterText;
 		if (twitterUrl != string.Empty)
 		{
 			status = status + " " + twitterUrl;
 		}
-		TwitterCombo.postStatusUpdate(status);
+		TwitterCombo.postStatusUpdate(status, Path.Combine(Application.persistentDataPath, "twitter.png"));
+		wantCaptureScreenShot = false;
 	}
 
 	/// <summary>

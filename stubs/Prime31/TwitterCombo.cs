@@ -12,6 +12,7 @@ namespace Prime31
 		public class Post
 		{
 			public string status;
+			public string pathToImage;
 			public bool delivered;
 		}
 
@@ -50,10 +51,11 @@ namespace Prime31
 		}
 
 		// A post is delivered only while logged in.
-		public static void postStatusUpdate(string status)
+		public static void postStatusUpdate(string status, string pathToImage)
 		{
 			Post p = new Post();
 			p.status = status;
+			p.pathToImage = pathToImage;
 			p.delivered = loggedIn;
 			posts.Add(p);
 			if (p.delivered)

@@ -136,9 +136,12 @@ public class StoreAndSharesTests
 		pd.badgeTokens = 1;
 		QuizScript.PlayerData = pd;
 
+		File.Delete(Path.Combine(Application.persistentDataPath, "twitter.png"));
 		Game.Tap("TWEET BADGE");
+		// the post carries the shot of the share page, written by the engine
 		TwitterCombo.Post post = Assert.Single(TwitterCombo.posts);
 		Assert.True(post.delivered);
+		Assert.True(File.Exists(post.pathToImage));
 		Assert.Contains("I just unlocked " + QuizScript.BadgeTwitterHashtag[(int)badge % 1000] + " in ", post.status);
 
 		Game.Tap("SHARE BADGE");
