@@ -1223,7 +1223,7 @@ public partial class QuizScript : MonoBehaviour
 							switch (bonusGiven) {
 							case BonusType.COINS_VIDEO_50://give the player 50 coins
 								DebugPrint ("Give the player 50 coins - current balance = " + playerdata.coins, debugprintType.TEMP);
-								GivePlayerCoins (DO_REWARD_CHEST_NOAD_CHANCE, QuizLanguage.localisedTextArray [1044, (int)QuizLanguage.languageUsed]);
+								GivePlayerCoins (50, QuizLanguage.localisedTextArray [1044, (int)QuizLanguage.languageUsed]);
 
 								Dictionary<string, string> tempo5 = new Dictionary<string, string> ();
 								tempo5.Add ("Type", BonusTypeName (bonusGiven));
@@ -1378,9 +1378,6 @@ public partial class QuizScript : MonoBehaviour
 					GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.69f - generalbarHeight / 2 + tempoffset + yoffset, generalbarWidth, generalbarHeight), QuizLanguage.localisedTextArray [733, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 
 					ResetButtonStyle (questionButtonInvisStyle, questionButtonInvisStyleInitial);
-					// The failure state is left on the same pass it is handled, so the failure
-					// panel above is drawn once per failure.
-					rewardState = RewardState.REWARD_HAS_BEEN_GIVEN;
 				} else if (rewardState == RewardState.REWARD_WAIT_FOR_TWITTER_CALLBACK) {
 
 					twitterWaitTimer += Time.deltaTime;

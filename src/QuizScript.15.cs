@@ -173,9 +173,7 @@ public partial class QuizScript : MonoBehaviour
 				returnstr = QuizLanguage.localisedTextArray[1059, (int)QuizLanguage.languageUsed]+"\n"+data;
 				break;
 			case LastActionType.Complete_DailyPuzzle:
-				// Unlike the stored description, this line uses today's daily puzzle rather than
-				// the data argument.
-				int tempDailyTextBase = GetDailyTextId(todaysDailyPuzzle);
+				int tempDailyTextBase = GetDailyTextId(data);
 				returnstr = QuizLanguage.localisedTextArray[1060, (int)QuizLanguage.languageUsed]+"\n"+" "+
 					QuizLanguage.localisedTextArray[tempDailyTextBase, (int)QuizLanguage.languageUsed];
 				break;
@@ -640,40 +638,37 @@ public partial class QuizScript : MonoBehaviour
 				playerdata.newsMulti2Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM2G");
 				break;
-			// Lifestyle shares counter 2 with general knowledge, and each later category is
-			// shifted down one, so TV uses counter 9 and newsMulti10Gained is never incremented
-			// here.
 			case QuizData.Category.LIFESTYLE_3:
-				playerdata.newsMulti2Gained += amount;
-				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM2G");
-				break;
-			case QuizData.Category.LITERATURE_4:
 				playerdata.newsMulti3Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM3G");
 				break;
-			case QuizData.Category.MOVIES_5:
+			case QuizData.Category.LITERATURE_4:
 				playerdata.newsMulti4Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM4G");
 				break;
-			case QuizData.Category.MUSIC_6:
+			case QuizData.Category.MOVIES_5:
 				playerdata.newsMulti5Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM5G");
 				break;
-			case QuizData.Category.SCIENCE_AND_NATURE_7:
+			case QuizData.Category.MUSIC_6:
 				playerdata.newsMulti6Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM6G");
 				break;
-			case QuizData.Category.SPORTS_8:
+			case QuizData.Category.SCIENCE_AND_NATURE_7:
 				playerdata.newsMulti7Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM7G");
 				break;
-			case QuizData.Category.TOYS_AND_GAMES_9:
+			case QuizData.Category.SPORTS_8:
 				playerdata.newsMulti8Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM8G");
 				break;
-			case QuizData.Category.TV_10:
+			case QuizData.Category.TOYS_AND_GAMES_9:
 				playerdata.newsMulti9Gained += amount;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM9G");
+				break;
+			case QuizData.Category.TV_10:
+				playerdata.newsMulti10Gained += amount;
+				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM10G");
 				break;
 		}
 	}
@@ -690,39 +685,37 @@ public partial class QuizScript : MonoBehaviour
 				playerdata.newsMulti2Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM2G");
 				break;
-			// Mirrors the shared counter used when adding: resetting lifestyle also clears the
-			// general knowledge count.
 			case QuizData.Category.LIFESTYLE_3:
-				playerdata.newsMulti2Gained = 0;
-				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM2G");
-				break;
-			case QuizData.Category.LITERATURE_4:
 				playerdata.newsMulti3Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM3G");
 				break;
-			case QuizData.Category.MOVIES_5:
+			case QuizData.Category.LITERATURE_4:
 				playerdata.newsMulti4Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM4G");
 				break;
-			case QuizData.Category.MUSIC_6:
+			case QuizData.Category.MOVIES_5:
 				playerdata.newsMulti5Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM5G");
 				break;
-			case QuizData.Category.SCIENCE_AND_NATURE_7:
+			case QuizData.Category.MUSIC_6:
 				playerdata.newsMulti6Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM6G");
 				break;
-			case QuizData.Category.SPORTS_8:
+			case QuizData.Category.SCIENCE_AND_NATURE_7:
 				playerdata.newsMulti7Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM7G");
 				break;
-			case QuizData.Category.TOYS_AND_GAMES_9:
+			case QuizData.Category.SPORTS_8:
 				playerdata.newsMulti8Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM8G");
 				break;
-			case QuizData.Category.TV_10:
+			case QuizData.Category.TOYS_AND_GAMES_9:
 				playerdata.newsMulti9Gained = 0;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM9G");
+				break;
+			case QuizData.Category.TV_10:
+				playerdata.newsMulti10Gained = 0;
+				QuizLoadSave.SaveIndividualUnityPlayerPrefs("nM10G");
 				break;
 		}
 	}

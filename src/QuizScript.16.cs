@@ -195,8 +195,8 @@ public partial class QuizScript : MonoBehaviour {
 			string fileLocation = longPath + "/../SaveData/" + "multipuzzles" + ".txt";
 			print("Writing out file to " + fileLocation);
 			Directory.CreateDirectory(longPath + "/../SaveData/");
-			// OpenOrCreate keeps an existing file's contents and writes from the start of it.
-			FileStream fileStream = File.Open(fileLocation, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+			// An earlier run's file is replaced.
+			FileStream fileStream = File.Open(fileLocation, FileMode.Create, FileAccess.ReadWrite);
 			sw2 = new StreamWriter(fileStream, System.Text.Encoding.UTF32);
 			
 			genmultipuzzlestate = GenerateMultiPuzzleState.GENERATING;
@@ -505,7 +505,7 @@ public partial class QuizScript : MonoBehaviour {
 							// An overrunning fragment is not copied, but the slot index still
 							// advances. That slot stays empty and the shuffle below never places
 							// it.
-							if (currentIndexOfWord + currentStringLength > wordAnswerNoSpaces[i].Length && addInAnyWordGreaterThanMin){
+							if (currentIndexOfWord + currentStringLength > wordAnswerNoSpaces[i].Length){
 								DebugPrint("startString + stringLength > wordAnswerNoSpaces[i].Length", debugprintType.MULTIPLAYER);
 							}
 							else{

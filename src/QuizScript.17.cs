@@ -110,8 +110,8 @@ public partial class QuizScript : MonoBehaviour {
 			switch(currentVoteState){
 			case voteState.WAITING_FOR_VOTE:
 				// The confirm button uses the same rect and scale entry 2 as the bar drawn in the
-				// draw pass.
-				if( GUI.Button(new Rect(Screen.width*0.5f - wantedSizeX2 * buttonScaleTimer[2]/2, Screen.height*0.52f - wantedSizeY * buttonScaleTimer[2]/2,wantedSizeX2 * buttonScaleTimer[2],wantedSizeY * buttonScaleTimer[2]),QuizLanguage.localisedTextArray[(int)LocalisedTextContents.APP_RATING_YES,(int)QuizLanguage.languageUsed],questionButtonInvisStyle)){
+				// draw pass, and like the bar it is there only once a star is picked.
+				if( starsRated != 0 && GUI.Button(new Rect(Screen.width*0.5f - wantedSizeX2 * buttonScaleTimer[2]/2, Screen.height*0.52f - wantedSizeY * buttonScaleTimer[2]/2,wantedSizeX2 * buttonScaleTimer[2],wantedSizeY * buttonScaleTimer[2]),QuizLanguage.localisedTextArray[(int)LocalisedTextContents.APP_RATING_YES,(int)QuizLanguage.languageUsed],questionButtonInvisStyle)){
 					PlayMenuClickSound();
 					DoButtonScaleSetup(2,true);
 
@@ -150,7 +150,7 @@ public partial class QuizScript : MonoBehaviour {
 								{"Type", "3 star"}
 							});
 							break;
-						// Catches 4 stars, and any other value that is not 1 to 3 or 5.
+						// Catches 4 stars.
 						default:
 							FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.VOTE_RateApp.ToString(), new Dictionary<string, string>{
 								{"Type", "4 star"}

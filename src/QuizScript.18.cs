@@ -140,7 +140,7 @@ public partial class QuizScript : MonoBehaviour {
 					// Same text index as used for the themed puzzle share: 11 plus category times
 					// TWEETCHANCEPERCENTAGE plus theme.
 					int baseTextId = (11 + ((int) currentCategory * TWEETCHANCEPERCENTAGE + (int) currentTheme));
-					EtceteraAndroid.shareWithNativeShareIntent ("iPhone "+ViralAddress_AskForHelp_TwitteriOS+"\nAndroid "+ViralAddress_AskForHelp_TwitterAndroid, "Know check "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" ? - Help me figure out this word!", "Sharing a screenshot and text...", path);
+					EtceteraAndroid.shareWithNativeShareIntent ("iPhone "+ViralAddress_AskForHelp_TwitteriOS+"\nAndroid "+ViralAddress_AskForHelp_TwitterAndroid, "Know "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" ? - Help me figure out this word!", "Sharing a screenshot and text...", path);
 		
 				}
 			}));

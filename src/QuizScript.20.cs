@@ -357,7 +357,7 @@ public partial class QuizScript : MonoBehaviour {
 		NormalPuzzleTwitterHashtag[9,7] = "#wordcraft2116";
 		NormalPuzzleTwitterHashtag[9,8] = "#wordcraft2117";
 		NormalPuzzleTwitterHashtag[9,9] = "#wordcraft2118";
-		NormalPuzzleTwitterHashtag[9,10] = "#wordcraft2109";
+		NormalPuzzleTwitterHashtag[9,10] = "#wordcraft2119";
 		
 	}
 

@@ -494,6 +494,7 @@ public partial class QuizScript : MonoBehaviour
                                 if (autoBotSeed >= lengthCheck)
                                 {
                                     autoBotSeed = 0;
+                                    doneAutobotmultigeninit = false;
                                     AutoBotPreTheme++;
 
                                     if (AutoBotPreTheme > 10)
@@ -524,8 +525,9 @@ public partial class QuizScript : MonoBehaviour
                                 }
                                 else
                                 {
-                                    // Clearing this flag makes the next frame reset the generator
-                                    // and load the next seed.
+                                    // Clearing this flag (also above, for the next theme's first
+                                    // seed) makes the next frame reset the generator and load the
+                                    // next seed.
                                     doneAutobotmultigeninit = false;
                                 }
 

@@ -478,15 +478,16 @@ public partial class QuizScript : MonoBehaviour
 		
 		if (fireworkObject == null)
 		{
-			// The object is created once and kept. Each call adds another AudioSource to it, and
-			// fireworkSound refers only to the newest one.
+			// The object is created once and kept, with the one AudioSource that every firework
+			// plays on.
 			fireworkObject = new GameObject("Fireworkobject: " );
 			fireworkObject.transform.position = localTransform.position;
 			fireworkObject.transform.parent = localTransform;
 		}
 		if (fireworkObject != null)
 		{
-			fireworkSound = fireworkObject.AddComponent<AudioSource>();
+			if (fireworkSound == null)
+				fireworkSound = fireworkObject.AddComponent<AudioSource>();
 			fireworkSound.clip = audioFirework_SFX_local;
 			fireworkSound.volume = 1.0f;
 			// Pitch ranges from 0.9 to 1.1, the same spread as a variation of 20.
