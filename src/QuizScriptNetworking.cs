@@ -459,7 +459,7 @@ public class QuizScriptNetworking : MonoBehaviour
 
 	public static bool isRoomEmpty()
 	{
-        if (roomPlayers == null)
+        if (roomPlayers == null || roomPlayers.Count == 0)
         {
             return true;
         }
@@ -927,7 +927,7 @@ public class QuizScriptNetworking : MonoBehaviour
 				tempplayersInRoom[0].country = playersInRoom[0].country;
 				tempplayersInRoom[0].difficulty = playersInRoom[0].difficulty;
 				tempplayersInRoom[0].level = playersInRoom[0].level;
-				tempplayersInRoom[0].name = "Tempname";
+				tempplayersInRoom[0].name = playersInRoom[0].name;
 				tempplayersInRoom[0].seed = playersInRoom[0].seed;
 				tempplayersInRoom[0].title = playersInRoom[0].title;
 				tempplayersInRoom[0].maxEasy = playersInRoom[0].maxEasy;
@@ -1616,6 +1616,7 @@ public class QuizScriptNetworking : MonoBehaviour
 		
 			_roomCreated = false;
 			_roomJoined = false;
+			_roomConnected = false;
 		
 			_i_am_client = false;
 			_gotplayerinfo = false;
