@@ -143,9 +143,9 @@ public partial class QuizLanguage : MonoBehaviour
 	public static Font GetFontUsed(FontSizes size)
 	{
 		
-		// Whenever fontMedComic is set it is returned for every size; a load happens only while it
-		// is null.
-		usedFont = fontMedComic;
+		// For English, once fontMedComic is set it is returned for every size; other languages
+		// load their own font.
+		usedFont = (languageUsed == Language.English) ? fontMedComic : null;
 		
 		if (usedFont==null) 
 		{
@@ -256,6 +256,7 @@ public static FontStylesUsed GetFontTypeUsed()
 			case FontStylesUsed.RestOfWorld  : { factor =  initial.padding.top+5; 
 				factor*=HeightScale;break;}
 		}
+		style.padding.top = (int)factor;
 		
 		// Multiplying before dividing keeps the integer scaling accurate. For example, padding 10
 		// at width 720 with fontSetupWidth 480 gives 7200/480 = 15, while 720/480 first would give
