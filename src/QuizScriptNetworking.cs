@@ -1169,19 +1169,19 @@ public class QuizScriptNetworking : MonoBehaviour
     public static void ConstructScoreMessage(int score)
     {
 		if (DoingMultiplayerMatch()){
-        string listLengthMessage = headerScore + stringSeparators[0];
-			listLengthMessage += (score) + "" + stringSeparators[0];
+        string message = headerScore + stringSeparators[0];
+			message += (score) + "" + stringSeparators[0];
 		
 				byte[] messge;
 		        
 				
-				listLengthMessage += currentMessageId + "" + stringSeparators[0];
+				message += currentMessageId + "" + stringSeparators[0];
 
-				messge = Encoding.UTF8.GetBytes(listLengthMessage);
+				messge = Encoding.UTF8.GetBytes(message);
 				
 				GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
 				
-				AddMessageToQueue(listLengthMessage);
+				AddMessageToQueue(message);
 				
 				timeSinceMessageSent = 0.0f;
 		}
@@ -1190,20 +1190,20 @@ public class QuizScriptNetworking : MonoBehaviour
     public static void ConstructDifficultyMessage(int difficulty)
     {
 		if (DoingMultiplayerMatch()){
-			string listLengthMessage = headerDifficulty + stringSeparators[0];
-				listLengthMessage += (difficulty) + "" + stringSeparators[0];
+			string message = headerDifficulty + stringSeparators[0];
+				message += (difficulty) + "" + stringSeparators[0];
 			
 					byte[] messge;
 			        
 					
-				listLengthMessage += currentMessageId + "" + stringSeparators[0];
+				message += currentMessageId + "" + stringSeparators[0];
 
-					messge = Encoding.UTF8.GetBytes(listLengthMessage);
+					messge = Encoding.UTF8.GetBytes(message);
 					
 					GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
 					if ( currentMessageId < 20 )
 					{
-						AddMessageToQueue(listLengthMessage);
+						AddMessageToQueue(message);
 					}
 					timeSinceMessageSent = 0.0f;
 		}
@@ -1212,9 +1212,9 @@ public class QuizScriptNetworking : MonoBehaviour
     public static void ConstructFinishEarlyMessage(int timeLeft){
 		
 		if (DoingMultiplayerMatch()){
-			string listLengthMessage = headerFinishEarly + stringSeparators[0];
-				listLengthMessage += (timeLeft) + "" + stringSeparators[0];
-				listLengthMessage += (multiRoundScores.scoreP1) + "" + stringSeparators[0];
+			string message = headerFinishEarly + stringSeparators[0];
+				message += (timeLeft) + "" + stringSeparators[0];
+				message += (multiRoundScores.scoreP1) + "" + stringSeparators[0];
 				
 				multiRoundScores.finishtimeLeftP1 = timeLeft;
 			
@@ -1222,12 +1222,12 @@ public class QuizScriptNetworking : MonoBehaviour
 					byte[] messge;
 			        
 					
-				listLengthMessage += currentMessageId + "" + stringSeparators[0];
+				message += currentMessageId + "" + stringSeparators[0];
 
-					messge = Encoding.UTF8.GetBytes(listLengthMessage);
+					messge = Encoding.UTF8.GetBytes(message);
 					
 					GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
-					AddMessageToQueue(listLengthMessage);
+					AddMessageToQueue(message);
 				
 					timeSinceMessageSent = 0.0f;
 		}
@@ -1242,7 +1242,7 @@ public class QuizScriptNetworking : MonoBehaviour
 
     public static void ConstructTimeUpMessage(){
 		if (DoingMultiplayerMatch()){
-			string listLengthMessage = headerTimeUp + stringSeparators[0];
+			string message = headerTimeUp + stringSeparators[0];
 			
 		        
 			
@@ -1250,12 +1250,12 @@ public class QuizScriptNetworking : MonoBehaviour
 				byte[] messge;
 		        
 				
-				listLengthMessage += currentMessageId + "" + stringSeparators[0];
+				message += currentMessageId + "" + stringSeparators[0];
 
-				messge = Encoding.UTF8.GetBytes(listLengthMessage);
+				messge = Encoding.UTF8.GetBytes(message);
 				
 				GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
-				AddMessageToQueue(listLengthMessage);
+				AddMessageToQueue(message);
 
 				timeSinceMessageSent = 0.0f;
 		}
@@ -1270,18 +1270,18 @@ public class QuizScriptNetworking : MonoBehaviour
     {
 		if ( DoingMultiplayerMatch() ) {
 			
-			string listLengthMessage = headerDisconnect + stringSeparators[0];
+			string message = headerDisconnect + stringSeparators[0];
 				
 		
 					byte[] messge;
 					
-					listLengthMessage += currentMessageId + "" + stringSeparators[0];
+					message += currentMessageId + "" + stringSeparators[0];
 		
-					messge = Encoding.UTF8.GetBytes(listLengthMessage);
+					messge = Encoding.UTF8.GetBytes(message);
 					
 					GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
 					
-					AddMessageToQueue(listLengthMessage);
+					AddMessageToQueue(message);
 					
 					timeSinceMessageSent = 0.0f;
 		}
@@ -1290,12 +1290,12 @@ public class QuizScriptNetworking : MonoBehaviour
 	public static void ConstructTickerMessage(){
 		if ( DoingMultiplayerMatch() ) {
 			
-			string listLengthMessage = headerTicker + stringSeparators[0];
+			string message = headerTicker + stringSeparators[0];
 				
 		
 					byte[] messge;
 					
-					messge = Encoding.UTF8.GetBytes(listLengthMessage);
+					messge = Encoding.UTF8.GetBytes(message);
 					
 					GPGMultiplayer.sendUnreliableRealtimeMessageToAll(messge);
 					
@@ -1307,13 +1307,13 @@ public class QuizScriptNetworking : MonoBehaviour
 
 		if ( DoingMultiplayerMatch() ) {
 			
-			string listLengthMessage = headerConfirm + stringSeparators[0];
+			string message = headerConfirm + stringSeparators[0];
 			
-		    listLengthMessage += (messageId) + "" + stringSeparators[0];
+		    message += (messageId) + "" + stringSeparators[0];
 		
 			byte[] messge;
 			
-			messge = Encoding.UTF8.GetBytes(listLengthMessage);
+			messge = Encoding.UTF8.GetBytes(message);
 			
 			GPGMultiplayer.sendReliableRealtimeMessageToAll(messge);
 			
