@@ -297,9 +297,9 @@ public class QuizScriptNetworking : MonoBehaviour
 	const int packetloss = 0; //0-100 in percentage - CURRENTLY NOT USED
 	
 	
-	public static int GetMultiRoundLimit(int x, int y)
+	public static int GetMultiRoundLimit(int level, int column)
     {
-        return multiRoundLimits[x,y];
+        return multiRoundLimits[level,column];
     }
 	
 	public static multiplayerState GetCurrentMultiplayerState(){
@@ -549,12 +549,12 @@ public class QuizScriptNetworking : MonoBehaviour
 		return seed >= 0 && seed < QuizScript.PuzzleSeeds[(int)QuizLanguage.languageUsed, (int)QuizScript.currentCategory, (int)QuizScript.currentTheme].Length;
 	}
 
-	static void resendMessage(int message){
+	static void resendMessage(int messageId){
 	
-		byte[] data = Encoding.UTF8.GetBytes(confirmQueue[message]);
+		byte[] data = Encoding.UTF8.GetBytes(confirmQueue[messageId]);
 		GPGMultiplayer.sendReliableRealtimeMessageToAll(data);
 		timeSinceMessageSent = 0.0f;
-		confirmQueueTimer[message] = RECONFIRM_TIME;
+		confirmQueueTimer[messageId] = RECONFIRM_TIME;
 	}
 	
 	#region Events
@@ -1449,7 +1449,7 @@ public class QuizScriptNetworking : MonoBehaviour
 	
 	static multiDifficulty GetTrainingDifficulty( )
 	{
-		multiDifficulty tempRetVal = multiDifficulty.EASY;
+		multiDifficulty difficulty = multiDifficulty.EASY;
 		int numTimerSet = 0;
 		
 		for ( int i = 0, j = trainerTimes.GetLength ( 1 ); i < j; ++i ) {
@@ -1459,12 +1459,12 @@ public class QuizScriptNetworking : MonoBehaviour
 		}
 		
 		if ( numTimerSet >= 7 ) {
-			tempRetVal = multiDifficulty.HARD;
+			difficulty = multiDifficulty.HARD;
 		} else if ( numTimerSet >= 5 ) {
-			tempRetVal = multiDifficulty.MED;
+			difficulty = multiDifficulty.MED;
 		}
 		
-		return tempRetVal;
+		return difficulty;
 	}
 
 	static bool doneAnswer1 = false;
