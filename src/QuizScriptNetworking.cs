@@ -1005,8 +1005,7 @@ public class QuizScriptNetworking : MonoBehaviour
 						int otherPlayerIdhash = myIdhash + 1;
 						for (int i = 0; i < roomPlayers.Count; i++){
 							if ( myId != roomPlayers[i].participantId){
-								string roomPlayerId = roomPlayers[i].participantId;
-                        		otherPlayerIdhash = roomPlayerId.GetHashCode();
+                        		otherPlayerIdhash = roomPlayers[i].participantId.GetHashCode();
 								QuizScript.DebugPrint ("my id= " + myId + " roomplayers[" + i + "].id = " + roomPlayers[i].participantId, QuizScript.debugprintType.MULTIPLAYER);
 							}
 						}
@@ -1133,11 +1132,7 @@ public class QuizScriptNetworking : MonoBehaviour
 		
 		
 		
-		int multiplayerLevelNum = 0;
-        		
-		multiplayerLevelNum = NetworkingGetCurrentLevel( QuizScript.currentCategory );
-		
-		message += multiplayerLevelNum + "" + stringSeparators[0];
+		message += NetworkingGetCurrentLevel( QuizScript.currentCategory ) + "" + stringSeparators[0];
 		
 		message += (int) QuizScript.PlayerData.badge + "" + stringSeparators[0];
 		
@@ -1323,10 +1318,9 @@ public class QuizScriptNetworking : MonoBehaviour
 	}
 	
 	public static void SetTestSeed(int seed){
-		int newSeed = seed;
-		lastSeed = newSeed;
-		playersInRoom[0].seed = newSeed;
-		tempplayersInRoom[0].seed = newSeed;
+		lastSeed = seed;
+		playersInRoom[0].seed = seed;
+		tempplayersInRoom[0].seed = seed;
 	}
 	
 	static void GenerateSeed(){
