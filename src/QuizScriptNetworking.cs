@@ -209,7 +209,7 @@ public class QuizScriptNetworking : MonoBehaviour
     {
         multiRoundScores.scoreP1 = 0;
         multiRoundScores.scoreP2 = 0;
-        multiRoundScores.multitime = 60.0f;
+        multiRoundScores.multitime = MAX_ROUND_TIME;
         multiRoundScores.totalPoints = 0;
         multiRoundScores.finishtimeLeftP1 = 0;
         multiRoundScores.finishtimeLeftP2 = 0;
@@ -1630,7 +1630,7 @@ public class QuizScriptNetworking : MonoBehaviour
 		
 		if (QuizScript.currentQuizState != QuizScript.NewQuizState.MULTIPLAY_RESULTS && 
 			QuizScript.currentQuizState != QuizScript.NewQuizState.MULTIPLAY_RESULTS_DISCONNECT_OPPONENT){
-			multiRoundScores.multitime = 60;
+			multiRoundScores.multitime = MAX_ROUND_TIME;
 		}
 		
 		for ( int i = 0; i < 2; ++i ) {
