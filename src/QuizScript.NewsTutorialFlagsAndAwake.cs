@@ -361,7 +361,7 @@ public partial class QuizScript : MonoBehaviour {
 	//   Send an event for the first time the flag is triggered
 	static private void SetTutorialFlag(int flag)
 	{
-		if (false == GetTutorialFlag((int)flag))
+		if (false == GetTutorialFlag(flag))
 		{
 			int flagI = (1 << flag);
 			playerdata.tutorialflags |= flagI;
