@@ -363,8 +363,7 @@ public partial class QuizScript : MonoBehaviour {
 	{
 		if (false == GetTutorialFlag(flag))
 		{
-			int flagI = (1 << flag);
-			playerdata.tutorialflags |= flagI;
+			playerdata.tutorialflags |= (1 << flag);
 			switch (flag)
 			{
 			case 0:
@@ -475,8 +474,7 @@ public partial class QuizScript : MonoBehaviour {
 	{
 		if (false == GetTutorialFlag2(flag))
 		{
-			int flagI = (1 << flag);
-			playerdata.tutorialflags2 |= flagI;
+			playerdata.tutorialflags2 |= (1 << flag);
 			QuizLoadSave.SaveIndividualUnityPlayerPrefs("tut2");
 		}
 	}

@@ -57,15 +57,13 @@ void Start () {
 private static int GetPaddingScalex(int amount)
 {
 	float paddingscale = nativeResolutionx / PARTICLE_WIDTH;
-	float retnum = (amount * paddingscale);
-	return (int)(retnum );
+	return (int)(amount * paddingscale);
 }
 
 private static int GetPaddingScaley(int amount)
 {
 	float paddingscale = nativeResolutiony / PARTICLE_HEIGHT;
-	float retnum = (amount * paddingscale);
-	return (int)(retnum );
+	return (int)(amount * paddingscale);
 }
 
 public void playerConnected (string playerId) 
