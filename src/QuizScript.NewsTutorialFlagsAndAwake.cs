@@ -255,7 +255,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	public static void ClearBadgeNewsType (BadgeSelected type)
 	{
-		bool onlyUpdateIfNotAllCleared = false;
+		bool clearedAny = false;
 		for (int i = 0; i < BadgeNews.Length; i++)
 		{
 			switch (type)
@@ -264,7 +264,7 @@ public partial class QuizScript : MonoBehaviour {
 				if ((int)BadgeNews[i] < 1000)
 				{
 					BadgeNews[i] = Badges.BADGE_INITITAL;
-					onlyUpdateIfNotAllCleared = true;
+					clearedAny = true;
 				}
 				break;
 				
@@ -272,7 +272,7 @@ public partial class QuizScript : MonoBehaviour {
 				if (((int)BadgeNews[i] >= 1000) && ((int)BadgeNews[i] < 2000))
 				{
 					BadgeNews[i] = Badges.BADGE_INITITAL;
-					onlyUpdateIfNotAllCleared = true;
+					clearedAny = true;
 				}
 				break;
 				
@@ -280,7 +280,7 @@ public partial class QuizScript : MonoBehaviour {
 				if (((int)BadgeNews[i] >= 2000) && ((int)BadgeNews[i] < 3000))
 				{
 					BadgeNews[i] = Badges.BADGE_INITITAL;
-					onlyUpdateIfNotAllCleared = true;
+					clearedAny = true;
 				}
 				break;
 				
@@ -288,12 +288,12 @@ public partial class QuizScript : MonoBehaviour {
 				if ((int)BadgeNews[i] >= 3000)
 				{
 					BadgeNews[i] = Badges.BADGE_INITITAL;
-					onlyUpdateIfNotAllCleared = true;
+					clearedAny = true;
 				}
 				break;
 			}
 		}
-		if (onlyUpdateIfNotAllCleared)
+		if (clearedAny)
 		{
 			QuizLoadSave.SaveBadgeNewsUpdates();
 		}
