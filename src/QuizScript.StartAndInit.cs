@@ -414,12 +414,12 @@ private void AwakeInit()
 		throw new System.Exception();
 	}
 	
-	int aligndims = baseyResolution;
+	int normalPuzzleCount = baseyResolution;
 	// The limit here is twice the bit count. For example, a length of 2 allows 2 * 64 * 2 = 256.
 	// Exceeding it throws, just like the daily check.
-	if (aligndims > (normalPuzzleUnlockedBitArray.Length*sizeof(long)*8 *2 ))
+	if (normalPuzzleCount > (normalPuzzleUnlockedBitArray.Length*sizeof(long)*8 *2 ))
 	{
-		print ("NORMALPUZZLES = " + aligndims + " unlocked size = " + (normalPuzzleUnlockedBitArray.Length*sizeof(long)*8 *2));
+		print ("NORMALPUZZLES = " + normalPuzzleCount + " unlocked size = " + (normalPuzzleUnlockedBitArray.Length*sizeof(long)*8 *2));
 		throw new System.Exception();
 	}
 	InitialisePlayerProfile();
