@@ -22,7 +22,7 @@ public partial class QuizScript : MonoBehaviour {
             // the first pass.
             uiTextureLoad++;
             string nameAdd = "_64";
-            string dir2 = string.Empty;
+            string iconDir = string.Empty;
 
             // Widths of 580 and up choose high art. This test comes first, so the medium branch
             // covers only widths from PARTICLE_WIDTH up to 579, and anything narrower falls to
@@ -30,17 +30,17 @@ public partial class QuizScript : MonoBehaviour {
             if (Screen.width >= 580)
             {
                 nameAdd = "_128";
-                dir2 = "UI_Icons/High/";
+                iconDir = "UI_Icons/High/";
             }
             else if (Screen.width >= PARTICLE_WIDTH)
             {
                 nameAdd = "_64";
-                dir2 = "UI_Icons/Med/";
+                iconDir = "UI_Icons/Med/";
             }
             else
             {
                 nameAdd = "_32";
-                dir2 = "UI_Icons/Lo/";
+                iconDir = "UI_Icons/Lo/";
             }
 
             switch (uiTextureLoad)
@@ -78,36 +78,36 @@ public partial class QuizScript : MonoBehaviour {
                     if (Screen.width >= 580)
                     {
                         nameAdd = "_128";
-                        dir2 = "UI_Icons/High/";
+                        iconDir = "UI_Icons/High/";
                     }
                     else if (Screen.width >= PARTICLE_WIDTH)
                     {
                         nameAdd = "_64";
-                        dir2 = "UI_Icons/Med/";
+                        iconDir = "UI_Icons/Med/";
                     }
                     else
                     {
                         nameAdd = "_32";
-                        dir2 = "UI_Icons/Lo/";
+                        iconDir = "UI_Icons/Lo/";
                     }
 
-                    uiPics[7] = Resources.Load(dir2 + "commenting" + nameAdd) as Texture2D;
-                    uiPics[8] = Resources.Load(dir2 + "Computer_Security_Shield" + nameAdd) as Texture2D;
-                    uiPics[14] = Resources.Load(dir2 + "Piggy_Shaped_Bank" + nameAdd) as Texture2D;
-                    uiPics[23] = Resources.Load(dir2 + "Award_badge" + nameAdd) as Texture2D;
-                    uiPics[24] = Resources.Load(dir2 + "settings-work-tool" + nameAdd) as Texture2D;
-                    uiPics[29] = Resources.Load(dir2 + "Left_arrow_button" + nameAdd) as Texture2D;
-                    uiPics[30] = Resources.Load(dir2 + "Right_arrow_button" + nameAdd) as Texture2D;
-                    uiPics[34] = Resources.Load(dir2 + "checked" + nameAdd) as Texture2D;
-                    uiPics[36] = Resources.Load(dir2 + "back57" + nameAdd) as Texture2D;
-                    uiPics[37] = Resources.Load(dir2 + "star129" + nameAdd) as Texture2D;
+                    uiPics[7] = Resources.Load(iconDir + "commenting" + nameAdd) as Texture2D;
+                    uiPics[8] = Resources.Load(iconDir + "Computer_Security_Shield" + nameAdd) as Texture2D;
+                    uiPics[14] = Resources.Load(iconDir + "Piggy_Shaped_Bank" + nameAdd) as Texture2D;
+                    uiPics[23] = Resources.Load(iconDir + "Award_badge" + nameAdd) as Texture2D;
+                    uiPics[24] = Resources.Load(iconDir + "settings-work-tool" + nameAdd) as Texture2D;
+                    uiPics[29] = Resources.Load(iconDir + "Left_arrow_button" + nameAdd) as Texture2D;
+                    uiPics[30] = Resources.Load(iconDir + "Right_arrow_button" + nameAdd) as Texture2D;
+                    uiPics[34] = Resources.Load(iconDir + "checked" + nameAdd) as Texture2D;
+                    uiPics[36] = Resources.Load(iconDir + "back57" + nameAdd) as Texture2D;
+                    uiPics[37] = Resources.Load(iconDir + "star129" + nameAdd) as Texture2D;
                     // This file is named without the size suffix, so each resolution folder must
                     // hold it under that exact name.
-                    uiPics[38] = Resources.Load(dir2 + "trophy56") as Texture2D;
+                    uiPics[38] = Resources.Load(iconDir + "trophy56") as Texture2D;
 
-                    uiPics[40] = Resources.Load(dir2 + "tag80" + nameAdd) as Texture2D;
-                    uiPics[44] = Resources.Load(dir2 + "tick" + nameAdd) as Texture2D;
-                    uiPics[45] = Resources.Load(dir2 + "X" + nameAdd) as Texture2D;
+                    uiPics[40] = Resources.Load(iconDir + "tag80" + nameAdd) as Texture2D;
+                    uiPics[44] = Resources.Load(iconDir + "tick" + nameAdd) as Texture2D;
+                    uiPics[45] = Resources.Load(iconDir + "X" + nameAdd) as Texture2D;
                     break;
                 case 3:
                     // Arrow and undo icons use a suffix one step larger than case 2 for the same
@@ -116,23 +116,23 @@ public partial class QuizScript : MonoBehaviour {
                     if (Screen.width >= 580)
                     {
                         nameAdd = "_256";
-                        dir2 = "UI_Icons/High/";
+                        iconDir = "UI_Icons/High/";
                     }
                     else if (Screen.width >= PARTICLE_WIDTH)
                     {
                         nameAdd = "_128";
-                        dir2 = "UI_Icons/Med/";
+                        iconDir = "UI_Icons/Med/";
                     }
                     else
                     {
                         nameAdd = "_64";
-                        dir2 = "UI_Icons/Lo/";
+                        iconDir = "UI_Icons/Lo/";
                     }
 
-                    uiPics[31] = Resources.Load(dir2 + "arrows" + nameAdd) as Texture2D;
-                    uiPics[32] = Resources.Load(dir2 + "arrowsflip" + nameAdd) as Texture2D;
-                    uiPics[33] = Resources.Load(dir2 + "arrowsupside" + nameAdd) as Texture2D;
-                    uiPics[35] = Resources.Load(dir2 + "undo5" + nameAdd) as Texture2D;
+                    uiPics[31] = Resources.Load(iconDir + "arrows" + nameAdd) as Texture2D;
+                    uiPics[32] = Resources.Load(iconDir + "arrowsflip" + nameAdd) as Texture2D;
+                    uiPics[33] = Resources.Load(iconDir + "arrowsupside" + nameAdd) as Texture2D;
+                    uiPics[35] = Resources.Load(iconDir + "undo5" + nameAdd) as Texture2D;
 
                     // These loads use dir as case 1 left it, which is the UIpics folder for this
                     // screen width. Cases 4 to 7 overwrite dir with other folders, so case 1 must
