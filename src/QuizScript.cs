@@ -1180,7 +1180,7 @@ public partial class QuizScript : MonoBehaviour
 	//FIREWORK object
 	private static AudioSource fireworkSound;
 	/// <summary>
-	/// Same rule as above: after the object is destroyed, this compares equal to null through Unity
+	/// Same rule as localTransform below: after the object is destroyed, this compares equal to null through Unity
 	/// while the field itself still holds a reference.
 	/// </summary>
 	private static GameObject fireworkObject;
