@@ -7,7 +7,6 @@ using UnityEngine;
 
 //
 // main Quiz script
-// the members the other pieces call and no piece held:
 // the scene's art arrays, style and debug helpers,
 // the award banners, challenges and analytics calls
 //
