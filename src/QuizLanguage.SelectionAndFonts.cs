@@ -236,27 +236,27 @@ public static FontStylesUsed GetFontTypeUsed()
 	
 	public static void SetupFontPadding(GUIStyle style, GUIStyle initial)
 	{
-		float factor=0;
+		float paddingTop=0;
 		
 		FontStylesUsed fontUsed = GetFontTypeUsed();
 		float HeightScale = Screen.height/(float)STANDARD_SCREEN_HEIGHT;
 		switch (fontUsed)
 		{
-			case FontStylesUsed.Comic  : { factor = initial.padding.top;  
-				factor*=HeightScale;break;}
+			case FontStylesUsed.Comic  : { paddingTop = initial.padding.top;  
+				paddingTop*=HeightScale;break;}
 			
-			case FontStylesUsed.China  : { factor =  initial.padding.top+9;
-				factor*=HeightScale;break;}
+			case FontStylesUsed.China  : { paddingTop =  initial.padding.top+9;
+				paddingTop*=HeightScale;break;}
 			
-			case FontStylesUsed.Japan  : { factor =  initial.padding.top+8; 
-				factor*=HeightScale;break;}
+			case FontStylesUsed.Japan  : { paddingTop =  initial.padding.top+8; 
+				paddingTop*=HeightScale;break;}
 			
-			case FontStylesUsed.Korea  : { factor =  initial.padding.top+8; 
-				factor*=HeightScale;break;}
-			case FontStylesUsed.RestOfWorld  : { factor =  initial.padding.top+5; 
-				factor*=HeightScale;break;}
+			case FontStylesUsed.Korea  : { paddingTop =  initial.padding.top+8; 
+				paddingTop*=HeightScale;break;}
+			case FontStylesUsed.RestOfWorld  : { paddingTop =  initial.padding.top+5; 
+				paddingTop*=HeightScale;break;}
 		}
-		style.padding.top = (int)factor;
+		style.padding.top = (int)paddingTop;
 		
 		// Multiplying before dividing keeps the integer scaling accurate. For example, padding 10
 		// at width 720 with fontSetupWidth 480 gives 7200/480 = 15, while 720/480 first would give
