@@ -167,20 +167,20 @@ public partial class QuizLanguage : MonoBehaviour
 						case FontSizes.Small: 
 						{
                           // English uses the same font file for all three sizes.
-                          fontSmallMedLargeTable[(int)Language.English,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
-							fontSmallComic = fontSmallMedLargeTable[(int)Language.English,(int)size];
+                          fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
+							fontSmallComic = fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)size];
 							return fontSmallComic;
 						}
 						case FontSizes.Med: 
 						{
-							fontSmallMedLargeTable[(int)Language.English,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
-							fontMedComic = fontSmallMedLargeTable[(int)Language.English,(int)size];
+							fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
+							fontMedComic = fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)size];
 							return fontMedComic;
 						}
 						case FontSizes.Large: 
 						{
-							fontSmallMedLargeTable[(int)Language.English,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
-							fontLargeComic = fontSmallMedLargeTable[(int)Language.English,(int)size];
+							fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)fontSizeUsed] = Resources.Load("Fonts/comic-relief/ComicRelieft") as Font; // Load new Font
+							fontLargeComic = fontSmallMedLargeTable[(int)FontStylesUsed.Comic,(int)size];
 							return fontLargeComic;
 						}
 					}
@@ -192,21 +192,21 @@ public partial class QuizLanguage : MonoBehaviour
 					{
 						case FontSizes.Small: 
 						{
-							fontSmallMedLargeTable[4,(int)fontSizeUsed] = Resources.Load("Fonts/DejaVu/DejaVuSansSmall") as Font; // Load new Font
-							fontSmallRestOfWorld = fontSmallMedLargeTable[4,(int)fontSizeUsed];
+							fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed] = Resources.Load("Fonts/DejaVu/DejaVuSansSmall") as Font; // Load new Font
+							fontSmallRestOfWorld = fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed];
 							return fontSmallRestOfWorld;
 						}
 						case FontSizes.Med: 
 						{
-							fontSmallMedLargeTable[4,(int)fontSizeUsed] = Resources.Load("Fonts/DejaVu/DejaVuSansMed") as Font; // Load new Font
-							fontMedRestOfWorld = fontSmallMedLargeTable[4,(int)fontSizeUsed];
+							fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed] = Resources.Load("Fonts/DejaVu/DejaVuSansMed") as Font; // Load new Font
+							fontMedRestOfWorld = fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed];
 							return fontMedRestOfWorld;
 						}
 						default: 
 						
 						{
-							fontSmallMedLargeTable[4,(int)fontSizeUsed]= Resources.Load("Fonts/DejaVu/DejaVuSansLarge") as Font; // Load new Font
-							fontLargeRestOfWorld = fontSmallMedLargeTable[4,(int)fontSizeUsed];
+							fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed]= Resources.Load("Fonts/DejaVu/DejaVuSansLarge") as Font; // Load new Font
+							fontLargeRestOfWorld = fontSmallMedLargeTable[(int)FontStylesUsed.RestOfWorld,(int)fontSizeUsed];
 							return fontLargeRestOfWorld;
 						}
 					}
