@@ -1241,14 +1241,13 @@ public partial class QuizLanguage : MonoBehaviour
         localisedTextArray[464, 0] = "Vegetarian";
         localisedTextArray[465, 0] = "Health freak";
 
-        // Rows 475 to 485. One entry in this group uses a field instead of a literal index, so
-        // where it lands depends on that field's value.
+        // Rows 475 to 485.
         localisedTextArray[475, 0] = "Muggle";
         localisedTextArray[476, 0] = "Human dictionary";
         localisedTextArray[477, 0] = "Disciple";
         localisedTextArray[478, 0] = "Mockingjay";
         localisedTextArray[479, 0] = "Later's baby";
-        localisedTextArray[fontSetupWidth, 0] = "Baby bookworm";
+        localisedTextArray[480, 0] = "Baby bookworm";
         localisedTextArray[481, 0] = "Bookworm";
         localisedTextArray[482, 0] = "Superpowered";
         localisedTextArray[483, 0] = "Demigod";
