@@ -17,7 +17,7 @@ public partial class QuizLanguage : MonoBehaviour
         // were zero or negative, i would never reach the bound and the loop would not end. The
         // bound is checked only against i, so the last block writes up to row i+19, and the
         // array's first dimension must reach that row.
-        for (int i = 0; i < 20000; i = (i + numTiers))
+        for (int i = 0; i < NUMQA; i = (i + numTiers))
         {
 
             // The first ten rows of a block, i+0 to i+9, hold the ten questions. Column 0 holds
@@ -132,7 +132,7 @@ public partial class QuizLanguage : MonoBehaviour
         // This uses the same 20-row layout and the same numTiers stride as the normal table, but
         // the bound is different. The daily table needs its own first dimension to be large enough
         // for the last block this bound allows.
-        for (int i = 0; i < 25560; i = (i + numTiers))
+        for (int i = 0; i < NUMDAILYQA; i = (i + numTiers))
         {
             // Questions go in rows i+0 to i+9 and their answers in rows i+10 to i+19, in the same
             // four language columns as the normal table.

@@ -71,7 +71,7 @@ public partial class QuizLanguage : MonoBehaviour {
 	/// </summary>
 	public static QuizLanguage.textId[] TitleTextIds = new QuizLanguage.textId[201];
 
-	public static QuizLanguage.textId[] ThemeTextIds = new QuizLanguage.textId[20];   // 20, because a given category can have up to 20 themes
+	public static QuizLanguage.textId[] ThemeTextIds = new QuizLanguage.textId[numTiers];   // 20, because a given category can have up to 20 themes
 
 
 	public static QuizLanguage.FontSizes fontSizeUsed = QuizLanguage.FontSizes.Small;
