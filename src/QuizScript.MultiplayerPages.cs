@@ -71,9 +71,9 @@ public partial class QuizScript : MonoBehaviour
 			{
 				// a generated daily is built on the theme's first seed of its own category and theme,
 				// the ones GetDailyPuzzleBaseTextId names it by
-				int row = GetDailyPuzzleBaseTextId(activeDailyPuzzle) - 0xb;
-				currentCategory = (QuizData.Category)(row / TWEETCHANCEPERCENTAGE);
-				currentTheme = (QuizData.Theme)(row % TWEETCHANCEPERCENTAGE);
+				int row = GetDailyPuzzleBaseTextId(activeDailyPuzzle) - (int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1;
+				currentCategory = (QuizData.Category)(row / QuizData.NUM_THEMES);
+				currentTheme = (QuizData.Theme)(row % QuizData.NUM_THEMES);
 				QuizScriptNetworking.OverridePlayerSeeds(0);
 			}
 			DoMultiPuzzleGenerate(0);

@@ -105,12 +105,12 @@ public partial class QuizScript : MonoBehaviour
 	/// </summary>
 	private static Badges[,] CategoryBadges()
 	{
-		Badges[,] badges = new Badges[10, TWEETCHANCEPERCENTAGE];
-		for (int category = 0; category < 10; category++)
+		Badges[,] badges = new Badges[QuizData.NUM_CATEGORIES, QuizData.NUM_THEMES];
+		for (int category = 0; category < QuizData.NUM_CATEGORIES; category++)
 		{
-			for (int tier = 0; tier < TWEETCHANCEPERCENTAGE; tier++)
+			for (int tier = 0; tier < QuizData.NUM_THEMES; tier++)
 			{
-				badges[category, tier] = Badges.BADGE_CAT1_TIER1 + category * TWEETCHANCEPERCENTAGE + tier;
+				badges[category, tier] = Badges.BADGE_CAT1_TIER1 + category * QuizData.NUM_THEMES + tier;
 			}
 		}
 		return badges;
