@@ -107,7 +107,7 @@ public partial class QuizScript : MonoBehaviour
 	private static string ThemeName(QuizData.Category category, int theme)
 	{
 		// 20 rows per category from row 11, as SetupAndStartPuzzle reads them
-		return QuizLanguage.localisedTextArray[11 + (int)category * 20 + theme, (int)QuizLanguage.languageUsed];
+		return QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizData.NUM_THEMES + theme, (int)QuizLanguage.languageUsed];
 	}
 
 	//========================================  FRONT PAGE  =====================================
@@ -291,7 +291,7 @@ public partial class QuizScript : MonoBehaviour
 		float barWidth = Screen.width * 0.9f;
 		float barHeight = Screen.height * 0.14f;
 		float picSize = Screen.height * 0.06f;
-		for (int p = 0; p < 5; p++)
+		for (int p = 0; p < QuizData.NUM_PUZZLES; p++)
 		{
 			// the rows DoPuzzleButtonText draws its numerals on
 			float posY = 0.18f + p * 0.18f;
@@ -578,7 +578,7 @@ public partial class QuizScript : MonoBehaviour
 		}
 
 		int clues = 0;
-		for (int i = 0; i < 10; i++)
+		for (int i = 0; i < QuizData.NUM_ANSWERS; i++)
 		{
 			if (IsAnswerUsed(i))
 				clues++;
@@ -588,7 +588,7 @@ public partial class QuizScript : MonoBehaviour
 		// the idle-hint prompt: once the hint tutorial is done, a player stuck for HINT_APPEAR_TIME
 		// sees the first open clue pulse (by its slot, from 1)
 		hintCheckButton = CanShowHintCheck() ? 0 : -1;
-		for (int k = 0; k < clues && k < 7; k++)
+		for (int k = 0; k < clues && k < QuizData.ANSWERS_USED; k++)
 		{
 			int answer = questions[k];
 			bool answered = IsAnswerAnswered(answer);
