@@ -87,7 +87,7 @@ public partial class QuizScript : MonoBehaviour
 
 		// Set before the switch, so slot 0 gets this vertical entry in every state, including
 		// states that have no case below.
-		offsetsStartPosY[0] = (float)(-Screen.height*0.2f);
+		offsetsStartPosY[0] = -Screen.height*0.2f;
 		offsetsTargetPosY[0] = 0.0f;
 		offsetsStartPosX[0] = 0.0f;
 		offsetsTargetPosX[0] = 0.0f;
@@ -105,7 +105,7 @@ public partial class QuizScript : MonoBehaviour
 				// screen width, 1440 for a width of 720, and ignore direction.
 				for( int i = 1; i < 14;i++)
 				{
-					offsetsStartPosX[i] =  (float)Screen.width*2;
+					offsetsStartPosX[i] =  Screen.width*2;
 					offsetsStartTime[i] = animspeed*i;
 				}
 				break;
@@ -113,7 +113,7 @@ public partial class QuizScript : MonoBehaviour
 			case authenticateSubstate.NO_DAILY_PUZZLE:
 			case authenticateSubstate.DAILY_REWARD:
 			case authenticateSubstate.NO_DAILY_REWARD:
-				offsetsStartPosX[1] =  (float)Screen.width*2;
+				offsetsStartPosX[1] =  Screen.width*2;
 				offsetsStartTime[1] = animspeed;
 				break;
 			}
@@ -125,9 +125,9 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.NEVER_CONNECTED:
 			// Slots 1 and 2 start two widths and two heights off, so they move in diagonally,
 			// together, after 0.075 s. Direction is not applied.
-			offsetsStartPosX[1] =  (float)Screen.width*2;
+			offsetsStartPosX[1] =  Screen.width*2;
 			offsetsStartTime[1] = animspeed;
-			offsetsStartPosX[2] =  (float)Screen.width*2;
+			offsetsStartPosX[2] =  Screen.width*2;
 			offsetsStartTime[2] = animspeed;
 			
 			offsetsStartPosY[1] = Screen.height*2f;
@@ -137,24 +137,24 @@ public partial class QuizScript : MonoBehaviour
 		case NewQuizState.FRONT_PAGE:
 			// Slots 1 to 3 have no delay and no X offset, so they move only vertically and start
 			// at once.
-			offsetsStartPosY[1] = (float)(-Screen.height*0.3f);
+			offsetsStartPosY[1] = -Screen.height*0.3f;
 			offsetsTargetPosY[1] = 0.0f;
 			
-			offsetsStartPosY[2] = (float)(-Screen.height*0.3f);
+			offsetsStartPosY[2] = -Screen.height*0.3f;
 			offsetsTargetPosY[2] = 0.0f;
 			
-			offsetsStartPosY[3] = (float)(-Screen.height*0.3f);
+			offsetsStartPosY[3] = -Screen.height*0.3f;
 			offsetsTargetPosY[3] = 0.0f;
 
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
 			offsetsTargetPosX[4] = 0.0f;
 			offsetsStartTime[4] = 0.05f;
 			
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
 			offsetsTargetPosX[5] = 0.0f;
 			offsetsStartTime[5] = 0.075f;
 			
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
 			offsetsTargetPosX[6] = 0.0f;
 			offsetsStartTime[6] = 0.075f;
 
@@ -168,7 +168,7 @@ public partial class QuizScript : MonoBehaviour
 
 		case NewQuizState.PROFILE_PAGE:
 			// Slot 2 also gets an X offset from the loop below, so it moves in diagonally.
-			offsetsStartPosY[2] = (float)(-Screen.height*0.2f);
+			offsetsStartPosY[2] = -Screen.height*0.2f;
 			offsetsTargetPosY[2] = 0.0f;
 			
 			
@@ -177,7 +177,7 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 6;i++)
 			{
 				offsetsStartTime[i] =  p_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			break;
 			
@@ -188,14 +188,14 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 5;i++)
 			{
 				offsetsStartTime[i] =  g_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			break;
 			
 			
 		case NewQuizState.PROFILE_AVATAR:
 		case NewQuizState.PROFILE_COUNTRY:
-			offsetsStartPosY[1] = (float)(-Screen.height*0.2f);
+			offsetsStartPosY[1] = -Screen.height*0.2f;
 			offsetsTargetPosY[1] = 0.0f;
 			
 			// 0.15 / 28 is about 0.0054 s, so slots 1 to 27 all start within 0.15 s. Slot 1 also
@@ -203,7 +203,7 @@ public partial class QuizScript : MonoBehaviour
 			float colour_anim = 0.15f/28.0f;
 			for( int i = 1; i < 28;i++)
 			{
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 				offsetsStartTime[i] =  colour_anim*i;
 			}
 			break;
@@ -215,7 +215,7 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 15;i++)
 			{
 				offsetsStartTime[i] =  title_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			
 			break;
@@ -228,7 +228,7 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 15;i++)
 			{
 				offsetsStartTime[i] =  ach_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			
 			break;
@@ -238,7 +238,7 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 5;i++)
 			{
 				offsetsStartTime[i] =  at_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			
 			break;
@@ -248,7 +248,7 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 4;i++)
 			{
 				offsetsStartTime[i] =  at2_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			break;
 			
@@ -258,13 +258,13 @@ public partial class QuizScript : MonoBehaviour
 			for( int i = 1; i < 11;i++)
 			{
 				offsetsStartTime[i] =  at3_anim*i;
-				offsetsStartPosX[i] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[i] = Screen.width*2.0f*direction;
 			}
 			break;
 			
 		case NewQuizState.STORE_TIER_SHOWDESC:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
 			// 0.075 s apart: slot 2 starts at 0.15 s.
 			float at3_1_anim = 0.15f/2.0f;
 			offsetsStartTime[1] = at3_1_anim*1.0f;
@@ -273,17 +273,17 @@ public partial class QuizScript : MonoBehaviour
 			
 			
 		case NewQuizState.STORE_EXTRAS:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
 			float at4_1_anim = 0.15f/2.0f;
 			offsetsStartTime[1] = at4_1_anim*1.0f;
 			offsetsStartTime[2] = at4_1_anim*2.0f;
 			break;
 			
 		case NewQuizState.STORE_FREE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float at6_1_anim = 0.05f;
 			offsetsStartTime[1] = at6_1_anim*1.0f;
 			offsetsStartTime[2] = at6_1_anim*2.0f;
@@ -291,16 +291,16 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.BADGE_MACHINE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
 			float at7_1_anim = 0.15f/10.0f;
 			offsetsStartTime[1] = at7_1_anim*1.0f;
 			offsetsStartTime[2] = at7_1_anim*2.0f;
@@ -318,18 +318,18 @@ public partial class QuizScript : MonoBehaviour
 			
 			
 		case NewQuizState.SHOW_DAILY_PUZZLE_HIGHSCORE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[11] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[12] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
+			offsetsStartPosX[11] = Screen.width*2.0f*direction;
+			offsetsStartPosX[12] = Screen.width*2.0f*direction;
 			
 			// 0.075 / 6 = 0.0125 s. Slot 12 starts at 0.15 s.
 			float at8_1_anim = animspeed*(1.0f/6.0f);
@@ -348,12 +348,12 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.NEWS_PAGE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 
 			// Slot 1 gets both offsets here, so it moves in diagonally.
-			offsetsStartPosY[1] = (float)(-Screen.height*0.2f);
+			offsetsStartPosY[1] = -Screen.height*0.2f;
 			offsetsTargetPosY[1] = 0.0f;
 
 			float itemsanim3 = 0.05f;
@@ -365,10 +365,10 @@ public partial class QuizScript : MonoBehaviour
 			
 			
 		case NewQuizState.OPTIONS_PAGE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
 			float itemsanim4 = animspeed*0.5f;
 			offsetsStartTime[1] = itemsanim4*1.0f;
 			offsetsStartTime[2] = itemsanim4*2.0f;
@@ -377,9 +377,9 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.OPTIONS_FEEDBACK:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float itemsanim5 = 0.05f;
 			offsetsStartTime[1] = itemsanim5*1.0f;
 			offsetsStartTime[2] = itemsanim5*2.0f;
@@ -387,9 +387,9 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.OPTIONS_ABOUT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float itemsanim6 = 0.05f;
 			offsetsStartTime[1] = itemsanim6*1.0f;
 			offsetsStartTime[2] = itemsanim6*2.0f;
@@ -397,9 +397,9 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.OPTIONS_FRIENDS:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float itemsanim7 = 0.05f;
 			offsetsStartTime[1] = itemsanim7*1.0f;
 			offsetsStartTime[2] = itemsanim7*2.0f;
@@ -407,18 +407,18 @@ public partial class QuizScript : MonoBehaviour
 			break;
 
 		case NewQuizState.OPTIONS_ABOUT_CREDITS:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float itemsanim8 = 0.05f;
 			offsetsStartTime[1] = itemsanim8*1.0f;
 			offsetsStartTime[2] = itemsanim8*2.0f;
 			offsetsStartTime[3] = itemsanim8*3.0f;
 			break;
 		case NewQuizState.UNLOCK_DAILY_PUZZLE:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float itemsanim9 = 0.05f;
 			offsetsStartTime[1] = itemsanim9*1.0f;
 			offsetsStartTime[2] = itemsanim9*2.0f;
@@ -427,16 +427,16 @@ public partial class QuizScript : MonoBehaviour
 			
 		case NewQuizState.PLAY_CATEGORY_SELECT:
 		case NewQuizState.MULTIPLAY_CATEGORY_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
 			float item_anim = 0.15f/10.0f;
 			offsetsStartTime[1] = item_anim*1.0f;
 			offsetsStartTime[2] = item_anim*2.0f;
@@ -452,16 +452,16 @@ public partial class QuizScript : MonoBehaviour
 			
 		case NewQuizState.PLAY_THEME_SELECT:
 		case NewQuizState.MULTIPLAY_THEME_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
 			float item_anim2 = 0.15f/10.0f;
 			offsetsStartTime[1] = item_anim2*1.0f;
 			offsetsStartTime[2] = item_anim2*2.0f;
@@ -476,16 +476,16 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.MULTIPLAY_CHALLENGE_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
 			// animspeed / 3 = 0.025 s, so slot 10 starts at 0.25 s.
 			float item_anim3 = animspeed/3.0f;
 			offsetsStartTime[1] = item_anim3*1.0f;
@@ -501,11 +501,11 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.MULTIPLAY_SETUP_MATCHMAKING:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
 			
 			// 0.03 s apart: slot 5 starts at 0.15 s.
 			float item_anim4 = 0.15f/5.0f;
@@ -518,12 +518,12 @@ public partial class QuizScript : MonoBehaviour
 			
 			
 		case NewQuizState.PLAY_PUZZLE_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
 			float item_anim5 = animspeed/3.0f;
 			offsetsStartTime[1] = item_anim5*1.0f;
 			offsetsStartTime[2] = item_anim5*2.0f;
@@ -536,8 +536,8 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.MULTIPLAY_MATCH_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
 			// A full animspeed apart: slot 2 starts at 0.15 s.
 			float item_anim6 = animspeed;
 			offsetsStartTime[1] = item_anim6*1.0f;
@@ -545,9 +545,9 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.MULTIPLAY_RESULTS:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
 			float item_anim7 = 0.05f;
 			offsetsStartTime[1] = item_anim7*1.0f;
 			offsetsStartTime[2] = item_anim7*2.0f;
@@ -555,10 +555,10 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.MULTIPLAY_REWARDS:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
 
 			float item_anim8 = animspeed*0.5f;
 			offsetsStartTime[1] = item_anim8*1.0f;
@@ -569,14 +569,14 @@ public partial class QuizScript : MonoBehaviour
 
 		case NewQuizState.PLAY_DAILY_PUZZLE_SELECT_GENERATE_MULTI:
 		case NewQuizState.PLAY_DAILY_PUZZLE_SELECT:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
 			// animspeed * 2 / 8 = 0.01875 s. Slot 8 starts at 0.15 s.
 			float item_anim9 = animspeed*(2.0f / 8.0f);
 
@@ -591,22 +591,22 @@ public partial class QuizScript : MonoBehaviour
 			break;
 			
 		case NewQuizState.PROFILE_LEVEL:
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
 			
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[11] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[12] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[13] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[14] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[15] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
+			offsetsStartPosX[11] = Screen.width*2.0f*direction;
+			offsetsStartPosX[12] = Screen.width*2.0f*direction;
+			offsetsStartPosX[13] = Screen.width*2.0f*direction;
+			offsetsStartPosX[14] = Screen.width*2.0f*direction;
+			offsetsStartPosX[15] = Screen.width*2.0f*direction;
 			float item_anim10 = 0.15f/15.0f;
 			
 			offsetsStartTime[1] = item_anim10*1.0f;
@@ -631,22 +631,22 @@ public partial class QuizScript : MonoBehaviour
 			
 		case NewQuizState.PROFILE_MULTILEVEL:
 			
-			offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[1] = Screen.width*2.0f*direction;
+			offsetsStartPosX[2] = Screen.width*2.0f*direction;
+			offsetsStartPosX[3] = Screen.width*2.0f*direction;
+			offsetsStartPosX[4] = Screen.width*2.0f*direction;
+			offsetsStartPosX[5] = Screen.width*2.0f*direction;
+			offsetsStartPosX[6] = Screen.width*2.0f*direction;
+			offsetsStartPosX[7] = Screen.width*2.0f*direction;
+			offsetsStartPosX[8] = Screen.width*2.0f*direction;
 			
-			offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[11] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[12] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[13] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[14] = (float)Screen.width*2.0f*direction;
-			offsetsStartPosX[15] = (float)Screen.width*2.0f*direction;
+			offsetsStartPosX[9] = Screen.width*2.0f*direction;
+			offsetsStartPosX[10] = Screen.width*2.0f*direction;
+			offsetsStartPosX[11] = Screen.width*2.0f*direction;
+			offsetsStartPosX[12] = Screen.width*2.0f*direction;
+			offsetsStartPosX[13] = Screen.width*2.0f*direction;
+			offsetsStartPosX[14] = Screen.width*2.0f*direction;
+			offsetsStartPosX[15] = Screen.width*2.0f*direction;
 			float item_anim11 = 0.15f/15.0f;
 			
 			offsetsStartTime[1] = item_anim11*1.0f;
@@ -676,41 +676,41 @@ public partial class QuizScript : MonoBehaviour
 			case dopuzzleSubtstate.PLAY:
 				
 				
-				offsetsStartPosX[1] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[2] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[3] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[4] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[5] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[6] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[7] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[8] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[9] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[10] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[1] = Screen.width*2.0f*direction;
+				offsetsStartPosX[2] = Screen.width*2.0f*direction;
+				offsetsStartPosX[3] = Screen.width*2.0f*direction;
+				offsetsStartPosX[4] = Screen.width*2.0f*direction;
+				offsetsStartPosX[5] = Screen.width*2.0f*direction;
+				offsetsStartPosX[6] = Screen.width*2.0f*direction;
+				offsetsStartPosX[7] = Screen.width*2.0f*direction;
+				offsetsStartPosX[8] = Screen.width*2.0f*direction;
+				offsetsStartPosX[9] = Screen.width*2.0f*direction;
+				offsetsStartPosX[10] = Screen.width*2.0f*direction;
 				
-				offsetsStartPosX[11] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[12] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[13] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[14] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[15] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[16] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[17] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[11] = Screen.width*2.0f*direction;
+				offsetsStartPosX[12] = Screen.width*2.0f*direction;
+				offsetsStartPosX[13] = Screen.width*2.0f*direction;
+				offsetsStartPosX[14] = Screen.width*2.0f*direction;
+				offsetsStartPosX[15] = Screen.width*2.0f*direction;
+				offsetsStartPosX[16] = Screen.width*2.0f*direction;
+				offsetsStartPosX[17] = Screen.width*2.0f*direction;
 				// MAXCOLOURS is 18, so this is slot 18. A change to MAXCOLOURS would move this
 				// write and the matching start time at 666 to another slot.
-				offsetsStartPosX[MAXCOLOURS] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[19] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[20] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[MAXCOLOURS] = Screen.width*2.0f*direction;
+				offsetsStartPosX[19] = Screen.width*2.0f*direction;
+				offsetsStartPosX[20] = Screen.width*2.0f*direction;
 				
-				offsetsStartPosX[21] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[21] = Screen.width*2.0f*direction;
 				// TwitterShareFontSize is 22, so this sets slot 22 at the same delay multiplier as
 				// its own index. Changing that constant moves the write to another slot and leaves
 				// slot 22 unset.
-				offsetsStartPosX[TwitterShareFontSize] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[23] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[24] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[25] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[26] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[27] = (float)Screen.width*2.0f*direction;
-				offsetsStartPosX[28] = (float)Screen.width*2.0f*direction;
+				offsetsStartPosX[TwitterShareFontSize] = Screen.width*2.0f*direction;
+				offsetsStartPosX[23] = Screen.width*2.0f*direction;
+				offsetsStartPosX[24] = Screen.width*2.0f*direction;
+				offsetsStartPosX[25] = Screen.width*2.0f*direction;
+				offsetsStartPosX[26] = Screen.width*2.0f*direction;
+				offsetsStartPosX[27] = Screen.width*2.0f*direction;
+				offsetsStartPosX[28] = Screen.width*2.0f*direction;
 
 				// 0.15 / 28 is about 0.0054 s. Slots 1 to 28 finish their delays by 0.15 s, the
 				// same total spread most screens use.
