@@ -380,16 +380,14 @@ public partial class QuizScript : MonoBehaviour
 				questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
 				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.510f - generalbarHeight / 2 + tempoffset + yoffset, generalbarWidth, generalbarHeight), QuizLanguage.localisedTextArray [705, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				questionButtonInvisStyle.font = QuizLanguage.fontBariol;
-				float generalbarHeight2 = Screen.height * 0.09f;
-				float genHeight5 = generalbarHeight2;
-				float temp13 = Screen.height * 0.08f;
-				float genWidth5 = temp13;
+				float iconSize = Screen.height * 0.09f;
+				float smallIconSize = Screen.height * 0.08f;
 
 				switch (bonusGiven) {
 				case BonusType.COINS_10:
 
 					GUI.color = colourBronze;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.595f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [14]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.595f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [14]);
 					GUI.color = colourNormal;
 
 					questionButtonInvisStyle.fontSize = fontSize3;
@@ -432,10 +430,10 @@ public partial class QuizScript : MonoBehaviour
 					}
 
 					GUI.color = colourLevel4;
-					float temp21 = Screen.height * 0.07f;
+					float badgeIconSize = Screen.height * 0.07f;
 					// The badge image is looked up through badgesToBadgePic using the earned
 					// Twitter badge's index.
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - temp21 / 2, Screen.height * 0.595f - temp21 / 2 + tempoffset + yoffset, temp21, temp21), badgePicsUsed [badgesToBadgePic [(int)twitterBadgeEarned]]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - badgeIconSize / 2, Screen.height * 0.595f - badgeIconSize / 2 + tempoffset + yoffset, badgeIconSize, badgeIconSize), badgePicsUsed [badgesToBadgePic [(int)twitterBadgeEarned]]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 					FadeText (1, true);
@@ -462,7 +460,7 @@ public partial class QuizScript : MonoBehaviour
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.595f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [8]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.595f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [8]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 
@@ -523,7 +521,7 @@ public partial class QuizScript : MonoBehaviour
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.595f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [8]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.595f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [8]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 
@@ -597,7 +595,7 @@ public partial class QuizScript : MonoBehaviour
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.595f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [8]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.595f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [8]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 
@@ -668,14 +666,14 @@ public partial class QuizScript : MonoBehaviour
 				case BonusType.COINS_VIDEO_50:
 				case BonusType.COINS_VIDEO_100:
 					GUI.color = colourNormal;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.6f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [15]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.6f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [15]);
 
 					GUI.color = colourSilver;
 					if (bonusGiven == BonusType.COINS_VIDEO_100) {
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - genWidth5 / 2, Screen.height * 0.6f - temp13 / 2 + tempoffset + yoffset, genWidth5, temp13), uiPics [14]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - smallIconSize / 2, Screen.height * 0.6f - smallIconSize / 2 + tempoffset + yoffset, smallIconSize, smallIconSize), uiPics [14]);
 					GUI.color = colourNormal;
 					if (bonusGiven == BonusType.COINS_VIDEO_50) {
 						questionButtonInvisStyle.fontSize = fontSize4_smallest;
@@ -732,7 +730,7 @@ public partial class QuizScript : MonoBehaviour
 					break;
 				case BonusType.XP_20:
 					GUI.color = colourBronze;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - genWidth5 / 2, Screen.height * 0.595f - temp13 / 2 + tempoffset + yoffset, genWidth5, temp13), uiPics [27]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - smallIconSize / 2, Screen.height * 0.595f - smallIconSize / 2 + tempoffset + yoffset, smallIconSize, smallIconSize), uiPics [27]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 
@@ -764,7 +762,7 @@ public partial class QuizScript : MonoBehaviour
 				case BonusType.VIDEO_BADGE_TOKEN_2:
 				case BonusType.VIDEO_BADGE_TOKEN_5:
 					GUI.color = colourNormal;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.6f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [15]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.6f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [15]);
 
 					GUI.color = colourSilver;
 					if (bonusGiven == BonusType.VIDEO_BADGE_TOKEN_5) {
@@ -772,7 +770,7 @@ public partial class QuizScript : MonoBehaviour
 					}
 
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - genWidth5 / 2, Screen.height * 0.6f - temp13 / 2 + tempoffset + yoffset, genWidth5, temp13), uiPics [8]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - smallIconSize / 2, Screen.height * 0.6f - smallIconSize / 2 + tempoffset + yoffset, smallIconSize, smallIconSize), uiPics [8]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 					if (bonusGiven == BonusType.VIDEO_BADGE_TOKEN_2) {
@@ -822,7 +820,7 @@ public partial class QuizScript : MonoBehaviour
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - genWidth5 / 2, Screen.height * 0.595f - temp13 / 2 + tempoffset + yoffset, genWidth5, temp13), uiPics [27]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - smallIconSize / 2, Screen.height * 0.595f - smallIconSize / 2 + tempoffset + yoffset, smallIconSize, smallIconSize), uiPics [27]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 					if (bonusGiven == BonusType.XP_VIDEO_100) {
@@ -868,7 +866,7 @@ public partial class QuizScript : MonoBehaviour
 
 				case BonusType.VIDEO_DOUBLE_REWARDS_MULTI:
 					GUI.color = colourSilver;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.6f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [15]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.6f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [15]);
 					GUI.color = colourNormal;
 
 					questionButtonInvisStyle.fontSize = fontSize3;
@@ -905,7 +903,7 @@ public partial class QuizScript : MonoBehaviour
 					break;
 				case BonusType.MULTIPLAYER_POINTS_1:
 					GUI.color = colourBronze;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.595f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [40]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.595f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [40]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 					GUI.Label (new Rect (Screen.width * 0.2f - tempButtonWidth1 / 2, Screen.height * 0.595f - tempButtonWidth1 / 2 + tempoffset + yoffset, tempButtonWidth1, tempButtonWidth1), "1 MP", questionButtonInvisStyle);
@@ -928,14 +926,14 @@ public partial class QuizScript : MonoBehaviour
 				case BonusType.MULTIPLAYER_VIDEO_POINTS_2:
 				case BonusType.MULTIPLAYER_VIDEO_POINTS_3:
 					GUI.color = colourNormal;
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - generalbarHeight2 / 2, Screen.height * 0.6f - genHeight5 / 2 + tempoffset + yoffset, generalbarHeight2, genHeight5), uiPics [15]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - iconSize / 2, Screen.height * 0.6f - iconSize / 2 + tempoffset + yoffset, iconSize, iconSize), uiPics [15]);
 
 					GUI.color = colourSilver;
 					if (bonusGiven == BonusType.MULTIPLAYER_VIDEO_POINTS_3) {
 						GUI.color = colourGold;
 					}
 
-					GUI.DrawTexture (new Rect (Screen.width * 0.2f - genWidth5 / 2, Screen.height * 0.6f - temp13 / 2 + tempoffset + yoffset, genWidth5, temp13), uiPics [40]);
+					GUI.DrawTexture (new Rect (Screen.width * 0.2f - smallIconSize / 2, Screen.height * 0.6f - smallIconSize / 2 + tempoffset + yoffset, smallIconSize, smallIconSize), uiPics [40]);
 					GUI.color = colourNormal;
 					questionButtonInvisStyle.fontSize = fontSize3;
 					if (bonusGiven == BonusType.MULTIPLAYER_VIDEO_POINTS_2) {
