@@ -199,19 +199,17 @@ public partial class QuizScript : MonoBehaviour
 
 
 
-				float mul1 = 0.050000012f;
 				// The title slides up by 5% of screen height as the timer runs. Example: on a 1080
 				// px screen the slide ends at -54 px.
-				float temp9 = -Screen.height * mul1 * rewardChestTimer;
-				float mul2 = 0.045000017f;
-				float temp10 = Screen.width * mul2 * rewardChestTimer;
+				float titleRise = -Screen.height * 0.050000012f * rewardChestTimer;
+				float textDrop = Screen.width * 0.045000017f * rewardChestTimer;
 				// The body grows from half height to full height over the reveal.
 				float scaletimeradd = 0.5f + rewardChestTimer * 0.50f;
 				if (scaletimeradd > 1) {
 					scaletimeradd = 1;
 				}
 				GUI.color = colourLevel4;
-				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.560f - generalbarHeight / 2 + temp9 + tempoffset + yoffset, generalbarWidth, generalbarHeight), "", menuQuestionbar11Style);
+				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.560f - generalbarHeight / 2 + titleRise + tempoffset + yoffset, generalbarWidth, generalbarHeight), "", menuQuestionbar11Style);
 
 				GUI.color = colourNormal;
 				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.63f - generalbarHeight3 * scaletimeradd / 2 + tempoffset + yoffset, generalbarWidth, generalbarHeight3 * scaletimeradd), "", menuQuestionbar11Style);
@@ -219,11 +217,11 @@ public partial class QuizScript : MonoBehaviour
 
 				FadeText (1);
 				questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
-				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.56f - generalbarHeight / 2 + temp9 + tempoffset + yoffset, generalbarWidth, generalbarHeight), QuizLanguage.localisedTextArray [705, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.56f - generalbarHeight / 2 + titleRise + tempoffset + yoffset, generalbarWidth, generalbarHeight), QuizLanguage.localisedTextArray [705, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				questionButtonInvisStyle.font = QuizLanguage.fontBariol;
 				questionButtonInvisStyle.fontSize = fontSize3;
 				FadeText (1, true);
-				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.635f - generalbarHeight3 / 2 + temp10 + tempoffset + yoffset, generalbarWidth, generalbarHeight3), QuizLanguage.localisedTextArray [706, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label (new Rect (Screen.width * 0.5f - generalbarWidth / 2, Screen.height * 0.635f - generalbarHeight3 / 2 + textDrop + tempoffset + yoffset, generalbarWidth, generalbarHeight3), QuizLanguage.localisedTextArray [706, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 
 				// The roll runs on the one pass where the reveal timer reaches 1. The state leaves
 				// REVEAL_REWARD on that same pass, so a chest is rolled once.
