@@ -13,13 +13,12 @@ public partial class QuizScript : MonoBehaviour
 	private void DrawLogo()
 	{
         float boxsize = Screen.width * 0.95f;
-        float boxwidth = boxsize;
 
         float texsize = Screen.width * 0.9f;
         float textsizeh = Screen.height * 0.065f;
 
         GUI.color = colourLevel2;
-        GUI.DrawTexture(new Rect(Screen.width * 0.5f - boxsize/2, Screen.height * 0.4f - boxwidth/2, boxsize, boxwidth), uiPics[48]);
+        GUI.DrawTexture(new Rect(Screen.width * 0.5f - boxsize/2, Screen.height * 0.4f - boxsize/2, boxsize, boxsize), uiPics[48]);
 
         GUI.color = colourNormalHalfAlpha;
 
