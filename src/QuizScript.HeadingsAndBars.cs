@@ -265,8 +265,7 @@ public partial class QuizScript : MonoBehaviour
             questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
             // The width given for fitting is headerwidth less both paddings and a 10 px margin, so
             // this has to come after the padding is set.
-            int tempfontsize = GetAndScaleHeadingSize(headingtitle, headerwidth, questionButtonInvisStyle.padding.left + questionButtonInvisStyle.padding.right + 10, questionButtonInvisStyle.fontSize);
-            questionButtonInvisStyle.fontSize = tempfontsize;
+            questionButtonInvisStyle.fontSize = GetAndScaleHeadingSize(headingtitle, headerwidth, questionButtonInvisStyle.padding.left + questionButtonInvisStyle.padding.right + 10, questionButtonInvisStyle.fontSize);
 
             GUI.Label(new Rect(Screen.width * xval - headerwidth / 2, Screen.height * 0.05f - headerheight / 2 + offsetsPosY[0], headerwidth, headerheight), headingtitle, questionButtonInvisStyle);
             // The shared style goes back to the regular font so labels drawn later aren't bold.
