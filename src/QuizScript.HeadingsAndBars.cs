@@ -194,7 +194,7 @@ public partial class QuizScript : MonoBehaviour
         float headerwidth = Screen.width * 0.9f;
         float headerheight = Screen.height * 0.11f;
         
-        float backButtonSize = headerwidth;
+        float headerBarWidth = headerwidth;
 
         // While the puzzle page shows the tutorial, the heading follows the first unset flag in
         // the order 2, 4, 6, 10. Once all four are set, the caller's title stays.
@@ -222,7 +222,7 @@ public partial class QuizScript : MonoBehaviour
         if (useFullHeader)
         {
             // 1.1 of the screen width makes the bar run past both screen edges.
-            backButtonSize = Screen.width * 1.1f;
+            headerBarWidth = Screen.width * 1.1f;
         }
         
         if(!drawTempBackdrop && drawUpdate)
@@ -235,7 +235,7 @@ public partial class QuizScript : MonoBehaviour
             {
                 GUI.color = colourLevel4;
             }
-            GUI.Label(new Rect(Screen.width * 0.5f - backButtonSize * buttonScaleTimer[(int)button.BACK] / 2, Screen.height * 0.05f - headerheight * buttonScaleTimer[(int)button.BACK] / 2 + offsetsPosY[0], backButtonSize * buttonScaleTimer[(int)button.BACK], headerheight * buttonScaleTimer[(int)button.BACK]), string.Empty, menuQuestionbar11Style);
+            GUI.Label(new Rect(Screen.width * 0.5f - headerBarWidth * buttonScaleTimer[(int)button.BACK] / 2, Screen.height * 0.05f - headerheight * buttonScaleTimer[(int)button.BACK] / 2 + offsetsPosY[0], headerBarWidth * buttonScaleTimer[(int)button.BACK], headerheight * buttonScaleTimer[(int)button.BACK]), string.Empty, menuQuestionbar11Style);
                                     
             float xval = 0.5f;
             if (doingDailyPuzzles && currentQuizState == NewQuizState.PLAY_DOPUZZLE && HasTutorialBeenCompleted())
