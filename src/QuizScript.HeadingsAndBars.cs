@@ -448,14 +448,14 @@ public partial class QuizScript : MonoBehaviour
 
     private void DoBottomStatusBar(bool drawUpdate)
 	{
-        float halftextboxwidth = Screen.width * 0.99f;
-        float halfcoinsbutton = Screen.height * 0.09f;
+        float barWidth = Screen.width * 0.99f;
+        float barHeight = Screen.height * 0.09f;
         float halfcoinsbutton2 = Screen.height * 0.07f;
 
         float halfstorebutton = Screen.height * 0.09f;
         float halfbadgetokensbutton = Screen.height * 0.14f;
-        float halfoptionsbutton = Screen.height * 0.06f;
-        float halfnewsbutton = Screen.height * 0.07f;
+        float newsIconSize = Screen.height * 0.06f;
+        float badgeMachineIconSize = Screen.height * 0.07f;
         float buttonsizesmall = Screen.width * 0.08f;
         float bottomlinelength = Screen.height * 0.24f;        
 
@@ -499,14 +499,14 @@ public partial class QuizScript : MonoBehaviour
 			{
                 //draw ui
                 GUI.color = colourLevel4;
-                GUI.Label(new Rect(Screen.width * 0.5f - halftextboxwidth / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - halfcoinsbutton / 2 + offsetsPosY[29], halftextboxwidth, halfcoinsbutton), string.Empty, menuQuestionbar11Style);
+                GUI.Label(new Rect(Screen.width * 0.5f - barWidth / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - barHeight / 2 + offsetsPosY[29], barWidth, barHeight), string.Empty, menuQuestionbar11Style);
 
 
                 GUI.color = colourNormal;
                 GUI.DrawTexture(new Rect(Screen.width * 0.17f + (extrabuttonsxoffset) - halfstorebutton * buttonScaleTimer[(int)button.STORE] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - halfstorebutton * buttonScaleTimer[(int)button.STORE] / 2 + offsetsPosY[29], halfstorebutton * buttonScaleTimer[(int)button.STORE], halfstorebutton * buttonScaleTimer[(int)button.STORE]), uiPics[14]);//@
-                GUI.DrawTexture(new Rect(Screen.width * 0.39f + (extrabuttonsxoffset) - halfnewsbutton * buttonScaleTimer[(int)button.BADGEMACHINE] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - halfnewsbutton * buttonScaleTimer[(int)button.BADGEMACHINE] / 2 + offsetsPosY[29], halfnewsbutton * buttonScaleTimer[(int)button.BADGEMACHINE], halfnewsbutton * buttonScaleTimer[(int)button.BADGEMACHINE]), uiPics[8]);//@
+                GUI.DrawTexture(new Rect(Screen.width * 0.39f + (extrabuttonsxoffset) - badgeMachineIconSize * buttonScaleTimer[(int)button.BADGEMACHINE] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - badgeMachineIconSize * buttonScaleTimer[(int)button.BADGEMACHINE] / 2 + offsetsPosY[29], badgeMachineIconSize * buttonScaleTimer[(int)button.BADGEMACHINE], badgeMachineIconSize * buttonScaleTimer[(int)button.BADGEMACHINE]), uiPics[8]);//@
                 GUI.DrawTexture(new Rect(Screen.width * 0.62f + (extrabuttonsxoffset) - halfcoinsbutton2 * buttonScaleTimer[(int)button.OPTIONS] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - halfcoinsbutton2 * buttonScaleTimer[(int)button.OPTIONS] / 2 + offsetsPosY[29], halfcoinsbutton2 * buttonScaleTimer[(int)button.OPTIONS], halfcoinsbutton2 * buttonScaleTimer[(int)button.OPTIONS]), uiPics[24]);//@
-                GUI.DrawTexture(new Rect(Screen.width * 0.85f + (extrabuttonsxoffset) - halfoptionsbutton * buttonScaleTimer[(int)button.NEWS] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - halfoptionsbutton * buttonScaleTimer[(int)button.NEWS] / 2 + offsetsPosY[29], halfoptionsbutton * buttonScaleTimer[(int)button.NEWS], halfoptionsbutton * buttonScaleTimer[(int)button.NEWS]), uiPics[7]);//@
+                GUI.DrawTexture(new Rect(Screen.width * 0.85f + (extrabuttonsxoffset) - newsIconSize * buttonScaleTimer[(int)button.NEWS] / 2 + (optionsxoffset) * Screen.width, Screen.height * 0.95f - newsIconSize * buttonScaleTimer[(int)button.NEWS] / 2 + offsetsPosY[29], newsIconSize * buttonScaleTimer[(int)button.NEWS], newsIconSize * buttonScaleTimer[(int)button.NEWS]), uiPics[7]);//@
 
 
                 GUI.color = colourLevel4;
