@@ -513,7 +513,7 @@ public partial class QuizScript : MonoBehaviour
 
                 // From 1000 coins the amount shows in thousands rounded to two decimals, e.g. 1500
                 // shows "1.5k" and 12340 shows "12.34k".
-                double largecoins = (double)playerdata.coins;
+                double largecoins = playerdata.coins;
                 if (largecoins >= 1000)
                 {
                     largecoins /= 1000;
