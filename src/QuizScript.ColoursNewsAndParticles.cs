@@ -681,18 +681,17 @@ public partial class QuizScript : MonoBehaviour
         TitlesUnlocked = new List<QuizData.Titles>();
 
         AddTitleUnlocked (QuizData.Titles.TITLE_INITIAL_TITLE, addTitleToNews);
-        // A title is unlocked only when all 5 levels of a tier and group are completed in the
-        // current language. Its value is tier * TWEETCHANCEPERCENTAGE + t + 1, so with a value of
-        // 3, tier 2 and group 1 give title 8. The +1 keeps 0 for the initial title only if that is
-        // its enum value.
-        for (int tier = 0; tier < 10; ++tier)
+        // A title is unlocked only when all 5 levels of a category's tier are completed in the
+        // current language. Its value is category * QuizData.NUM_THEMES + tier + 1, so category 2
+        // and tier 1 give title 42. The +1 skips the initial title, which is 0.
+        for (int category = 0; category < QuizData.NUM_CATEGORIES; ++category)
         {
-            for (int t = 0; t < TWEETCHANCEPERCENTAGE; ++t)
+            for (int tier = 0; tier < QuizData.NUM_THEMES; ++tier)
             {
                 bool tierCleared = true;
-                for (int level = 0; level < 5; ++level)
+                for (int level = 0; level < QuizData.NUM_PUZZLES; ++level)
                 {
-                    if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][tier][t][level])
+                    if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][category][tier][level])
                     {
                         tierCleared = false;
                         break;
@@ -700,7 +699,7 @@ public partial class QuizScript : MonoBehaviour
                 }
                 if (tierCleared)
                 {
-                    QuizData.Titles title = (QuizData.Titles)(tier * TWEETCHANCEPERCENTAGE + t + 1);
+                    QuizData.Titles title = (QuizData.Titles)(category * QuizData.NUM_THEMES + tier + 1);
                     AddTitleUnlocked (title, addTitleToNews);
                 }
             }
