@@ -81,10 +81,10 @@ public partial class QuizScript : MonoBehaviour
     /// </summary>
     void DisplayMultiplayerChallengeStatus(bool intro)
     {
-        float yOffset = Screen.height * pageTransitionTime;
-        float fCHallengeXOffset = Screen.width * 0.67f;
-        float rewardxOffset = Screen.width * 0.27f;
-        float yOfffsetwithoutCHallenge = Screen.height * pageTransitionTime; 
+        float panelHeight = Screen.height * pageTransitionTime;
+        float challengePanelWidth = Screen.width * 0.67f;
+        float rewardPanelWidth = Screen.width * 0.27f;
+        float labelHeight = Screen.height * pageTransitionTime; 
         float challengeExtraYOffsetForMenuGraphics = 0;
         
         if (!HasAChallange())
@@ -99,12 +99,12 @@ public partial class QuizScript : MonoBehaviour
             // These set font size and alignment on the shared questionButtonInvisStyle, so they
             // also affect later labels drawn with that style in this frame.
             questionButtonInvisStyle.fontSize = fontSize3;
-            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - fCHallengeXOffset / 2, Screen.height * 0.56f - yOffset / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, fCHallengeXOffset, yOffset), string.Empty, menuQuestionbar11Style);
-            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardxOffset / 2, Screen.height * 0.56f - (yOffset / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardxOffset, yOffset), string.Empty, menuQuestionbar11Style);
+            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - challengePanelWidth / 2, Screen.height * 0.56f - panelHeight / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, challengePanelWidth, panelHeight), string.Empty, menuQuestionbar11Style);
+            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardPanelWidth / 2, Screen.height * 0.56f - (panelHeight / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardPanelWidth, panelHeight), string.Empty, menuQuestionbar11Style);
             GUI.color = colourNormal;
             questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - fCHallengeXOffset / 2, Screen.height * 0.56f - (yOfffsetwithoutCHallenge / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, fCHallengeXOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + ShowChallengeDescription(), questionButtonInvisStyle); //informatiionyou.
-            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardxOffset / 2, Screen.height * 0.56f - (yOfffsetwithoutCHallenge / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardxOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[915, (int)QuizLanguage.languageUsed] + "\n\n" + GetCurrentChallengeScore() + " / " + CurrentChallenge.limit, questionButtonInvisStyle);
+            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - challengePanelWidth / 2, Screen.height * 0.56f - (labelHeight / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, challengePanelWidth, labelHeight), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + ShowChallengeDescription(), questionButtonInvisStyle); //informatiionyou.
+            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardPanelWidth / 2, Screen.height * 0.56f - (labelHeight / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardPanelWidth, labelHeight), QuizLanguage.localisedTextArray[915, (int)QuizLanguage.languageUsed] + "\n\n" + GetCurrentChallengeScore() + " / " + CurrentChallenge.limit, questionButtonInvisStyle);
         }
         else
         {
@@ -118,19 +118,19 @@ public partial class QuizScript : MonoBehaviour
             if (intro)
                 temptimer = 1;
 
-            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - fCHallengeXOffset * temptimer / 2, Screen.height * 0.56f - yOffset * temptimer / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, fCHallengeXOffset * temptimer, yOffset * temptimer), string.Empty, menuQuestionbar11Style);
-            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardxOffset * temptimer / 2, Screen.height* 0.56f - yOffset * temptimer / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardxOffset * temptimer, yOffset * temptimer), string.Empty, menuQuestionbar11Style);
+            GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - challengePanelWidth * temptimer / 2, Screen.height * 0.56f - panelHeight * temptimer / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, challengePanelWidth * temptimer, panelHeight * temptimer), string.Empty, menuQuestionbar11Style);
+            GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardPanelWidth * temptimer / 2, Screen.height* 0.56f - panelHeight * temptimer / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardPanelWidth * temptimer, panelHeight * temptimer), string.Empty, menuQuestionbar11Style);
             GUI.color = colourNormal;
             questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
             if (intro)
             {
-                GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - fCHallengeXOffset / 2, Screen.height * 0.56f - yOfffsetwithoutCHallenge / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, fCHallengeXOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[684, (int)QuizLanguage.languageUsed], questionButtonInvisStyle); //sucessfulchallenors
-                GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardxOffset / 2, Screen.height* 0.56f - (yOfffsetwithoutCHallenge / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardxOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[767, (int)QuizLanguage.languageUsed] + "\n" + CurrentChallenge.reward, questionButtonInvisStyle); //reward
+                GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - challengePanelWidth / 2, Screen.height * 0.56f - labelHeight / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, challengePanelWidth, labelHeight), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[684, (int)QuizLanguage.languageUsed], questionButtonInvisStyle); //sucessfulchallenors
+                GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardPanelWidth / 2, Screen.height* 0.56f - (labelHeight / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardPanelWidth, labelHeight), QuizLanguage.localisedTextArray[767, (int)QuizLanguage.languageUsed] + "\n" + CurrentChallenge.reward, questionButtonInvisStyle); //reward
             }
             else
             {
-                GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - fCHallengeXOffset / 2, Screen.height * 0.56f - yOfffsetwithoutCHallenge / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, fCHallengeXOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[1111, (int)QuizLanguage.languageUsed] , questionButtonInvisStyle); //sucessfulchallenors
-                GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardxOffset / 2, Screen.height* 0.56f - (yOfffsetwithoutCHallenge / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardxOffset, yOfffsetwithoutCHallenge), QuizLanguage.localisedTextArray[767, (int)QuizLanguage.languageUsed] + "\n" + CurrentChallenge.reward, questionButtonInvisStyle); //reward
+                GUI.Label(new Rect(Screen.width * 0.36f + offsetsPosX[3] - challengePanelWidth / 2, Screen.height * 0.56f - labelHeight / 2 + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, challengePanelWidth, labelHeight), QuizLanguage.localisedTextArray[1110, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[1111, (int)QuizLanguage.languageUsed] , questionButtonInvisStyle); //sucessfulchallenors
+                GUI.Label(new Rect(Screen.width * 0.84f + offsetsPosX[3] - rewardPanelWidth / 2, Screen.height* 0.56f - (labelHeight / 2) + offsetsPosY[1] + challengeExtraYOffsetForMenuGraphics, rewardPanelWidth, labelHeight), QuizLanguage.localisedTextArray[767, (int)QuizLanguage.languageUsed] + "\n" + CurrentChallenge.reward, questionButtonInvisStyle); //reward
             }
         }
 
