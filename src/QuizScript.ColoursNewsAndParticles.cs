@@ -617,7 +617,7 @@ public partial class QuizScript : MonoBehaviour
         }
         else
         {
-            float ipadTablet = (float)Screen.width / (float)Screen.height;
+            float ipadTablet = (float)Screen.width / Screen.height;
             float standardsize = 0.6f;
             float scalefactor = ipadTablet / standardsize;
             xOffset = xOffset * scalefactor;
