@@ -617,9 +617,9 @@ public partial class QuizScript : MonoBehaviour
         }
         else
         {
-            float ipadTablet = (float)Screen.width / Screen.height;
+            float aspectRatio = (float)Screen.width / Screen.height;
             float standardsize = 0.6f;
-            float scalefactor = ipadTablet / standardsize;
+            float scalefactor = aspectRatio / standardsize;
             xOffset = xOffset * scalefactor;
         }
 
