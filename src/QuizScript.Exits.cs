@@ -174,11 +174,11 @@ public partial class QuizScript : MonoBehaviour {
 			// The 0.15 s spread is divided across 28 slots, about 0.00536 s each, so slot 27
 			// starts at about 0.145 s. The slide targets are already set for slots 1 to 27 by the
 			// loop above.
-			float cntrtime = 0.15f/28.0f; // new 28 element profile avatars
+			float avatardelay = 0.15f/28.0f; // new 28 element profile avatars
 			for (int cnt1cnt = 1;
 			     cnt1cnt < 28;
 			     cnt1cnt++) {
-				offsetsStartTime [cnt1cnt] = cntrtime * cnt1cnt;
+				offsetsStartTime [cnt1cnt] = avatardelay * cnt1cnt;
 			}
 			break;
 		case NewQuizState.PROFILE_TITLE:
@@ -201,9 +201,9 @@ public partial class QuizScript : MonoBehaviour {
 			
 			// Here 0.15 s is divided across 14 slots, about 0.0107 s each, so slot 14 starts at
 			// 0.15 s.
-			float cntrtit = 0.15f / 14f;
+			float titledelay = 0.15f / 14f;
 			for (int cnt1 = 1; cnt1 < 15; cnt1++) {
-				offsetsStartTime [cnt1] = cntrtit * cnt1 ;
+				offsetsStartTime [cnt1] = titledelay * cnt1 ;
 			}
 			break;
 		case NewQuizState.PROFILE_ACHIEVEMENTS:
@@ -226,9 +226,9 @@ public partial class QuizScript : MonoBehaviour {
 			
 			// This uses the same spread as the title page: about 0.0107 s per slot, reaching 0.15
 			// s at slot 14.
-			float cntrach = 0.15f / 14.0f;
+			float achievementsdelay = 0.15f / 14.0f;
 			for (int cnt1 = 1; cnt1 < 15; cnt1++) {
-				offsetsStartTime [cnt1] = cntrach * cnt1 ;
+				offsetsStartTime [cnt1] = achievementsdelay * cnt1 ;
 			}
 			break;
 		case NewQuizState.STORE_PAGE:
@@ -470,18 +470,18 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsTargetPosX[8] = -Screen.width*2*mymult;
 			
 			// Here 0.15 s is divided across 8 slots, 0.01875 s each, so slot 8 starts at 0.15 s.
-			float cntrdailywagstart = 0.15f/(8.0f);
+			float dailydelay = 0.15f/(8.0f);
 			
 			
-			offsetsStartTime[1] = 1.0f*(cntrdailywagstart);
-			offsetsStartTime[2] = 2.0f*(cntrdailywagstart);
-			offsetsStartTime[3] = 3.0f*(cntrdailywagstart);
+			offsetsStartTime[1] = 1.0f*(dailydelay);
+			offsetsStartTime[2] = 2.0f*(dailydelay);
+			offsetsStartTime[3] = 3.0f*(dailydelay);
 			
-			offsetsStartTime[4] = 4.0f*(cntrdailywagstart);
-			offsetsStartTime[5] = 5.0f*(cntrdailywagstart);
-			offsetsStartTime[6] = 6.0f*(cntrdailywagstart);
-			offsetsStartTime[7] = 7.0f*(cntrdailywagstart);
-			offsetsStartTime[8] = 8.0f*(cntrdailywagstart);
+			offsetsStartTime[4] = 4.0f*(dailydelay);
+			offsetsStartTime[5] = 5.0f*(dailydelay);
+			offsetsStartTime[6] = 6.0f*(dailydelay);
+			offsetsStartTime[7] = 7.0f*(dailydelay);
+			offsetsStartTime[8] = 8.0f*(dailydelay);
 			
 			break;
 			
@@ -561,16 +561,16 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsTargetPosX[6] = -Screen.width*2*mymult;
 			
 			
-			float rawcntr3 = 0.025f;
+			float challengedelay = 0.025f;
 			
 			
-			offsetsStartTime[1] = 1.0f*rawcntr3;
-			offsetsStartTime[2] = 2.0f*rawcntr3;
-			offsetsStartTime[3] = 3.0f*rawcntr3;
+			offsetsStartTime[1] = 1.0f*challengedelay;
+			offsetsStartTime[2] = 2.0f*challengedelay;
+			offsetsStartTime[3] = 3.0f*challengedelay;
 			
-			offsetsStartTime[4] = 4.0f*rawcntr3;
-			offsetsStartTime[5] = 5.0f*rawcntr3;
-			offsetsStartTime[6] = 6.0f*rawcntr3;
+			offsetsStartTime[4] = 4.0f*challengedelay;
+			offsetsStartTime[5] = 5.0f*challengedelay;
+			offsetsStartTime[6] = 6.0f*challengedelay;
 			
 			break;
 		case NewQuizState.MULTIPLAY_SETUP_MATCHMAKING:
@@ -614,16 +614,16 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsTargetPosX[6] = -Screen.width*2*mymult;
 			
 			
-			float cntr4 = 0.025f;
+			float puzzleselectdelay = 0.025f;
 			
 			
-			offsetsStartTime[1] = 1.0f*(cntr4);
-			offsetsStartTime[2] = 2.0f*(cntr4);
-			offsetsStartTime[3] = 3.0f*(cntr4);
+			offsetsStartTime[1] = 1.0f*(puzzleselectdelay);
+			offsetsStartTime[2] = 2.0f*(puzzleselectdelay);
+			offsetsStartTime[3] = 3.0f*(puzzleselectdelay);
 			
-			offsetsStartTime[4] = 4.0f*(cntr4);
-			offsetsStartTime[5] = 5.0f*(cntr4);
-			offsetsStartTime[6] = 6.0f*(cntr4);
+			offsetsStartTime[4] = 4.0f*(puzzleselectdelay);
+			offsetsStartTime[5] = 5.0f*(puzzleselectdelay);
+			offsetsStartTime[6] = 6.0f*(puzzleselectdelay);
 			
 			break;
 		case NewQuizState.MULTIPLAY_MATCH_SELECT :
