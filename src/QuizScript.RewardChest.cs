@@ -1429,23 +1429,23 @@ public partial class QuizScript : MonoBehaviour
 			// The screen is dropped to a 440x330 window while the share image is built. This
 			// repeats every call until PostedTwitterImage or donePostMessage is set.
 			if (!PostedTwitterImage && !donePostMessage) {
-				int tempx = 440;
-				int tempy = 330;
+				int shareWidth = 440;
+				int shareHeight = 330;
 				// The share image is built in windowed mode at this fixed size, and fullscreen is
 				// restored afterwards.
-				Screen.SetResolution (tempx, tempy, false);
+				Screen.SetResolution (shareWidth, shareHeight, false);
                 if (doingDailyPuzzles)
                 {
-                    ShowDailyPuzzleCompletedViralShare(tempx, tempy);
+                    ShowDailyPuzzleCompletedViralShare(shareWidth, shareHeight);
                 }
                 else
                 {
-                    ShowPuzzleCompletedViralShare(tempx, tempy, isMultiplayer);
+                    ShowPuzzleCompletedViralShare(shareWidth, shareHeight, isMultiplayer);
                     DebugPrint("showing puzzle complete viral share - multiplayer = " + isMultiplayer, debugprintType.ETCETERA);
                 }
 				//Post Native Share
 				if (doneFacebookBrag) {
-					PostNativeShareFinishPuzzle (tempx, tempy);
+					PostNativeShareFinishPuzzle (shareWidth, shareHeight);
 				}
 			}
 		}
