@@ -695,7 +695,7 @@ public partial class QuizScript : MonoBehaviour
 				offsetsStartPosX[16] = Screen.width*2.0f*direction;
 				offsetsStartPosX[17] = Screen.width*2.0f*direction;
 				// MAXCOLOURS is 18, so this is slot 18. A change to MAXCOLOURS would move this
-				// write and the matching start time at 666 to another slot.
+				// write and the matching start time below to another slot.
 				offsetsStartPosX[MAXCOLOURS] = Screen.width*2.0f*direction;
 				offsetsStartPosX[19] = Screen.width*2.0f*direction;
 				offsetsStartPosX[20] = Screen.width*2.0f*direction;
