@@ -317,9 +317,8 @@ public partial class QuizScript : MonoBehaviour
         // The fractional part is dropped so every timestamp is a whole number of seconds. For
         // example, 1234.9 seconds since the start point becomes 1234.
         double timestamp = (System.DateTime.UtcNow - epochStart).TotalSeconds; //long is a 64 bit signed (negative or positive)
-        long semiTimeStamp = (long)timestamp;
 
-        timestamp = semiTimeStamp;
+        timestamp = (long)timestamp;
         return timestamp;
     }
 
