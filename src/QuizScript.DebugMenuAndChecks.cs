@@ -6,7 +6,7 @@ using KeyValue = System.Collections.Generic.KeyValuePair<string, string>;
 public partial class QuizScript : MonoBehaviour {
 	private void DisplayTimingItems() {
 		float width = UnityEngine.Screen.width * 0.7f;
-		float width2 = UnityEngine.Screen.width * 0.1f;
+		float timeWidth = UnityEngine.Screen.width * 0.1f;
 		float height = UnityEngine.Screen.height * 0.05f;
 		
 		QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleLeft;
@@ -25,17 +25,17 @@ public partial class QuizScript : MonoBehaviour {
 			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[dd].name, QuizScript.questionButtonInvisStyle);
 			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(0xa);
 			UnityEngine.GUI.color = colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - width2 * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width2, height), System.Math.Round((double)timers[dd].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), System.Math.Round((double)timers[dd].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
 		}
-		float width3 = UnityEngine.Screen.width * 0.4f;
+		float pageButtonWidth = UnityEngine.Screen.width * 0.4f;
 		
 		if (timerpage > 0) {
 			UnityEngine.GUI.color = colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.25f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.25f - pageButtonWidth / 2f, UnityEngine.Screen.height * 0.9f, pageButtonWidth, height), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
-			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.25f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), "PREV", QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.25f - pageButtonWidth / 2f, UnityEngine.Screen.height * 0.9f, pageButtonWidth, height), "PREV", QuizScript.questionButtonInvisStyle)) {
 				// The clamps keep the page between 0 and 3, even if the same click is seen more
 				// than once.
 				timerpage--;
@@ -46,9 +46,9 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		if (timerpage < 3) {
 			UnityEngine.GUI.color = colourLevel3;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.75f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.75f - pageButtonWidth / 2f, UnityEngine.Screen.height * 0.9f, pageButtonWidth, height), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
-			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.75f - width3 / 2f, UnityEngine.Screen.height * 0.9f, width3, height), "NEXT", QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.75f - pageButtonWidth / 2f, UnityEngine.Screen.height * 0.9f, pageButtonWidth, height), "NEXT", QuizScript.questionButtonInvisStyle)) {
 				timerpage++;
 				if (timerpage > 3) {
 					timerpage = 3;
@@ -101,19 +101,19 @@ public partial class QuizScript : MonoBehaviour {
 			PostedTwitterImage = false;
 			QuizScriptNetworking.ResetMultiPuzzleGenVars();
 		}
-		// num3 is the puzzle's slot in the current week, from 0 to 6. For example, with
+		// weekSlot is the puzzle's slot in the current week, from 0 to 6. For example, with
 		// currentWeek = 2 the first day is 15, so unlocking puzzle 18 gives slot 3. Values below
 		// the week's first day are set to 0, and slots above 6 add no particles.
 		int base_day2 = currentWeek * 7 + 1;
-		int num3 = wantToUnlockPuzzle - base_day2;
-		if (num3 < 0) {
-			num3 = 0;
+		int weekSlot = wantToUnlockPuzzle - base_day2;
+		if (weekSlot < 0) {
+			weekSlot = 0;
 		}
 		float spmyIncrement = 1.15f;
 		noButtonPressTimer = 0f;
 		// Slot 0 sits at the top, and each pair of slots below it alternates between x = 0 and x =
 		// 1.2 while dropping 1.15 per row. For example, slot 4 gives y = 5.25 - 2.3 = 2.95.
-		switch (num3) {
+		switch (weekSlot) {
 		case 0:
 			AddParticles(QuizScript.ParticleType.ShieldLeaves, 0.65f, 5.25f, -5.2f, 1f);
 			break;
@@ -207,25 +207,25 @@ public partial class QuizScript : MonoBehaviour {
 		if (drawUpdate && uiPics[5] != null) {
 			UnityEngine.GUI.color = colourLevel1;
 			uiPics[5].wrapMode = TextureWrapMode.Repeat;
-			float num = (float)UnityEngine.Screen.width;
-			float num2 = (float)UnityEngine.Screen.height;
-			Rect rect = new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.5f - num2 / 2f, num, num2);
-			float num3 = 1f;
+			float backdropWidth = (float)UnityEngine.Screen.width;
+			float backdropHeight = (float)UnityEngine.Screen.height;
+			Rect rect = new Rect((float)UnityEngine.Screen.width * 0.5f - backdropWidth / 2f, (float)UnityEngine.Screen.height * 0.5f - backdropHeight / 2f, backdropWidth, backdropHeight);
+			float targetAlpha = 1f;
 			// Every branch gives a target alpha of 1, so the fade always goes toward fully opaque
 			// at 0.03 per drawn frame. Starting from 0, that takes about 34 frames.
 			if (currentQuizState == QuizScript.NewQuizState.PLAY_CATEGORY_SELECT || currentQuizState == QuizScript.NewQuizState.PLAY_THEME_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CATEGORY_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_THEME_SELECT || currentQuizState == QuizScript.NewQuizState.MULTIPLAY_CHALLENGE_SELECT) {
-				num3 = 1f;
+				targetAlpha = 1f;
 			}
-			if (currentAlpha < num3) {
+			if (currentAlpha < targetAlpha) {
 				currentAlpha += 0.03f;
-				if (currentAlpha > num3) {
-					currentAlpha = num3;
+				if (currentAlpha > targetAlpha) {
+					currentAlpha = targetAlpha;
 				}
 			}
-			else if (currentAlpha > num3) {
+			else if (currentAlpha > targetAlpha) {
 				currentAlpha -= 0.03f;
-				if (currentAlpha < num3) {
-					currentAlpha = num3;
+				if (currentAlpha < targetAlpha) {
+					currentAlpha = targetAlpha;
 				}
 			}
 			Color color = colourLevel1;
@@ -328,12 +328,12 @@ public partial class QuizScript : MonoBehaviour {
 		QuizScript.DebugPrint("initiateSingleImageCapture = ", QuizScript.debugprintType.TWITTER);
 	}	
 	private void ShowAwardScreen(bool drawUpdate, bool doingMultiplayer, int multiplayerLevel) {
-		float num = UnityEngine.Screen.height * 0.4f;
-		float num2 = UnityEngine.Screen.height * 0.08f;
-		float num3 = UnityEngine.Screen.width * 0.35f;
-		float num4 = UnityEngine.Screen.height * 0.08f;
-		float num5 = 3f;
-		float num6 = 0f;
+		float awardIconSize = UnityEngine.Screen.height * 0.4f;
+		float labelHeight = UnityEngine.Screen.height * 0.08f;
+		float labelWidth = UnityEngine.Screen.width * 0.35f;
+		float rewardLabelSize = UnityEngine.Screen.height * 0.08f;
+		float chestAppearTime = 3f;
+		float yoffset = 0f;
 		if (drawUpdate) {
 			// While waiting for a Twitter login, a login failure or a wait longer than
 			// LOGIN_TIMEOUT_TIME switches to the failed reward state. Only a successful login
@@ -364,51 +364,51 @@ public partial class QuizScript : MonoBehaviour {
 			}
 			else if (!doneTwitterBrag) {
 				UnityEngine.GUI.color = colourLevel4;
-				UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num / 2f + offsetsPosY[3] + num6, num, num), uiPics[38]);
+				UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.5f - awardIconSize / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - awardIconSize / 2f + offsetsPosY[3] + yoffset, awardIconSize, awardIconSize), uiPics[38]);
 				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 				QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 				UnityEngine.GUI.color = colourNormal;
-				int num7 = 0;
+				int titleTextId = 0;
 				if (!doingDailyPuzzles) {
 					// Text ids for categories and themes start at 0xb, with a row of
 					// TWEETCHANCEPERCENTAGE entries per category. This must match the same formula
 					// in GetDailyPuzzleBaseTextId.
-					num7 = 0xb + (int)QuizScript.currentCategory * TWEETCHANCEPERCENTAGE + (int)QuizScript.currentTheme;
+					titleTextId = 0xb + (int)QuizScript.currentCategory * TWEETCHANCEPERCENTAGE + (int)QuizScript.currentTheme;
 				}
 				else {
-					num7 = 0 + activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+					titleTextId = 0 + activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
 				}
 				int fontsize = QuizScript.fontSize3;
 
 				if (doingDailyPuzzles == false && doingMultiplayer == false) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 				}
 				else if (doingDailyPuzzles == false && doingMultiplayer == true) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[num7, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num3 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num2 / 2f + num6, num3, num2), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
 				}
 				else {
-					float num8 = (float)UnityEngine.Screen.width * 0.35f;
-					float num9 = UnityEngine.Screen.height * 0.175f;
+					float dailyLabelWidth = (float)UnityEngine.Screen.width * 0.35f;
+					float dailyLabelHeight = UnityEngine.Screen.height * 0.175f;
 					UnityEngine.GUI.color = colourNormal;
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
 					int dailyTextId = QuizScript.GetDailyTextId(activeDailyPuzzle);
 					string newString = QuizLanguage.localisedTextArray[dailyTextId, (int)QuizLanguage.languageUsed];
 					newString = newString.Replace(" ", string.Empty);
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.25f - num9 / 2f + num6, num8, num9), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					int seconds = (int)dailyPuzzleTimer;
 					double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 					if (seconds / 60 == 0) {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 					else {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num8 / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - num9 / 2f + num6, num8, num9), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 				}
 			}
@@ -416,7 +416,7 @@ public partial class QuizScript : MonoBehaviour {
 		// The reward chest is shown only when some network is reachable, on both draw and input
 		// passes.
 		if (UnityEngine.Application.internetReachability != NetworkReachability.NotReachable) {
-			DoRewardChest(num4, drawUpdate, num5, true, doingMultiplayer, true);
+			DoRewardChest(rewardLabelSize, drawUpdate, chestAppearTime, true, doingMultiplayer, true);
 		}
 	}
 	private bool CanIShowVersionNumber() {
@@ -431,13 +431,13 @@ public partial class QuizScript : MonoBehaviour {
 	private static int GetDailyPuzzleBaseTextId(int puzzleStartDay) {
 		int num = 100;
 		int num2 = num * TWEETCHANCEPERCENTAGE;
-		int num3 = puzzleStartDay;
-		num3 = puzzleStartDay - 199;
-		if (num3 < 0) {
-			num3 = 0;
+		int dayOffset = puzzleStartDay;
+		dayOffset = puzzleStartDay - 199;
+		if (dayOffset < 0) {
+			dayOffset = 0;
 		}
-		QuizData.Category iCategory = (QuizData.Category)(num3 % 10);
-		QuizData.Theme iTheme = (QuizData.Theme)(num3 % 100 / 10);
+		QuizData.Category iCategory = (QuizData.Category)(dayOffset % 10);
+		QuizData.Theme iTheme = (QuizData.Theme)(dayOffset % 100 / 10);
 		int result = 0xb + (int)iCategory * TWEETCHANCEPERCENTAGE + (int)iTheme;
 		return result;
 	}
@@ -545,10 +545,10 @@ public partial class QuizScript : MonoBehaviour {
 		}
 	}
 	private void DisplayQuitButtonPrompt(bool drawUpdate) {
-		float num = (float)UnityEngine.Screen.width * 0.85f;
-		float num2 = (float)UnityEngine.Screen.height * 0.25f;
-		float num3 = (float)UnityEngine.Screen.width * 0.3f;
-		float num4 = (float)UnityEngine.Screen.height * 0.1f;
+		float panelWidth = (float)UnityEngine.Screen.width * 0.85f;
+		float panelHeight = (float)UnityEngine.Screen.height * 0.25f;
+		float buttonWidth = (float)UnityEngine.Screen.width * 0.3f;
+		float iconSize = (float)UnityEngine.Screen.height * 0.1f;
 		// The quit analytics are sent only once per prompt, guarded by endingFlurrySession.
 		// Pressing "no" clears that guard, so a later quit will send them again.
 		if (drawUpdate && !endingFlurrySession) {
@@ -566,27 +566,27 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		if (drawUpdate) {
 			UnityEngine.GUI.color = colourLevel4;
-			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - panelWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - panelHeight / 2f, panelWidth, panelHeight), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.UpperCenter;
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
-			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.325f - num2 / 2f, num, num2), QuizLanguage.localisedTextArray[648, (int)QuizLanguage.languageUsed] + string.Empty, QuizScript.questionButtonInvisStyle);
+			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - panelWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - panelHeight / 2f, panelWidth, panelHeight), QuizLanguage.localisedTextArray[648, (int)QuizLanguage.languageUsed] + string.Empty, QuizScript.questionButtonInvisStyle);
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariol;
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.7f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), uiPics[44]);
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.3f - num4 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num4, num4), uiPics[45]);
+			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.7f - iconSize / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[44]);
+			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.3f - iconSize / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[45]);
 		}
 		else {
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
-			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.7f - num3 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num3, num4), string.Empty, QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.7f - buttonWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
 				wantQuitGuide = true;
 				PlayMenuClickSound();
 			}
-			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.3f - num3 / 2f, (float)UnityEngine.Screen.height * 0.325f - num4 / 2f, num3, num4), string.Empty, QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.3f - buttonWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
 				backButtonPressed = false;
 				endingFlurrySession = false;
 				PlayBackMenuClickSound();
@@ -599,24 +599,24 @@ public partial class QuizScript : MonoBehaviour {
 		// dismisses it.
 		bool flag = !doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)currentQuizState >= 9;
 		if (flag) {
-			float num = (float)UnityEngine.Screen.width * 0.6f;
-			float num2 = (float)UnityEngine.Screen.height * 0.08f;
+			float barWidth = (float)UnityEngine.Screen.width * 0.6f;
+			float barHeight = (float)UnityEngine.Screen.height * 0.08f;
 			if (drawUpdate) {
 				UnityEngine.GUI.color = colourDailyButton;
 				if (QuizScript.useNewColourScheme) {
 					UnityEngine.GUI.color = colourLevel4;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
 				if (QuizScript.useNewColourScheme) {
 					UnityEngine.GUI.color = colourLevel2;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 / 2f, num, num2), string.Empty, menuQuestionbar11Style);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.45f - num2 / 2f, num, num2), string.Empty, menuQuestionbar3Style);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar3Style);
 				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.3f - num2 / 2f, num, num2), "NEW VERSION AVAILABLE", QuizScript.questionButtonInvisStyle);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 / 2f, num, num2), "Version " + QuizLeaderboards.versionUpdatedNumber + " has been released", QuizScript.questionButtonInvisStyle);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.45f - num2 / 2f, num, num2), "Get it from the store", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), "NEW VERSION AVAILABLE", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), "Version " + QuizLeaderboards.versionUpdatedNumber + " has been released", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), "Get it from the store", QuizScript.questionButtonInvisStyle);
 				// The shared style is put back to its first values, so the changed font size does
 				// not carry over to later labels.
 				ResetButtonStyle(QuizScript.questionButtonInvisStyle, QuizScript.questionButtonInvisStyleInitial);
@@ -624,7 +624,7 @@ public partial class QuizScript : MonoBehaviour {
 					doingVersionMessage = true;
 				}
 			}
-			else if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.5f - num / 2f, (float)UnityEngine.Screen.height * 0.375f - num2 * 3f / 2f, num, num2 * 3f), string.Empty, menuQuestionbar11Style)) {
+			else if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight * 3f / 2f, barWidth, barHeight * 3f), string.Empty, menuQuestionbar11Style)) {
 				doneVersionMessage = true;
 				doingVersionMessage = false;
 			}
