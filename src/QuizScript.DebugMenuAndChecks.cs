@@ -425,21 +425,16 @@ public partial class QuizScript : MonoBehaviour {
 	/// <summary>
 	/// The daily text id is worked out from the day minus 199, clamped at 0. The last digit gives
 	/// the category and the tens digit gives the theme. For example, day 245 gives 46, which is
-	/// category 6 and theme 4, so the id is 0xb + 6 * TWEETCHANCEPERCENTAGE + 4. The num2 value is
-	/// not used.
+	/// category 6 and theme 4, so the id is 0xb + 6 * TWEETCHANCEPERCENTAGE + 4.
 	/// </summary>
 	private static int GetDailyPuzzleBaseTextId(int puzzleStartDay) {
-		int num = 100;
-		int num2 = num * TWEETCHANCEPERCENTAGE;
-		int dayOffset = puzzleStartDay;
-		dayOffset = puzzleStartDay - 199;
+		int dayOffset = puzzleStartDay - 199;
 		if (dayOffset < 0) {
 			dayOffset = 0;
 		}
 		QuizData.Category iCategory = (QuizData.Category)(dayOffset % 10);
 		QuizData.Theme iTheme = (QuizData.Theme)(dayOffset % 100 / 10);
-		int result = 0xb + (int)iCategory * TWEETCHANCEPERCENTAGE + (int)iTheme;
-		return result;
+		return 0xb + (int)iCategory * TWEETCHANCEPERCENTAGE + (int)iTheme;
 	}
 	private void DisplayVersionInfo() {
 		QuizScript.questionButtonInvisStyle.fontSize = 12;
