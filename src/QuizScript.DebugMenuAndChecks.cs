@@ -18,7 +18,7 @@ public partial class QuizScript : MonoBehaviour {
 		for (int dd = timerpage * 15; dd < timerpage * 15 + 15; dd++)  {
 			// dd % 15 gives the row within the page, so each page starts again at the top of the
 			// screen.
-			float movement = UnityEngine.Screen.height * 0.05f * (float)(dd % 15);
+			float movement = UnityEngine.Screen.height * 0.05f * (dd % 15);
 			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.color = colourNormal;
@@ -207,9 +207,9 @@ public partial class QuizScript : MonoBehaviour {
 		if (drawUpdate && uiPics[5] != null) {
 			UnityEngine.GUI.color = colourLevel1;
 			uiPics[5].wrapMode = TextureWrapMode.Repeat;
-			float backdropWidth = (float)UnityEngine.Screen.width;
-			float backdropHeight = (float)UnityEngine.Screen.height;
-			Rect rect = new Rect((float)UnityEngine.Screen.width * 0.5f - backdropWidth / 2f, (float)UnityEngine.Screen.height * 0.5f - backdropHeight / 2f, backdropWidth, backdropHeight);
+			float backdropWidth = UnityEngine.Screen.width;
+			float backdropHeight = UnityEngine.Screen.height;
+			Rect rect = new Rect(UnityEngine.Screen.width * 0.5f - backdropWidth / 2f, UnityEngine.Screen.height * 0.5f - backdropHeight / 2f, backdropWidth, backdropHeight);
 			float targetAlpha = 1f;
 			// Every branch gives a target alpha of 1, so the fade always goes toward fully opaque
 			// at 0.03 per drawn frame. Starting from 0, that takes about 34 frames.
@@ -364,7 +364,7 @@ public partial class QuizScript : MonoBehaviour {
 			}
 			else if (!doneTwitterBrag) {
 				UnityEngine.GUI.color = colourLevel4;
-				UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.5f - awardIconSize / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - awardIconSize / 2f + offsetsPosY[3] + yoffset, awardIconSize, awardIconSize), uiPics[38]);
+				UnityEngine.GUI.DrawTexture(new Rect(UnityEngine.Screen.width * 0.5f - awardIconSize / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - awardIconSize / 2f + offsetsPosY[3] + yoffset, awardIconSize, awardIconSize), uiPics[38]);
 				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 				QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
@@ -383,32 +383,32 @@ public partial class QuizScript : MonoBehaviour {
 
 				if (doingDailyPuzzles == false && doingMultiplayer == false) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[696, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 				}
 				else if (doingDailyPuzzles == false && doingMultiplayer == true) {
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.2f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[titleTextId, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - labelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - labelHeight / 2f + yoffset, labelWidth, labelHeight), QuizLanguage.localisedTextArray[1073, (int)QuizLanguage.languageUsed] + "\n" + QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + multiplayerLevel, QuizScript.questionButtonInvisStyle);
 				}
 				else {
-					float dailyLabelWidth = (float)UnityEngine.Screen.width * 0.35f;
+					float dailyLabelWidth = UnityEngine.Screen.width * 0.35f;
 					float dailyLabelHeight = UnityEngine.Screen.height * 0.175f;
 					UnityEngine.GUI.color = colourNormal;
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
 					int dailyTextId = QuizScript.GetDailyTextId(activeDailyPuzzle);
 					string newString = QuizLanguage.localisedTextArray[dailyTextId, (int)QuizLanguage.languageUsed];
 					newString = newString.Replace(" ", string.Empty);
-					UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					int seconds = (int)dailyPuzzleTimer;
 					double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 					if (seconds / 60 == 0) {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 					else {
-						UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], (float)UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
 					}
 				}
 			}
@@ -440,13 +440,13 @@ public partial class QuizScript : MonoBehaviour {
 		QuizScript.questionButtonInvisStyle.fontSize = 12;
 		QuizScript.questionButtonInvisStyle.alignment = TextAnchor.UpperLeft;
 		UnityEngine.GUI.color = colourLevel4;
-		UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0f, (float)UnityEngine.Screen.height * 0.82f, (float)UnityEngine.Screen.width * 0.33f, (float)UnityEngine.Screen.height * 0.05f), "Version:" + 1.48f, QuizScript.questionButtonInvisStyle);
-		UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.85f, (float)UnityEngine.Screen.width * 0.5f, (float)UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
+		UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0f, UnityEngine.Screen.height * 0.82f, UnityEngine.Screen.width * 0.33f, UnityEngine.Screen.height * 0.05f), "Version:" + 1.48f, QuizScript.questionButtonInvisStyle);
+		UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.85f, UnityEngine.Screen.width * 0.5f, UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
 			"Saved:  D: ", playerdata.lastDailyRewardDay,
 			"  M: ", playerdata.lastDailyRewardMonth,
 			"  Y: ", playerdata.lastDailyRewardYear
 		}));
-		UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0f, (float)UnityEngine.Screen.height * 0.85f, (float)UnityEngine.Screen.width * 0.5f, (float)UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
+		UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0f, UnityEngine.Screen.height * 0.85f, UnityEngine.Screen.width * 0.5f, UnityEngine.Screen.height * 0.05f), string.Concat(new object[]{
 			"GP date:  D: ", QuizLeaderboards.todaysDay,
 			"  M: ", QuizLeaderboards.todaysMonth,
 			"  Y: ", QuizLeaderboards.todaysYear
@@ -540,10 +540,10 @@ public partial class QuizScript : MonoBehaviour {
 		}
 	}
 	private void DisplayQuitButtonPrompt(bool drawUpdate) {
-		float panelWidth = (float)UnityEngine.Screen.width * 0.85f;
-		float panelHeight = (float)UnityEngine.Screen.height * 0.25f;
-		float buttonWidth = (float)UnityEngine.Screen.width * 0.3f;
-		float iconSize = (float)UnityEngine.Screen.height * 0.1f;
+		float panelWidth = UnityEngine.Screen.width * 0.85f;
+		float panelHeight = UnityEngine.Screen.height * 0.25f;
+		float buttonWidth = UnityEngine.Screen.width * 0.3f;
+		float iconSize = UnityEngine.Screen.height * 0.1f;
 		// The quit analytics are sent only once per prompt, guarded by endingFlurrySession.
 		// Pressing "no" clears that guard, so a later quit will send them again.
 		if (drawUpdate && !endingFlurrySession) {
@@ -561,27 +561,27 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		if (drawUpdate) {
 			UnityEngine.GUI.color = colourLevel4;
-			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - panelWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - panelHeight / 2f, panelWidth, panelHeight), string.Empty, menuQuestionbar11Style);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - panelWidth / 2f, UnityEngine.Screen.height * 0.3f - panelHeight / 2f, panelWidth, panelHeight), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.UpperCenter;
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
-			UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - panelWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - panelHeight / 2f, panelWidth, panelHeight), QuizLanguage.localisedTextArray[648, (int)QuizLanguage.languageUsed] + string.Empty, QuizScript.questionButtonInvisStyle);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - panelWidth / 2f, UnityEngine.Screen.height * 0.325f - panelHeight / 2f, panelWidth, panelHeight), QuizLanguage.localisedTextArray[648, (int)QuizLanguage.languageUsed] + string.Empty, QuizScript.questionButtonInvisStyle);
 			QuizScript.questionButtonInvisStyle.font = QuizLanguage.fontBariol;
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
 			QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.7f - iconSize / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[44]);
-			UnityEngine.GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * 0.3f - iconSize / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[45]);
+			UnityEngine.GUI.DrawTexture(new Rect(UnityEngine.Screen.width * 0.7f - iconSize / 2f, UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[44]);
+			UnityEngine.GUI.DrawTexture(new Rect(UnityEngine.Screen.width * 0.3f - iconSize / 2f, UnityEngine.Screen.height * 0.325f - iconSize / 2f, iconSize, iconSize), uiPics[45]);
 		}
 		else {
 			UnityEngine.GUI.color = colourNormal;
 			QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize2;
-			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.7f - buttonWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.7f - buttonWidth / 2f, UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
 				wantQuitGuide = true;
 				PlayMenuClickSound();
 			}
-			if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.3f - buttonWidth / 2f, (float)UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
+			if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.3f - buttonWidth / 2f, UnityEngine.Screen.height * 0.325f - iconSize / 2f, buttonWidth, iconSize), string.Empty, QuizScript.questionButtonInvisStyle)) {
 				backButtonPressed = false;
 				endingFlurrySession = false;
 				PlayBackMenuClickSound();
@@ -594,24 +594,24 @@ public partial class QuizScript : MonoBehaviour {
 		// dismisses it.
 		bool flag = !doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)currentQuizState >= 9;
 		if (flag) {
-			float barWidth = (float)UnityEngine.Screen.width * 0.6f;
-			float barHeight = (float)UnityEngine.Screen.height * 0.08f;
+			float barWidth = UnityEngine.Screen.width * 0.6f;
+			float barHeight = UnityEngine.Screen.height * 0.08f;
 			if (drawUpdate) {
 				UnityEngine.GUI.color = colourDailyButton;
 				if (QuizScript.useNewColourScheme) {
 					UnityEngine.GUI.color = colourLevel4;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
 				if (QuizScript.useNewColourScheme) {
 					UnityEngine.GUI.color = colourLevel2;
 				}
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar3Style);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar11Style);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), string.Empty, menuQuestionbar3Style);
 				UnityEngine.GUI.color = colourNormal;
 				QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize3;
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), "NEW VERSION AVAILABLE", QuizScript.questionButtonInvisStyle);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), "Version " + QuizLeaderboards.versionUpdatedNumber + " has been released", QuizScript.questionButtonInvisStyle);
-				UnityEngine.GUI.Label(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), "Get it from the store", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.3f - barHeight / 2f, barWidth, barHeight), "NEW VERSION AVAILABLE", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.375f - barHeight / 2f, barWidth, barHeight), "Version " + QuizLeaderboards.versionUpdatedNumber + " has been released", QuizScript.questionButtonInvisStyle);
+				UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.45f - barHeight / 2f, barWidth, barHeight), "Get it from the store", QuizScript.questionButtonInvisStyle);
 				// The shared style is put back to its first values, so the changed font size does
 				// not carry over to later labels.
 				ResetButtonStyle(QuizScript.questionButtonInvisStyle, QuizScript.questionButtonInvisStyleInitial);
@@ -619,7 +619,7 @@ public partial class QuizScript : MonoBehaviour {
 					doingVersionMessage = true;
 				}
 			}
-			else if (UnityEngine.GUI.Button(new Rect((float)UnityEngine.Screen.width * 0.5f - barWidth / 2f, (float)UnityEngine.Screen.height * 0.375f - barHeight * 3f / 2f, barWidth, barHeight * 3f), string.Empty, menuQuestionbar11Style)) {
+			else if (UnityEngine.GUI.Button(new Rect(UnityEngine.Screen.width * 0.5f - barWidth / 2f, UnityEngine.Screen.height * 0.375f - barHeight * 3f / 2f, barWidth, barHeight * 3f), string.Empty, menuQuestionbar11Style)) {
 				doneVersionMessage = true;
 				doingVersionMessage = false;
 			}
