@@ -15,19 +15,19 @@ public partial class QuizScript : MonoBehaviour {
 		
 		// Each page shows 15 timers, and the page can range from 0 to 3, so timers must hold at
 		// least 60 entries.
-		for (int dd = timerpage * 15; dd < timerpage * 15 + 15; dd++)  {
-			// dd % 15 gives the row within the page, so each page starts again at the top of the
+		for (int timerIndex = timerpage * 15; timerIndex < timerpage * 15 + 15; timerIndex++)  {
+			// timerIndex % 15 gives the row within the page, so each page starts again at the top of the
 			// screen.
-			float movement = UnityEngine.Screen.height * 0.05f * (dd % 15);
+			float movement = UnityEngine.Screen.height * 0.05f * (timerIndex % 15);
 			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.color = colourNormal;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[dd].name, QuizScript.questionButtonInvisStyle);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[timerIndex].name, QuizScript.questionButtonInvisStyle);
 			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(0xa);
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
-			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), System.Math.Round((double)timers[dd].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
+			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), System.Math.Round((double)timers[timerIndex].time, 3) + string.Empty, QuizScript.questionButtonInvisStyle);
 		}
 		float pageButtonWidth = UnityEngine.Screen.width * 0.4f;
 		
@@ -68,20 +68,20 @@ public partial class QuizScript : MonoBehaviour {
 			int base_day = currentWeek * 7 + 1;
 			QuizLoadSave.LoadAllDailyPuzzles(base_day, base_day + 7);
 		}
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		dictionary.Add("Type", "Video_DailyPuzzle");
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), dictionary);
-		Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
+		Dictionary<string, string> monetisationParams = new Dictionary<string, string>();
+		monetisationParams.Add("Type", "Video_DailyPuzzle");
+		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.MONETISATION_Success.ToString(), monetisationParams);
+		Dictionary<string, string> unlockParams = new Dictionary<string, string>();
 		// Puzzle numbers up to 200 read their daily text (GetDailyTextId). Larger numbers use a
 		// plain generated label.
 		if (wantToUnlockPuzzle <= 200) {
-			dictionary2.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(wantToUnlockPuzzle), 0].ToString());
+			unlockParams.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(wantToUnlockPuzzle), 0].ToString());
 		}
 		else {
-			dictionary2.Add("DailyPuzzle", "DAILY PUZZLE " + wantToUnlockPuzzle);
+			unlockParams.Add("DailyPuzzle", "DAILY PUZZLE " + wantToUnlockPuzzle);
 		}
 
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.UNLOCK_Dailypuzzle.ToString(), dictionary2);
+		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.UNLOCK_Dailypuzzle.ToString(), unlockParams);
 		QuizScript.FlagVideoviewEvent("Video_DailyPuzzle");
 		UnlockDailyPuzzle(wantToUnlockPuzzle);
 		PlayPuzzleUnlockPuzzleSound();
@@ -304,13 +304,13 @@ public partial class QuizScript : MonoBehaviour {
 			// The time is split into whole minutes from the integer seconds, plus seconds within
 			// the minute rounded to 2 decimals. For example, 75.456 gives "1m 15.46s", while 42.1
 			// gives "42.1s" with no minutes part.
-			double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
+			double secondsInMinute = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 			string timeText = string.Empty;
 			if (seconds / 60 == 0) {
-				timeText = msecs + "s";
+				timeText = secondsInMinute + "s";
 			}
 			else {
-				timeText = seconds / 60 + "m " + msecs + "s";
+				timeText = seconds / 60 + "m " + secondsInMinute + "s";
 			}
 			twitterTextString = "Can you beat my " + QuizTwitter.GetHashtagForFinishDailypuzzle(activeDailyPuzzle) + " time " + timeText + "? Get " + ThisGamesHashtagRelease + " to see! iPhone " + ViralAddress_Finishdailypuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishdailypuzzle_Link_TwitterAndroid;
 			QuizTwitter.SetTwitterTextItems(twitterTextString, string.Empty);
@@ -403,12 +403,12 @@ public partial class QuizScript : MonoBehaviour {
 					newString = newString.Replace(" ", string.Empty);
 					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					int seconds = (int)dailyPuzzleTimer;
-					double msecs = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
+					double secondsInMinute = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 					if (seconds / 60 == 0) {
-						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + secondsInMinute + "s", QuizScript.questionButtonInvisStyle);
 					}
 					else {
-						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + msecs + "s", QuizScript.questionButtonInvisStyle);
+						UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.35f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), QuizLanguage.localisedTextArray[698, (int)QuizLanguage.languageUsed] + "\n" + seconds / 60 + "m " + secondsInMinute + "s", QuizScript.questionButtonInvisStyle);
 					}
 				}
 			}
