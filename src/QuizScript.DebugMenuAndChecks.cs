@@ -592,8 +592,7 @@ public partial class QuizScript : MonoBehaviour {
 		// The notice shows only when a newer version than 1.48 is reported, it has not been
 		// dismissed, and the state value is at least 9. One tap anywhere on the three bars
 		// dismisses it.
-		bool flag = !doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)currentQuizState >= 9;
-		if (flag) {
+		if (!doneVersionMessage && QuizLeaderboards.versionUpdatedNumber > 1.48f && (int)currentQuizState >= 9) {
 			float barWidth = UnityEngine.Screen.width * 0.6f;
 			float barHeight = UnityEngine.Screen.height * 0.08f;
 			if (drawUpdate) {
