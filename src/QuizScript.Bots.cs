@@ -433,11 +433,11 @@ public partial class QuizScript : MonoBehaviour
                                 QuizScriptNetworking.SetTestSeed(autoBotSeed);
                             }
 
-                            int randomLetterCase = 0;
+                            int seedToExamine = 0;
 
                             if (!multisetuppuzzle)
                             {
-                                DoMultiPuzzleGenerate(randomLetterCase);
+                                DoMultiPuzzleGenerate(seedToExamine);
                             }
 
                             if (multisetuppuzzle)
@@ -585,9 +585,9 @@ public partial class QuizScript : MonoBehaviour
                         // The theme title index is 11 plus category times TWEETCHANCEPERCENTAGE
                         // plus theme, and the category title is at the category index. For
                         // category 2, theme 3 and a value of 11 this gives 11 + 22 + 3 = 36.
-                        int CATHECK = 11 + ((int)currentCategory * TWEETCHANCEPERCENTAGE) + (int)currentTheme;
-                        int TITLEETCHECK = 0 + (int)currentCategory;
-                        print("Cat = " + QuizLanguage.localisedTextArray[TITLEETCHECK, (int)QuizLanguage.languageUsed] + " Theme = " + QuizLanguage.localisedTextArray[CATHECK, (int)QuizLanguage.languageUsed] + " Puzzle = " + (AutoBotPuzzle + 1));
+                        int themeTitleId = 11 + ((int)currentCategory * TWEETCHANCEPERCENTAGE) + (int)currentTheme;
+                        int categoryTitleId = 0 + (int)currentCategory;
+                        print("Cat = " + QuizLanguage.localisedTextArray[categoryTitleId, (int)QuizLanguage.languageUsed] + " Theme = " + QuizLanguage.localisedTextArray[themeTitleId, (int)QuizLanguage.languageUsed] + " Puzzle = " + (AutoBotPuzzle + 1));
                     }
 
                     // Each menu step waits for the wanted screen to be current and for a short
