@@ -700,7 +700,7 @@ public partial class QuizScript : MonoBehaviour
     {
         // tweetAmount must be inside the list bounds. Slots at or past TweetRandomCounter still
         // hold MAX.
-        tweetCategory = (QuizData.Category)TweetRandomCategoryList[tweetAmount];
-        tweetTheme = (QuizData.Theme)TweetRandomThemeList[tweetAmount];
+        tweetCategory = TweetRandomCategoryList[tweetAmount];
+        tweetTheme = TweetRandomThemeList[tweetAmount];
     }
 }
