@@ -665,12 +665,10 @@ public partial class QuizScript : MonoBehaviour
         // pairs, and the loop cannot finish if more than 100 unique slots are asked for.
         while(TweetRandomCounter < TWEETCHANCEPERCENTAGE)
         {
-            int data = UnityEngine.Random.Range(0, 10);
-            randomCategory = (QuizData.Category)data;
+            randomCategory = (QuizData.Category)UnityEngine.Random.Range(0, 10);
             if ((int)randomCategory > 9) { randomCategory = QuizData.Category.TV_10; }//bug fix
 
-            int data2 = UnityEngine.Random.Range(0, 10);
-            randomTheme = (QuizData.Theme)data2;
+            randomTheme = (QuizData.Theme)UnityEngine.Random.Range(0, 10);
             if ((int)randomTheme > 10) { randomTheme = QuizData.Theme.TIER_11; }//bug fix
 
             bool alreadyInTheArray = false;
