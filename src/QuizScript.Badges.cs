@@ -1166,7 +1166,7 @@ public partial class QuizScript : MonoBehaviour {
              (int)tweetbadgetotry < 328;
              tweetbadgetotry++)
         {
-            if (!DoIHaveBadge((Badges)(tweetbadgetotry)))
+            if (!DoIHaveBadge(tweetbadgetotry))
             {
                 tweetbadgefoundtoreturn = true;
             }
