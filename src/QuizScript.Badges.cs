@@ -1230,15 +1230,14 @@ public partial class QuizScript : MonoBehaviour {
         }
         if(badgegiven)
         {
-            Badges tweetbadge = tweetbadgetotry;
-            twitterBadgeEarned = tweetbadge;
+            twitterBadgeEarned = tweetbadgetotry;
             // GivePlayerBadge sets the bit and saves "badgesowned" before the list is rebuilt from
             // the bits.
-            GivePlayerBadge(tweetbadge);
+            GivePlayerBadge(tweetbadgetotry);
 
             // The rebuild just after replaces this list from the bits, which puts the new badge in
             // id order rather than at the end.
-            badgesGained.Add(tweetbadge);
+            badgesGained.Add(tweetbadgetotry);
 
             // this sorts the bad order issue
             GenerateBadgesGained();
