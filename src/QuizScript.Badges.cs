@@ -1258,20 +1258,20 @@ public partial class QuizScript : MonoBehaviour {
 
     public static void GivePlayerTutorialBadge(int currentCategory, int currentTheme)
     {
-        Badges tweetbadge;
+        Badges tutorialBadge;
 
         // Id is 1 + currentCategory*TWEETCHANCEPERCENTAGE + currentTheme, so category 2, theme 3
         // gives 4 + 2*TWEETCHANCEPERCENTAGE. There is no ownership check, so a badge already owned
         // is granted again, repeating its news entry and save.
-        tweetbadge = (Badges)(1 + (currentCategory * TWEETCHANCEPERCENTAGE) + currentTheme);
+        tutorialBadge = (Badges)(1 + (currentCategory * TWEETCHANCEPERCENTAGE) + currentTheme);
 
-        GivePlayerBadge(tweetbadge);
+        GivePlayerBadge(tutorialBadge);
         // Set after GivePlayerBadge, so the "badge" save below stores the new choice.
-        playerdata.badge = tweetbadge;
+        playerdata.badge = tutorialBadge;
  
 
 
-        badgesGained.Add(tweetbadge);
+        badgesGained.Add(tutorialBadge);
 
         // this sorts the bad order issue
         GenerateBadgesGained();
