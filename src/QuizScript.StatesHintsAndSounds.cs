@@ -237,18 +237,18 @@ public partial class QuizScript : MonoBehaviour
 			{
 				if (activeDailyPuzzle != 0)
 				{
-					Dictionary<string, string> temp = new Dictionary<string, string>();
+					Dictionary<string, string> dailyPuzzleParams = new Dictionary<string, string>();
 					// Numbers above 200 get a generated label. Numbers from 1 to 200 read
 					// their daily text, so puzzle 5 uses row 218.
 					if (activeDailyPuzzle > 200)
 					{
-						temp.Add("DailyPuzzle", "DAILY PUZZLE "+ activeDailyPuzzle);
+						dailyPuzzleParams.Add("DailyPuzzle", "DAILY PUZZLE "+ activeDailyPuzzle);
 					}
 					else
 					{
-						temp.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(activeDailyPuzzle),0].ToString());
+						dailyPuzzleParams.Add("DailyPuzzle", QuizLanguage.localisedTextArray[GetDailyTextId(activeDailyPuzzle),0].ToString());
 					}
-					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_DailyPuzzle.ToString(),temp);	
+					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_DailyPuzzle.ToString(),dailyPuzzleParams);	
 				}
 			}
 			break;
