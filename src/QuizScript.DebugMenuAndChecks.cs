@@ -399,9 +399,9 @@ public partial class QuizScript : MonoBehaviour {
 					UnityEngine.GUI.color = colourNormal;
 					QuizScript.questionButtonInvisStyle.fontSize = fontsize;
 					int dailyTextId = QuizScript.GetDailyTextId(activeDailyPuzzle);
-					string newString = QuizLanguage.localisedTextArray[dailyTextId, (int)QuizLanguage.languageUsed];
-					newString = newString.Replace(" ", string.Empty);
-					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), newString + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
+					string dailyTitle = QuizLanguage.localisedTextArray[dailyTextId, (int)QuizLanguage.languageUsed];
+					dailyTitle = dailyTitle.Replace(" ", string.Empty);
+					UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.5f - dailyLabelWidth / 2f + offsetsPosX[1], UnityEngine.Screen.height * 0.25f - dailyLabelHeight / 2f + yoffset, dailyLabelWidth, dailyLabelHeight), dailyTitle + "\n" + QuizLanguage.localisedTextArray[697, (int)QuizLanguage.languageUsed], QuizScript.questionButtonInvisStyle);
 					int seconds = (int)dailyPuzzleTimer;
 					double secondsInMinute = System.Math.Round((double)(dailyPuzzleTimer % 60f), 2);
 					if (seconds / 60 == 0) {
