@@ -272,9 +272,9 @@ public partial class QuizScript : MonoBehaviour {
             int geometricLoc = n / 32;
             int bitLocation = n % 32;
 
-            int shifted = badgeUnlockedBitArray[geometricLoc];
-            int shiftAmount = shifted >> bitLocation;
-            int and = shiftAmount & 1;
+            int ownedBits = badgeUnlockedBitArray[geometricLoc];
+            int shiftedBits = ownedBits >> bitLocation;
+            int and = shiftedBits & 1;
 
 
             // The normal badge goes in only while it is unowned.
@@ -302,9 +302,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
             // Bronze is offered only when normal is owned and bronze is not.
             if (and == 0 && lowerLocked)
@@ -324,9 +324,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArraySilver[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
            
 
@@ -350,9 +350,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayGold[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             // Gold needs silver owned and gold unowned; nothing above gold is tracked.
@@ -379,9 +379,9 @@ public partial class QuizScript : MonoBehaviour {
             int geometricLoc = n / 32;
             int bitLocation = n % 32;
 
-            int shifted = badgeUnlockedBitArray[geometricLoc];
-            int shiftAmount = shifted >> bitLocation;
-            int and = shiftAmount & 1;
+            int ownedBits = badgeUnlockedBitArray[geometricLoc];
+            int shiftedBits = ownedBits >> bitLocation;
+            int and = shiftedBits & 1;
 
 
 
@@ -413,9 +413,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && lowerLocked)
@@ -435,9 +435,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArraySilver[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
 
@@ -459,9 +459,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayGold[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && highLocked)
@@ -484,9 +484,9 @@ public partial class QuizScript : MonoBehaviour {
             int geometricLoc = n / 32;
             int bitLocation = n % 32;
 
-            int shifted = badgeUnlockedBitArray[geometricLoc];
-            int shiftAmount = shifted >> bitLocation;
-            int and = shiftAmount & 1;
+            int ownedBits = badgeUnlockedBitArray[geometricLoc];
+            int shiftedBits = ownedBits >> bitLocation;
+            int and = shiftedBits & 1;
 
 
             if (and == 0)
@@ -515,9 +515,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && lowerLocked)
@@ -537,9 +537,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArraySilver[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
            
 
@@ -561,9 +561,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayGold[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && highLocked)
@@ -588,9 +588,9 @@ public partial class QuizScript : MonoBehaviour {
             int geometricLoc = n / 32;
             int bitLocation = n % 32;
 
-            int shifted = badgeUnlockedBitArray[geometricLoc];
-            int shiftAmount = shifted >> bitLocation;
-            int and = shiftAmount & 1;
+            int ownedBits = badgeUnlockedBitArray[geometricLoc];
+            int shiftedBits = ownedBits >> bitLocation;
+            int and = shiftedBits & 1;
 
             // Ownership is recorded, but an unowned normal badge is not added.
             if (and != 0)
@@ -611,9 +611,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && lowerLocked)
@@ -633,9 +633,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArraySilver[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && midLocked)
@@ -656,9 +656,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayGold[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && highLocked)
@@ -683,9 +683,9 @@ public partial class QuizScript : MonoBehaviour {
             int geometricLoc = n / 32;
             int bitLocation = n % 32;
 
-            int shifted = badgeUnlockedBitArray[geometricLoc];
-            int shiftAmount = shifted >> bitLocation;
-            int and = shiftAmount & 1;
+            int ownedBits = badgeUnlockedBitArray[geometricLoc];
+            int shiftedBits = ownedBits >> bitLocation;
+            int and = shiftedBits & 1;
 
 
             if (and != 0)
@@ -699,9 +699,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && lowerLocked)
@@ -721,9 +721,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArraySilver[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && midLocked)
@@ -744,9 +744,9 @@ public partial class QuizScript : MonoBehaviour {
             geometricLoc = n / 32;
             bitLocation = n % 32;
 
-            shifted = badgeUnlockedBitArrayGold[geometricLoc];
-            shiftAmount = shifted >> bitLocation;
-            and = shiftAmount & 1;
+            ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+            shiftedBits = ownedBits >> bitLocation;
+            and = shiftedBits & 1;
 
 
             if (and == 0 && highLocked)
@@ -792,9 +792,9 @@ public partial class QuizScript : MonoBehaviour {
                     int geometricLoc = (int)badgeArray[q1, q2] / 32;
                     int bitLocation = (int)badgeArray[q1, q2] % 32;
 
-                    int shifted = badgeUnlockedBitArray[geometricLoc];
-                    int shiftAmount = shifted >> bitLocation;
-                    int and = shiftAmount & 1;
+                    int ownedBits = badgeUnlockedBitArray[geometricLoc];
+                    int shiftedBits = ownedBits >> bitLocation;
+                    int and = shiftedBits & 1;
 
 
 
@@ -827,9 +827,9 @@ public partial class QuizScript : MonoBehaviour {
                     geometricLoc = (int)badgeArray[q1, q2] / 32;
                     bitLocation = (int)badgeArray[q1, q2] % 32;
 
-                    shifted = badgeUnlockedBitArrayBronze[geometricLoc];
-                    shiftAmount = shifted >> bitLocation;
-                    and = shiftAmount & 1;
+                    ownedBits = badgeUnlockedBitArrayBronze[geometricLoc];
+                    shiftedBits = ownedBits >> bitLocation;
+                    and = shiftedBits & 1;
 
 
                     if (and == 0 && lowerLocked)
@@ -854,9 +854,9 @@ public partial class QuizScript : MonoBehaviour {
                     geometricLoc = (int)badgeArray[q1, q2] / 32;
                     bitLocation = (int)badgeArray[q1, q2] % 32;
 
-                    shifted = badgeUnlockedBitArraySilver[geometricLoc];
-                    shiftAmount = shifted >> bitLocation;
-                    and = shiftAmount & 1;
+                    ownedBits = badgeUnlockedBitArraySilver[geometricLoc];
+                    shiftedBits = ownedBits >> bitLocation;
+                    and = shiftedBits & 1;
 
 
 
@@ -882,9 +882,9 @@ public partial class QuizScript : MonoBehaviour {
                     geometricLoc = (int)badgeArray[q1, q2] / 32;
                     bitLocation = (int)badgeArray[q1, q2] % 32;
 
-                    shifted = badgeUnlockedBitArrayGold[geometricLoc];
-                    shiftAmount = shifted >> bitLocation;
-                    and = shiftAmount & 1;
+                    ownedBits = badgeUnlockedBitArrayGold[geometricLoc];
+                    shiftedBits = ownedBits >> bitLocation;
+                    and = shiftedBits & 1;
 
 
                     if (and == 0 && highLocked)
@@ -1188,9 +1188,9 @@ public partial class QuizScript : MonoBehaviour {
         int geometricLoc = normalisedbadge / 32;
         int bitLocation = normalisedbadge % 32;
 
-        int shifted = badgeUnlockedBitArray[geometricLoc];
-        int shiftAmount = shifted >> bitLocation;
-        int and = shiftAmount & 1;
+        int ownedBits = badgeUnlockedBitArray[geometricLoc];
+        int shiftedBits = ownedBits >> bitLocation;
+        int and = shiftedBits & 1;
 
 
         if (and != 0)
