@@ -282,7 +282,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[7] = 7.0f*(tierdelay);
 			offsetsStartTime[8] = 8.0f*(tierdelay);
 			offsetsStartTime[9] = 9.0f*(tierdelay);
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(tierdelay);
+			offsetsStartTime[10] = 10.0f*(tierdelay);
 			break;	
 		case NewQuizState.STORE_TIER_SHOWDESC:
 			offsetsTargetPosX[1] = -Screen.width*2*mymult;
@@ -339,7 +339,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[7] = 7.0f*(badgedelay);
 			offsetsStartTime[8] = 8.0f*(badgedelay);
 			offsetsStartTime[9] = 9.0f*(badgedelay);
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(badgedelay);
+			offsetsStartTime[10] = 10.0f*(badgedelay);
 			break;	
 		case NewQuizState.SHOW_DAILY_PUZZLE_HIGHSCORE:
 			offsetsTargetPosX[1] = -Screen.width*2*mymult;
@@ -368,7 +368,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[7] = 7.0f*(highscoredelay);
 			offsetsStartTime[8] = 8.0f*(highscoredelay);
 			offsetsStartTime[9] = 9.0f*(highscoredelay);
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(highscoredelay);
+			offsetsStartTime[10] = 10.0f*(highscoredelay);
 			offsetsStartTime[11] = 11.0f*(highscoredelay);			
 			offsetsStartTime[12] = 12.0f*(highscoredelay);
 			break;		
@@ -515,7 +515,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[8] = 8.0f*(categorydelay);
 			offsetsStartTime[9] = 9.0f*(categorydelay);
 			
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(categorydelay);
+			offsetsStartTime[10] = 10.0f*(categorydelay);
 			break;
 		
 		
@@ -549,7 +549,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[8] = 8.0f*(themedelay);
 			offsetsStartTime[9] = 9.0f*(themedelay);
 			
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(themedelay);
+			offsetsStartTime[10] = 10.0f*(themedelay);
 			break;
 		case NewQuizState.MULTIPLAY_CHALLENGE_SELECT:
 		  	offsetsTargetPosX[1] = -Screen.width*2*mymult;
@@ -602,7 +602,7 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[8] = 8.0f*(matchmakingdelay);
 			offsetsStartTime[9] = 9.0f*(matchmakingdelay);
 			
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(matchmakingdelay);
+			offsetsStartTime[10] = 10.0f*(matchmakingdelay);
 			break;
 		case NewQuizState.PLAY_PUZZLE_SELECT:
 		  	offsetsTargetPosX[1] = -Screen.width*2*mymult;
@@ -696,13 +696,13 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsStartTime[7] = 7.0f*(cntr5);
 			offsetsStartTime[8] = 8.0f*(cntr5);
 			offsetsStartTime[9] = 9.0f*(cntr5);
-			offsetsStartTime[10] = HINT_APPEAR_TIME*(cntr5);
+			offsetsStartTime[10] = 10.0f*(cntr5);
 			
 			offsetsStartTime[11] = 11.0f*(cntr5);
 			offsetsStartTime[12] = 12.0f*(cntr5);
 			offsetsStartTime[13] = 13.0f*(cntr5);
 			offsetsStartTime[14] = 14.0f*(cntr5);
-			offsetsStartTime[15] = PLAYER_INTRO_TIME*(cntr5);
+			offsetsStartTime[15] = 15.0f*(cntr5);
 			break;
 		case NewQuizState.PLAY_DOPUZZLE:
 			switch(dopuzzlestate)
@@ -728,12 +728,12 @@ public partial class QuizScript : MonoBehaviour {
 					
 					offsetsTargetPosX[16] = -Screen.width*2*mymult;
 					offsetsTargetPosX[17] = -Screen.width*2*mymult;
-					offsetsTargetPosX[ MAXCOLOURS ] = -Screen.width*2*mymult;
+					offsetsTargetPosX[18] = -Screen.width*2*mymult;
 					offsetsTargetPosX[19] = -Screen.width*2*mymult;
-					offsetsTargetPosX[ TWEETCHANCEPERCENTAGE ] = -Screen.width*2*mymult;
+					offsetsTargetPosX[20] = -Screen.width*2*mymult;
 					
 					offsetsTargetPosX[21] = -Screen.width*2*mymult;
-					offsetsTargetPosX[ TwitterShareFontSize ] = -Screen.width*2*mymult;
+					offsetsTargetPosX[22] = -Screen.width*2*mymult;
 					offsetsTargetPosX[23] = -Screen.width*2*mymult;
 					offsetsTargetPosX[24] = -Screen.width*2*mymult;
 					offsetsTargetPosX[25] = -Screen.width*2*mymult;
@@ -756,24 +756,24 @@ public partial class QuizScript : MonoBehaviour {
 					offsetsStartTime[7] = 7.0f*(cntr8);
 					offsetsStartTime[8] = 8.0f*(cntr8);
 					offsetsStartTime[9] = 9.0f*(cntr8);
-					offsetsStartTime[10] = HINT_APPEAR_TIME*(cntr8);
+					offsetsStartTime[10] = 10.0f*(cntr8);
 					
 					offsetsStartTime[11] = 11.0f*(cntr8);
 					offsetsStartTime[12] = 12.0f*(cntr8);
 					offsetsStartTime[13] = 13.0f*(cntr8);
 					offsetsStartTime[14] = 14.0f*(cntr8);
-					offsetsStartTime[15] = PLAYER_INTRO_TIME*(cntr8);
+					offsetsStartTime[15] = 15.0f*(cntr8);
 					
 					
 					offsetsStartTime[16] = 16.0f*(cntr8);
 					offsetsStartTime[17] = 17.0f*(cntr8);
-					offsetsStartTime[MAXCOLOURS] = 18.0f*(cntr8);
+					offsetsStartTime[18] = 18.0f*(cntr8);
 					offsetsStartTime[19] = 19.0f*(cntr8);
-					offsetsStartTime[TWEETCHANCEPERCENTAGE] = 20.0f*(cntr8);
+					offsetsStartTime[20] = 20.0f*(cntr8);
 					
 					
 					offsetsStartTime[21] = 21.0f*(cntr8);
-					offsetsStartTime[TwitterShareFontSize] = 22.0f*(cntr8);
+					offsetsStartTime[22] = 22.0f*(cntr8);
 					offsetsStartTime[23] = 23.0f*(cntr8);
 					offsetsStartTime[24] = 24.0f*(cntr8);
 					offsetsStartTime[25] = 25.0f*(cntr8);

@@ -4,22 +4,10 @@ public partial class QuizScript : MonoBehaviour
 {
 	#region internal vars
 	private const int TWEETCHANCEPERCENTAGE = 20;
-	/// <summary>
-	/// Also used in SetupOffsets as the stagger multiplier for slot 10. It must stay 10 for that
-	/// slot to line up with its neighbours.
-	/// </summary>
 	private const float HINT_APPEAR_TIME = 10;
 	private const float pageTransitionTime = 0.15f;
-	/// <summary>
-	/// Also used in SetupOffsets as the stagger multiplier for slot 15 in the question screen. It
-	/// must stay 15 to keep that slot in sequence.
-	/// </summary>
 	private const float PLAYER_INTRO_TIME = 15;
 
-	/// <summary>
-	/// Also used as the slot index 18 in SetupOffsets. Changing it shifts which slot that write
-	/// lands on.
-	/// </summary>
 	private const int MAXCOLOURS = 18;
 
 	private static dopuzzleSubtstate dopuzzlestate;
@@ -44,10 +32,6 @@ public partial class QuizScript : MonoBehaviour
 	private static bool backbuttonExit = false;
 
 
-	/// <summary>
-	/// Also used as the slot index 22 in SetupOffsets. Changing the font size would change which
-	/// slot gets animated.
-	/// </summary>
 	private const int TwitterShareFontSize = 22;
 	#endregion
 	
@@ -311,9 +295,7 @@ public partial class QuizScript : MonoBehaviour
 			offsetsStartTime[7] = at7_1_anim*7.0f;
 			offsetsStartTime[8] = at7_1_anim*8.0f;
 			offsetsStartTime[9] = at7_1_anim*9.0f;
-			// HINT_APPEAR_TIME is 10, so slot 10 falls in line with slots 1 to 9 at 10 * 0.015 =
-			// 0.15 s. The same holds in every case that multiplies by HINT_APPEAR_TIME.
-			offsetsStartTime[10] = at7_1_anim*HINT_APPEAR_TIME;
+			offsetsStartTime[10] = at7_1_anim*10.0f;
 			break;
 			
 			
@@ -342,7 +324,7 @@ public partial class QuizScript : MonoBehaviour
 			offsetsStartTime[7] = at8_1_anim*7.0f;
 			offsetsStartTime[8] = at8_1_anim*8.0f;
 			offsetsStartTime[9] = at8_1_anim*9.0f;
-			offsetsStartTime[10] = at8_1_anim*HINT_APPEAR_TIME;
+			offsetsStartTime[10] = at8_1_anim*10.0f;
 			offsetsStartTime[11] = at8_1_anim*11.0f;
 			offsetsStartTime[12] = at8_1_anim*12.0f;
 			break;
@@ -447,7 +429,7 @@ public partial class QuizScript : MonoBehaviour
 			offsetsStartTime[7] = item_anim*7.0f;
 			offsetsStartTime[8] = item_anim*8.0f;
 			offsetsStartTime[9] = item_anim*9.0f;
-			offsetsStartTime[10] = item_anim*HINT_APPEAR_TIME;
+			offsetsStartTime[10] = item_anim*10.0f;
 			break;
 			
 		case NewQuizState.PLAY_THEME_SELECT:
@@ -472,7 +454,7 @@ public partial class QuizScript : MonoBehaviour
 			offsetsStartTime[7] = item_anim2*7.0f;
 			offsetsStartTime[8] = item_anim2*8.0f;
 			offsetsStartTime[9] = item_anim2*9.0f;
-			offsetsStartTime[10] = item_anim2*HINT_APPEAR_TIME;
+			offsetsStartTime[10] = item_anim2*10.0f;
 			break;
 			
 		case NewQuizState.MULTIPLAY_CHALLENGE_SELECT:
@@ -497,7 +479,7 @@ public partial class QuizScript : MonoBehaviour
 			offsetsStartTime[7] = item_anim3*7.0f;
 			offsetsStartTime[8] = item_anim3*8.0f;
 			offsetsStartTime[9] = item_anim3*9.0f;
-			offsetsStartTime[10] = item_anim3*HINT_APPEAR_TIME;
+			offsetsStartTime[10] = item_anim3*10.0f;
 			break;
 			
 		case NewQuizState.MULTIPLAY_SETUP_MATCHMAKING:
@@ -694,17 +676,12 @@ public partial class QuizScript : MonoBehaviour
 				offsetsStartPosX[15] = Screen.width*2.0f*direction;
 				offsetsStartPosX[16] = Screen.width*2.0f*direction;
 				offsetsStartPosX[17] = Screen.width*2.0f*direction;
-				// MAXCOLOURS is 18, so this is slot 18. A change to MAXCOLOURS would move this
-				// write and the matching start time below to another slot.
-				offsetsStartPosX[MAXCOLOURS] = Screen.width*2.0f*direction;
+				offsetsStartPosX[18] = Screen.width*2.0f*direction;
 				offsetsStartPosX[19] = Screen.width*2.0f*direction;
 				offsetsStartPosX[20] = Screen.width*2.0f*direction;
 				
 				offsetsStartPosX[21] = Screen.width*2.0f*direction;
-				// TwitterShareFontSize is 22, so this sets slot 22 at the same delay multiplier as
-				// its own index. Changing that constant moves the write to another slot and leaves
-				// slot 22 unset.
-				offsetsStartPosX[TwitterShareFontSize] = Screen.width*2.0f*direction;
+				offsetsStartPosX[22] = Screen.width*2.0f*direction;
 				offsetsStartPosX[23] = Screen.width*2.0f*direction;
 				offsetsStartPosX[24] = Screen.width*2.0f*direction;
 				offsetsStartPosX[25] = Screen.width*2.0f*direction;
@@ -724,22 +701,20 @@ public partial class QuizScript : MonoBehaviour
 				offsetsStartTime[7] = item_anim12*7.0f;
 				offsetsStartTime[8] = item_anim12*8.0f;
 				offsetsStartTime[9] = item_anim12*9.0f;
-				offsetsStartTime[10] = item_anim12*HINT_APPEAR_TIME;
+				offsetsStartTime[10] = item_anim12*10.0f;
 				offsetsStartTime[11] = item_anim12*11.0f;
 				offsetsStartTime[12] = item_anim12*12.0f;
 				offsetsStartTime[13] = item_anim12*13.0f;
 				offsetsStartTime[14] = item_anim12*14.0f;
-				// PLAYER_INTRO_TIME is 15, so slot 15 keeps the even stagger, at 15 * (0.15 / 28),
-				// about 0.080 s. Changing that constant breaks the even spacing.
-				offsetsStartTime[15] = item_anim12*PLAYER_INTRO_TIME;
+				offsetsStartTime[15] = item_anim12*15.0f;
 				offsetsStartTime[16] = item_anim12*16.0f;
 				offsetsStartTime[17] = item_anim12*17.0f;
-				offsetsStartTime[MAXCOLOURS] = item_anim12*18.0f;
+				offsetsStartTime[18] = item_anim12*18.0f;
 				offsetsStartTime[19] = item_anim12*19.0f;
 				offsetsStartTime[20] = item_anim12*20.0f;
 
 				offsetsStartTime[21] = item_anim12*21.0f;
-				offsetsStartTime[TwitterShareFontSize] = item_anim12*22.0f;
+				offsetsStartTime[22] = item_anim12*22.0f;
 				offsetsStartTime[23] = item_anim12*23.0f;
 				offsetsStartTime[24] = item_anim12*24.0f;
 				offsetsStartTime[25] = item_anim12*25.0f;
