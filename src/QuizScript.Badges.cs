@@ -762,11 +762,10 @@ public partial class QuizScript : MonoBehaviour {
 
         // Category badges from badgeArray join the common pool only after all five puzzles of that
         // category and theme are complete in the current language. q1 covers 10 categories and q2
-        // runs up to TWEETCHANCEPERCENTAGE, which must not exceed the second dimension of
-        // badgeArray or of PuzzleCompleted.
+        // runs over the themes of each.
         for (int q1 = 0; q1 < 10; q1++)
         {
-            for (int q2 = 0; q2 < TWEETCHANCEPERCENTAGE; q2++)
+            for (int q2 = 0; q2 < QuizData.NUM_THEMES; q2++)
             {
                 lowerLocked = false;
                 midLocked = false;
@@ -1260,10 +1259,10 @@ public partial class QuizScript : MonoBehaviour {
     {
         Badges tutorialBadge;
 
-        // Id is 1 + currentCategory*TWEETCHANCEPERCENTAGE + currentTheme, so category 2, theme 3
-        // gives 4 + 2*TWEETCHANCEPERCENTAGE. There is no ownership check, so a badge already owned
+        // Id is 1 + currentCategory*QuizData.NUM_THEMES + currentTheme, so category 2, theme 3
+        // gives 44. There is no ownership check, so a badge already owned
         // is granted again, repeating its news entry and save.
-        tutorialBadge = (Badges)(1 + (currentCategory * TWEETCHANCEPERCENTAGE) + currentTheme);
+        tutorialBadge = (Badges)(1 + (currentCategory * QuizData.NUM_THEMES) + currentTheme);
 
         GivePlayerBadge(tutorialBadge);
         // Set after GivePlayerBadge, so the "badge" save below stores the new choice.

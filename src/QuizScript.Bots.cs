@@ -26,7 +26,7 @@ public partial class QuizScript : MonoBehaviour
                         Tweet_Button_2_Pressed    = false;
                         Tweet_Button_3_Pressed    = false;
                         tweetAmount = 0;
-                        tweetTimer = HINT_APPEAR_TIME;
+                        tweetTimer = 10.0f;
                         tweetState = tweetBotState.WAIT;
                         // INIT runs once per activation and picks the first category at random;
                         // later rounds advance from it.
@@ -160,11 +160,11 @@ public partial class QuizScript : MonoBehaviour
                                 // and theme pair.
                                 tweetTheme = tweetTheme + 1;
                                 tweetAmount++;
-                                // The next round waits LOGIN_TIMEOUT_TIME rather than
-                                // HINT_APPEAR_TIME, and GOTO_PLAY only starts once this countdown
+                                // The next round waits 30 seconds rather than
+                                // 10, and GOTO_PLAY only starts once this countdown
                                 // is at or below zero and the front page is showing, unless a
                                 // manual share is requested.
-                                tweetTimer = LOGIN_TIMEOUT_TIME;
+                                tweetTimer = 30.0f;
 
                                 // tweetAmount starts at 0 and is tested after the increment, so
                                 // TWEETBOT_MAX_TWEETS shares complete before the bot stops;
@@ -582,10 +582,10 @@ public partial class QuizScript : MonoBehaviour
                     if (!dopuzzleprint)
                     {
                         dopuzzleprint = true;
-                        // The theme title index is 11 plus category times TWEETCHANCEPERCENTAGE
+                        // The theme title index is 11 plus category times QuizData.NUM_THEMES
                         // plus theme, and the category title is at the category index. For
-                        // category 2, theme 3 and a value of 11 this gives 11 + 22 + 3 = 36.
-                        int themeTitleId = 11 + ((int)currentCategory * TWEETCHANCEPERCENTAGE) + (int)currentTheme;
+                        // category 2 and theme 3 this gives 11 + 40 + 3 = 54.
+                        int themeTitleId = 11 + ((int)currentCategory * QuizData.NUM_THEMES) + (int)currentTheme;
                         int categoryTitleId = 0 + (int)currentCategory;
                         print("Cat = " + QuizLanguage.localisedTextArray[categoryTitleId, (int)QuizLanguage.languageUsed] + " Theme = " + QuizLanguage.localisedTextArray[themeTitleId, (int)QuizLanguage.languageUsed] + " Puzzle = " + (AutoBotPuzzle + 1));
                     }

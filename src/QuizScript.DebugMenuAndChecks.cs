@@ -10,7 +10,7 @@ public partial class QuizScript : MonoBehaviour {
 		float height = UnityEngine.Screen.height * 0.05f;
 		
 		QuizScript.questionButtonInvisStyle.alignment = TextAnchor.MiddleLeft;
-		QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
+		QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(20);
 		QuizScript.questionButtonInvisStyle.fontSize = QuizScript.fontSize5_extrasmall;
 		
 		// Each page shows 15 timers, and the page can range from 0 to 3, so timers must hold at
@@ -19,7 +19,7 @@ public partial class QuizScript : MonoBehaviour {
 			// timerIndex % 15 gives the row within the page, so each page starts again at the top of the
 			// screen.
 			float movement = UnityEngine.Screen.height * 0.05f * (timerIndex % 15);
-			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(TWEETCHANCEPERCENTAGE);
+			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(20);
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.color = colourNormal;
 			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[timerIndex].name, QuizScript.questionButtonInvisStyle);
@@ -146,10 +146,10 @@ public partial class QuizScript : MonoBehaviour {
 			particleCycle = 0;
 			switch (particleCycle) {
 			case 0:
-				AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, HINT_APPEAR_TIME, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, -3.5f, 10f, 0f);
 				break;
 			case 1:
-				AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, HINT_APPEAR_TIME, 0f);
+				AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, 10f, 0f);
 				break;
 			case 2:
 				AddParticles(QuizScript.ParticleType.Pickupstar, 3.5f, -1.2f, 0f);
@@ -372,12 +372,12 @@ public partial class QuizScript : MonoBehaviour {
 				int titleTextId = 0;
 				if (!doingDailyPuzzles) {
 					// Text ids for categories and themes start at 0xb, with a row of
-					// TWEETCHANCEPERCENTAGE entries per category. This must match the same formula
+					// QuizData.NUM_THEMES entries per category. This must match the same formula
 					// in GetDailyPuzzleBaseTextId.
-					titleTextId = 0xb + (int)QuizScript.currentCategory * TWEETCHANCEPERCENTAGE + (int)QuizScript.currentTheme;
+					titleTextId = 0xb + (int)QuizScript.currentCategory * QuizData.NUM_THEMES + (int)QuizScript.currentTheme;
 				}
 				else {
-					titleTextId = 0 + activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+					titleTextId = 0 + activeDailyPuzzle * QuizData.ROWS_PER_PUZZLE;
 				}
 				int fontsize = QuizScript.fontSize3;
 
@@ -425,7 +425,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// <summary>
 	/// The daily text id is worked out from the day minus 199, clamped at 0. The last digit gives
 	/// the category and the tens digit gives the theme. For example, day 245 gives 46, which is
-	/// category 6 and theme 4, so the id is 0xb + 6 * TWEETCHANCEPERCENTAGE + 4.
+	/// category 6 and theme 4, so the id is 0xb + 6 * QuizData.NUM_THEMES + 4.
 	/// </summary>
 	private static int GetDailyPuzzleBaseTextId(int puzzleStartDay) {
 		int dayOffset = puzzleStartDay - 199;
@@ -434,7 +434,7 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		QuizData.Category iCategory = (QuizData.Category)(dayOffset % 10);
 		QuizData.Theme iTheme = (QuizData.Theme)(dayOffset % 100 / 10);
-		return 0xb + (int)iCategory * TWEETCHANCEPERCENTAGE + (int)iTheme;
+		return 0xb + (int)iCategory * QuizData.NUM_THEMES + (int)iTheme;
 	}
 	private void DisplayVersionInfo() {
 		QuizScript.questionButtonInvisStyle.fontSize = 12;
@@ -533,9 +533,7 @@ public partial class QuizScript : MonoBehaviour {
 		return QuizScript.GetTutorialFlag(4);
 	}
 	private void ResetHintCharacters() {
-		// Only the first TWEETCHANCEPERCENTAGE highlight slots are cleared, so
-		// lettersHintHighlight must have at least that many entries.
-		for (int i = 0; i < TWEETCHANCEPERCENTAGE; i++) {
+		for (int i = 0; i < lettersHintHighlight.Length; i++) {
 			lettersHintHighlight[i] = false;
 		}
 	}

@@ -402,9 +402,8 @@ public partial class QuizScript : MonoBehaviour {
 		else
 		{
 			// Themed puzzles use rows from 11 upward. The row grows with the category scaled by
-			// TWEETCHANCEPERCENTAGE, plus the theme index. Changing that constant, or the number
-			// of themes in a category, moves which row is read.
-			int localisationPos= 11 + ((int)currentCategory*TWEETCHANCEPERCENTAGE) + (int)currentTheme ;			
+			// the themes per category, plus the theme index.
+			int localisationPos= 11 + ((int)currentCategory*QuizData.NUM_THEMES) + (int)currentTheme ;			
 			
 			// This branch uses the same links and screenshot as the daily branch; only the
 			// question text differs.

@@ -16,7 +16,7 @@ public partial class QuizScript : MonoBehaviour
     static void CheckGarbageCollect()
     {
         garbageCollectTimer += Time.deltaTime;
-        if (garbageCollectTimer > LOGIN_TIMEOUT_TIME)
+        if (garbageCollectTimer > 30.0f)
         {
             // The collect only happens when the current quiz state equals the wanted state. Until
             // then the timer keeps growing, so the collect runs on the first frame where the two
@@ -47,14 +47,14 @@ public partial class QuizScript : MonoBehaviour
         {  //force 60fps upon start
             Application.targetFrameRate = 60;
         }
-        else if (FrameRate < HINT_APPEAR_TIME)
+        else if (FrameRate < 10)
         {   //less than 10, go straight to 30fps mode and stay there for 300 seconds atleast
             // This is re-armed on every frame that is below the threshold, so the 300 seconds
             // count from the last slow frame.
             stayIn30fpsTimer = 300;
             Application.targetFrameRate = 30;
         }
-        else if (FrameRate < LOGIN_TIMEOUT_TIME || stayIn30fpsTimer > 0f)
+        else if (FrameRate < 30 || stayIn30fpsTimer > 0f)
         {   //less than 30 or timer is still running
             //stay in the 30 FPS mode
             Application.targetFrameRate = 30;
@@ -660,10 +660,10 @@ public partial class QuizScript : MonoBehaviour
         }
 
         // TweetRandomCounter is not reset here, so filling resumes from its current value, and if
-        // it is already at TWEETCHANCEPERCENTAGE no pair is chosen and both lists stay all MAX.
+        // it is already at the lists' length no pair is chosen and both lists stay all MAX.
         // Random.Range(0, 10) gives 0 to 9 for both, so there are only 10 x 10 = 100 distinct
         // pairs, and the loop cannot finish if more than 100 unique slots are asked for.
-        while(TweetRandomCounter < TWEETCHANCEPERCENTAGE)
+        while(TweetRandomCounter < TweetRandomThemeList.Length)
         {
             randomCategory = (QuizData.Category)UnityEngine.Random.Range(0, 10);
             if ((int)randomCategory > 9) { randomCategory = QuizData.Category.TV_10; }//bug fix
@@ -673,7 +673,7 @@ public partial class QuizScript : MonoBehaviour
 
             bool alreadyInTheArray = false;
             // The loop bound comes from TweetRandomThemeList but indexes both lists, so the two
-            // lists must be the same length, and both must hold at least TWEETCHANCEPERCENTAGE
+            // lists must be the same length, and both must hold at least that many
             // entries.
             for (int j = 0; j < TweetRandomThemeList.Length; j++)//check were not tweeting this category already
             {

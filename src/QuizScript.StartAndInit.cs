@@ -250,9 +250,9 @@ private void GetGameResolution()
  private void SetupFriendPuzzleCompletionsArray()
  {
 	SetTimedItem("Awake\nSetup4D array");
-	// The dimensions 10, TWEETCHANCEPERCENTAGE, 5 and 3 must match the loop bounds in
+	// The dimensions 10, QuizData.NUM_THEMES, 5 and 3 must match the loop bounds in
 	// ResetPuzzlesCompletedByFriends, or its indexing goes out of range.
-	Setup4DArray(ref CategoryPuzzleFriendCompletions, 10,TWEETCHANCEPERCENTAGE,5,3);
+	Setup4DArray(ref CategoryPuzzleFriendCompletions, 10,QuizData.NUM_THEMES,5,3);
  }
 
 private void CreateQuizEditorObject()
@@ -334,7 +334,7 @@ private void ResetPuzzlesCompletedByFriends()
 	// cell is set to -1.
 	for(int category = 0; category < 10; category ++)
 	{
-		for( int tweetorcomp = 0; tweetorcomp < QuizScript.TWEETCHANCEPERCENTAGE; tweetorcomp ++)
+		for( int tweetorcomp = 0; tweetorcomp < QuizData.NUM_THEMES; tweetorcomp ++)
 		{
 			for ( int levelpacount = 0; levelpacount < 5; levelpacount++)
 			{

@@ -300,8 +300,8 @@ public partial class QuizScript : MonoBehaviour
 	
 	private static bool TweetDoManualTweet;
 	
-	private static QuizData.Category[] TweetRandomCategoryList = new QuizData.Category[TWEETCHANCEPERCENTAGE];
-	private static QuizData.Theme[] TweetRandomThemeList = new QuizData.Theme[TWEETCHANCEPERCENTAGE];
+	private static QuizData.Category[] TweetRandomCategoryList = new QuizData.Category[20];
+	private static QuizData.Theme[] TweetRandomThemeList = new QuizData.Theme[20];
 	private static int TweetRandomCounter;
 	
 	// tweetbot states
