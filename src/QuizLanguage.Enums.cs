@@ -25,14 +25,14 @@ public partial class QuizLanguage :
 		English,
 		Espanol,
 		Deutsche,
-_4_PORTUGUESE,
-_5_ITALIAN,
-_6_FRENCH,
-_3_ARABIC,
+		Portugues,
+		Italiano,
+		Francais,
+		Arabic,
 
 		MAX,
 		/// <summary>
-		/// MAX_TEMP shares the value 6 with _3_ARABIC, so it counts only the six languages before
+		/// MAX_TEMP shares the value 6 with Arabic, so it counts only the six languages before
 		/// it, while MAX is 7.
 		/// </summary>
 		MAX_TEMP = 6,

@@ -17,9 +17,9 @@ public partial class QuizLanguage : MonoBehaviour
 		case SystemLanguage.Catalan:
 		case SystemLanguage.Spanish:		{languageUsed = Language.Espanol;		QuizScript.SetPlayerCounty(QuizScript.Country.SPAIN_08);break;}
 		case SystemLanguage.German:		{languageUsed = Language.Deutsche;		QuizScript.SetPlayerCounty(QuizScript.Country.GERMANY_07);break;}
-		case SystemLanguage.Portuguese:	{languageUsed = Language._4_PORTUGUESE;	QuizScript.SetPlayerCounty(QuizScript.Country.PORTUGAL_05);break;}
-		case SystemLanguage.Italian:		{languageUsed = Language._5_ITALIAN;		QuizScript.SetPlayerCounty(QuizScript.Country.ITALY_04);break;}
-		case SystemLanguage.French:		{languageUsed = Language._6_FRENCH;		QuizScript.SetPlayerCounty(QuizScript.Country.FRANCE_03);break;}
+		case SystemLanguage.Portuguese:	{languageUsed = Language.Portugues;	QuizScript.SetPlayerCounty(QuizScript.Country.PORTUGAL_05);break;}
+		case SystemLanguage.Italian:		{languageUsed = Language.Italiano;		QuizScript.SetPlayerCounty(QuizScript.Country.ITALY_04);break;}
+		case SystemLanguage.French:		{languageUsed = Language.Francais;		QuizScript.SetPlayerCounty(QuizScript.Country.FRANCE_03);break;}
 			
 		// These languages get English text but keep their own country.
 		case SystemLanguage.Chinese:		{

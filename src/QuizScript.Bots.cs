@@ -673,9 +673,9 @@ public partial class QuizScript : MonoBehaviour
                         autobotlanguage++;
 
                         // Languages are stepped in enum order, and the bot is switched off after
-                        // _6_FRENCH, leaving that language in use before the front page is
+                        // Francais, leaving that language in use before the front page is
                         // requested.
-                        if (autobotlanguage > QuizLanguage.Language._6_FRENCH)
+                        if (autobotlanguage > QuizLanguage.Language.Francais)
                             AutoBot = false;
                         else
                             QuizLanguage.languageUsed = autobotlanguage;

@@ -254,9 +254,9 @@ public partial class QuizScript : MonoBehaviour {
 					generatingCategory = QuizData.Category.GEOGRAPHY_1;
 					generatingLanguage = (QuizLanguage.Language)((int)generatingLanguage+1);
 					GC.Collect();
-					// Generation stops on reaching _3_ARABIC, so that language and any after it
+					// Generation stops on reaching Arabic, so that language and any after it
 					// get no seeds.
-					if (generatingLanguage == QuizLanguage.Language._3_ARABIC){
+					if (generatingLanguage == QuizLanguage.Language.Arabic){
 						finish = true;
 					}
 				}
