@@ -312,8 +312,8 @@ public partial class QuizScript : MonoBehaviour {
 			// The pick is split into digits. The ones digit selects an entry in a group and the
 			// tens digit selects the group, spaced TWEETCHANCEPERCENTAGE rows apart. A pick of 23
 			// reads the question at startPoint + 3 + 2 * TWEETCHANCEPERCENTAGE.
-			int tensDigit = (int)(random / 10);
-			int onesDigit = (int)(random % 10);
+			int tensDigit = random / 10;
+			int onesDigit = random % 10;
 			if (randomChosen[random] == false){
 				immediatePuzzleQuestion[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + tensDigit * TWEETCHANCEPERCENTAGE, (int)languageToUse];
 				// The answer sits 10 rows after its question in the same group.

@@ -275,12 +275,12 @@ public partial class QuizScript : MonoBehaviour
 				{
 					// Uses the local player's name with " (You)"; before the profile is available
 					// a fixed placeholder name is used instead.
-					AddActionToNews(QuizProfile.LocalPlayerInfo.name+" (You)", (LastActionType)lastaction, data, lastActionArray[lastActionPos].timeStamp,
+					AddActionToNews(QuizProfile.LocalPlayerInfo.name+" (You)", lastaction, data, lastActionArray[lastActionPos].timeStamp,
 						            lastActionArray[lastActionPos].lastActionDesc, playerdata.badge, 0);
 				}
 				else
 				{
-					AddActionToNews("LOCALPLAYER", (LastActionType)lastaction, data, lastActionArray[lastActionPos].timeStamp,
+					AddActionToNews("LOCALPLAYER", lastaction, data, lastActionArray[lastActionPos].timeStamp,
 						            lastActionArray[lastActionPos].lastActionDesc, playerdata.badge, 0);
 				}
 			}

@@ -269,14 +269,14 @@ public partial class QuizScript : MonoBehaviour
 					if(!doingDailyPuzzles)
 					{
 						QuizData.PuzzleAnswerAnswered[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][currentPuzzle][i] = true;
-						QuizScriptNetworking.AddP1MultiRoundScore((int)wordAnswerNoSpaces[i].Length);
+						QuizScriptNetworking.AddP1MultiRoundScore(wordAnswerNoSpaces[i].Length);
 						QuizScriptNetworking.ConstructScoreMessage(QuizScriptNetworking.GetMultiRoundScore().scoreP1);
 					}
 					else
 					{
 						if(!QuizScriptNetworking.DoingMultiplayerMatch())
 							QuizData.DailyPuzzleAnswerAnswered[(int)QuizLanguage.languageUsed,activeDailyPuzzle,i] = true;
-						QuizScriptNetworking.AddP1MultiRoundScore((int)wordAnswerNoSpaces[i].Length);
+						QuizScriptNetworking.AddP1MultiRoundScore(wordAnswerNoSpaces[i].Length);
 						QuizScriptNetworking.ConstructScoreMessage(QuizScriptNetworking.GetMultiRoundScore().scoreP1);
 					}
 					currentAnswerList = new List<int>();
@@ -556,7 +556,7 @@ public partial class QuizScript : MonoBehaviour
 						// The time is stored in hundredths of a second in the upper 32 bits. For
 						// 12.34 s the value is 1234 << 32.
 						int		timetoseconds = (int)(dailyTimerTime[slot] * 100f);
-						ulong lbScore = (ulong)((ulong)timetoseconds << 32);
+						ulong lbScore = (ulong)timetoseconds << 32;
 						ulong andmask = 0xFFFFFFFF00000000;
 						lbScore &= andmask;
 
@@ -586,7 +586,7 @@ public partial class QuizScript : MonoBehaviour
 						// becomes [9,7,5].
 						for(int i=0; i < tempdailyCompleted.Length; i++)
 						{
-							if(!set && activeDailyPuzzle > (int)dailyCompleted[count])
+							if(!set && activeDailyPuzzle > dailyCompleted[count])
 							{
 								set = true;
 								tempdailyCompleted[i] = activeDailyPuzzle;
@@ -637,7 +637,7 @@ public partial class QuizScript : MonoBehaviour
 
 				// The theme id for the last action is category * 20 + theme, without the offset of
 				// 11 used for text lookups.
-				int theme = (int)((int)currentCategory*20) + (int)currentTheme;
+				int theme = (int)currentCategory*20 + (int)currentTheme;
 				double timeLast2 = GetCurrentTimeAsTimeStamp();
 				AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme,theme,timeLast2,true,true);
 
@@ -870,7 +870,7 @@ public partial class QuizScript : MonoBehaviour
 
 		for(int i=0; i < 5; i++)
 		{
-			if(QuizData.PuzzleUnLocked[(int)QuizLanguage.languageUsed][(int)category][(int)(theme)][i] == false)
+			if(QuizData.PuzzleUnLocked[(int)QuizLanguage.languageUsed][(int)category][theme][i] == false)
 			{
 				amounttoremove++;
 			}

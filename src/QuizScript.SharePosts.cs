@@ -11,7 +11,7 @@ public partial class QuizScript : MonoBehaviour {
 		DoingViralShare = true;
 
 		wantedxSize = xSize;
-		float spacingpixels = (float) UnityEngine.Screen.height * 0.08f;
+		float spacingpixels = UnityEngine.Screen.height * 0.08f;
 		float particlespacing = 0f;
 
 		// This accumulates across repeated draw calls; the capture check further down waits for it
@@ -21,9 +21,9 @@ public partial class QuizScript : MonoBehaviour {
 		// Layout below reads Screen.width and Screen.height, so it sizes to the requested
 		// resolution only once the change has taken effect.
 		Screen.SetResolution(xSize, ySize, false);									//For device independent designers.
-		float uibottombuttonsize = (float) UnityEngine.Screen.height * 0.67f;		//relatively!
-		float uipixels = (float) UnityEngine.Screen.height * 0.2f;					//relatively!
-		float uiwidthadjust = (float) UnityEngine.Screen.width * 0.3f;				//relatively!
+		float uibottombuttonsize = UnityEngine.Screen.height * 0.67f;		//relatively!
+		float uipixels = UnityEngine.Screen.height * 0.2f;					//relatively!
+		float uiwidthadjust = UnityEngine.Screen.width * 0.3f;				//relatively!
 
 		
 		
