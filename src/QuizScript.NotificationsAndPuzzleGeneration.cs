@@ -169,7 +169,7 @@ public partial class QuizScript : MonoBehaviour {
 	
 	public static bool isThisDailyPuzzleAMulti(int puzzle){
 		// Daily puzzles numbered 199 and above are built with the multiplayer generator.
-		if (puzzle >= 199){
+		if (puzzle >= QuizData.FIRST_GENERATED_DAILY){
 			return true;
 		}
 		return false;
@@ -214,7 +214,7 @@ public partial class QuizScript : MonoBehaviour {
 			// The loop stops after MAX_SEED_ATTEMPTS passes, once 30 seeds have produced puzzles,
 			// or after more than 3 passes have produced none. A combination that yields nothing is
 			// then written with an empty seed list rather than retried.
-			for (; seedAttempts < MAX_SEED_ATTEMPTS && puzzlesGeneratedForCurrentSeed < 30 && !(seedAttempts > 3 && puzzlesGeneratedForCurrentSeed == 0); seedAttempts++) {
+			for (; seedAttempts < MAX_SEED_ATTEMPTS && puzzlesGeneratedForCurrentSeed < NUMSEEDS_TO_FIND && !(seedAttempts > 3 && puzzlesGeneratedForCurrentSeed == 0); seedAttempts++) {
 				
 				for (int j = 0; j < QuizEditor.searchArray.Length; j++){
 					QuizEditor.ResetGeneratePuzzleVariables();

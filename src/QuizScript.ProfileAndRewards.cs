@@ -468,9 +468,9 @@ public partial class QuizScript : MonoBehaviour
 		// Scans 10 by 5 puzzle flags for this theme in the current language; a tier is purchasable
 		// as soon as any one puzzle in it is still locked, and not purchasable once all 50 are
 		// unlocked.
-		for (int counter=0;counter<10;counter++)
+		for (int counter=0;counter<QuizData.NUM_CATEGORIES;counter++)
 		{
-			for (int counter2=0;counter2<5;counter2++)
+			for (int counter2=0;counter2<QuizData.NUM_PUZZLES;counter2++)
 			{
 				if (!QuizData.PuzzleUnLocked[(int)QuizLanguage.languageUsed][counter][(int)thistheme][counter2])
 				{
@@ -795,7 +795,7 @@ public partial class QuizScript : MonoBehaviour
 					int newPuzzle = todaysDailyPuzzle+counter+1;
 					// Only puzzle numbers below 1278 get a reminder, so near the end of the set
 					// fewer than seven are scheduled.
-					if (newPuzzle < 1278)
+					if (newPuzzle < QuizLanguage.NUMDAILYPUZZLES)
 					{
 						// Puzzles already marked as notified are not rescheduled, but their slot
 						// is still recorded so the per-day table stays in step.

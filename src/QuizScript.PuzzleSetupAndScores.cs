@@ -7,7 +7,7 @@ public partial class QuizScript
 		offsetTime+=Time.deltaTime;
 		// Walks slots 0..29, so each offsets array must hold at least 30 entries. A slot only
 		// moves once offsetTime passes its own start time, which staggers the buttons.
-		for (int z=0; z<30; z++)
+		for (int z=0; z<NUMOFFSETS; z++)
 		{
 			if (offsetTime>offsetsStartTime[z])
 			{

@@ -378,7 +378,7 @@ public partial class QuizScript : MonoBehaviour
 
 		// The tutorial branches return before completion is recorded, so a tutorial puzzle is not
 		// marked complete here.
-		if(!HasTutorialStage1BeenCompleted() && puzzlescompletedhowmanySolvedCount >= 7)
+		if(!HasTutorialStage1BeenCompleted() && puzzlescompletedhowmanySolvedCount >= QuizData.ANSWERS_USED)
 		{
 			SetTutorialFlag(3);
 			return;
@@ -391,12 +391,12 @@ public partial class QuizScript : MonoBehaviour
 			return;
 		}
 		//CSR
-		else if(HasTutorialStage1BeenCompleted() && !HasTutorialStage2BeenCompleted() && puzzlescompletedhowmanySolvedCount >= 7)  
+		else if(HasTutorialStage1BeenCompleted() && !HasTutorialStage2BeenCompleted() && puzzlescompletedhowmanySolvedCount >= QuizData.ANSWERS_USED)  
 		{
 			SetTutorialFlag(7);
 			return;
 		}
-		else if(puzzlescompletedhowmanySolvedCount >= 7)
+		else if(puzzlescompletedhowmanySolvedCount >= QuizData.ANSWERS_USED)
 		{
 			if(!QuizScriptNetworking.DoingMultiplayerMatch() )
 			{
@@ -667,7 +667,7 @@ public partial class QuizScript : MonoBehaviour
 			}			
 		}
 
-		percentComplete = (int)((amountOfFlagsCompleted / (float)7) * 100);
+		percentComplete = (int)((amountOfFlagsCompleted / QuizData.ANSWERS_USED) * 100);
 
 		return percentComplete;
 	}
@@ -910,7 +910,7 @@ public partial class QuizScript : MonoBehaviour
 			// at level 10 or above and after the reward sequence has ended.
 			if(!playerdata.haveDoneVote || playerdata.voteVersion != 1.48f)
 			{
-				if(playerdata.level >= 10)
+				if(playerdata.level >= APP_RATING_LEVEL)
 				{
 					return true;
 				}
