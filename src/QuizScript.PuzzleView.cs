@@ -908,7 +908,7 @@ public partial class QuizScript : MonoBehaviour
 		{
 			// The review prompt can show again if the recorded vote version is not 1.48, but only
 			// at level 10 or above and after the reward sequence has ended.
-			if(!playerdata.haveDoneVote || playerdata.voteVersion != 1.48f)
+			if(!playerdata.haveDoneVote || playerdata.voteVersion != VERSION_ANDROID)
 			{
 				if(playerdata.level >= APP_RATING_LEVEL)
 				{

@@ -117,7 +117,7 @@ public partial class QuizScript : MonoBehaviour {
 
 					// voteVersion is stored on confirm whatever the rating, so it is saved even
 					// when the flow moves on to the feedback step.
-					playerdata.voteVersion = 1.48f;
+					playerdata.voteVersion = VERSION_ANDROID;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("voteVersion");
 
 					// Only a 5-star rating goes to the store review page and ends the prompt here.
@@ -127,7 +127,7 @@ public partial class QuizScript : MonoBehaviour {
 						doneAskForReview = true;//gone too far for this question!
 						playerdata.haveDoneVote = true;
 						QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
-						playerdata.voteVersion = 1.48f;
+						playerdata.voteVersion = VERSION_ANDROID;
 						QuizLoadSave.SaveIndividualUnityPlayerPrefs("voteVersion");
 						FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.VOTE_RateApp.ToString(), new Dictionary<string, string>{
 							{"Type", "5 star"}
@@ -167,7 +167,7 @@ public partial class QuizScript : MonoBehaviour {
 				if( GUI.Button(new Rect(Screen.width*0.5f - wantedSizeX2 * buttonScaleTimer[1]/2, Screen.height*0.62f - wantedSizeY * buttonScaleTimer[1]/2,wantedSizeX2 * buttonScaleTimer[1],wantedSizeY * buttonScaleTimer[1]),"No thanks",questionButtonInvisStyle)){
 					playerdata.haveDoneVote = true;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
-					playerdata.voteVersion = 1.48f;
+					playerdata.voteVersion = VERSION_ANDROID;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("voteVersion");
 					doneAskForReview = false;
 
@@ -222,7 +222,7 @@ public partial class QuizScript : MonoBehaviour {
 					Prime31.EtceteraAndroid.showEmailComposer("feedback@quizgame.example", "Feedback", string.Empty, false);
 					playerdata.haveDoneVote = true;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
-					playerdata.voteVersion = 1.48f;
+					playerdata.voteVersion = VERSION_ANDROID;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("voteVersion");
 					
 					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.VOTE_RateApp.ToString(), new Dictionary<string, string>{
@@ -232,7 +232,7 @@ public partial class QuizScript : MonoBehaviour {
 				else if( GUI.Button(new Rect(Screen.width*0.5f - wantedSizeY/2, Screen.height*0.62f - wantedSizeY/2, wantedSizeY, wantedSizeY),"NO",questionButtonInvisStyle)){
 					playerdata.haveDoneVote = true;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
-					playerdata.voteVersion = 1.48f;
+					playerdata.voteVersion = VERSION_ANDROID;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("voteVersion");
 				}
 
