@@ -81,18 +81,18 @@ public partial class QuizScript : MonoBehaviour
 		// true, true], question 1 maps to answer index 2.
 		if(QuizScriptNetworking.DoingMultiplayerMatch() || ( doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle)))
 		{
-			int	puzanswerTrue = 0;
+			int	includedAnswerCount = 0;
 
 			for(int i=0; i < 10; i++)
 			{
-				if(question == puzanswerTrue && immediatePuzzleAnswerIncluded[i] == true)
+				if(question == includedAnswerCount && immediatePuzzleAnswerIncluded[i] == true)
 				{
 					answerString = wordAnswerNoSpaces[i];
 					orgstring = answerString;
 					break;
 				}
 				if(immediatePuzzleAnswerIncluded[i] == true)
-					puzanswerTrue++;
+					includedAnswerCount++;
 			}
 		}
 
@@ -109,7 +109,7 @@ public partial class QuizScript : MonoBehaviour
 			}
 		}
 		
-		int		currentstring = 0;
+		int		passCount = 0;
 		bool	returnToMain = false;
 		int		noMatchCount = 0;
 
@@ -119,9 +119,9 @@ public partial class QuizScript : MonoBehaviour
 		{
 
 			// At most two passes of random picks are made per try.
-			while (answerString.Length != 0 && currentstring < 2) //only show 2 letters max 
+			while (answerString.Length != 0 && passCount < 2) //only show 2 letters max 
 			{
-				currentstring++;
+				passCount++;
 				for (int j=0; j < TWEETCHANCEPERCENTAGE && answerString.Length != 0; j++) 
 				{
 					int tempLettersIndex = UnityEngine.Random.Range (0, lettersTemp.Count);
@@ -173,23 +173,23 @@ public partial class QuizScript : MonoBehaviour
 			} 
 			else 
 			{
-				currentstring = 0;
+				passCount = 0;
 				noMatchCount++;
 				answerString = wordAnswerNoSpaces[question];
 
 				if (QuizScriptNetworking.DoingMultiplayerMatch() || ( doingDailyPuzzles && isThisDailyPuzzleAMulti(activeDailyPuzzle))) 
 				{
-					int puzanswerTrue = 0;
+					int includedAnswerCount = 0;
 					
 					for (int i = 0; i < 10; i++) 
 					{
-						if (question == puzanswerTrue && immediatePuzzleAnswerIncluded [i] == true) 
+						if (question == includedAnswerCount && immediatePuzzleAnswerIncluded [i] == true) 
 						{
 							answerString = wordAnswerNoSpaces[i];
 							break;
 						}
 						if (immediatePuzzleAnswerIncluded [i] == true)
-							puzanswerTrue ++;
+							includedAnswerCount ++;
 					}
 				}
 				
@@ -456,7 +456,7 @@ public partial class QuizScript : MonoBehaviour
 		{
 			// Becomes true if any of the theme's five puzzles is still incomplete, which blocks
 			// theme completion below.
-			bool	puzzlescompletedhowmany=false;
+			bool	themeHasIncompletePuzzle=false;
 			doneRewardsParticle1 = false;
 			doneRewardsParticle2 = false;
 			doneRewardsParticle3 = false;
@@ -484,24 +484,24 @@ public partial class QuizScript : MonoBehaviour
 					{
 							if(QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][i] == false)
 							{
-									puzzlescompletedhowmany=true;
+									themeHasIncompletePuzzle=true;
 							}
 					}
 
 					// Index into the localised text table: 11 plus 20 per category, plus the
 					// theme. Category 2, theme 3 gives 54.
-					int		category = 11 + (int)((int)currentCategory*20);
-					int		theme = category + (int)currentTheme;
+					int		categoryTextRow = 11 + (int)currentCategory*20;
+					int		themeTextRow = categoryTextRow + (int)currentTheme;
 					int		puzzleID = (currentPuzzle+1);
 
 					Dictionary<string, string> dictionary = new Dictionary<string, string>();
 					dictionary.Add("Category",	currentCategory.ToString());
-					dictionary.Add("Theme",		QuizLanguage.localisedTextArray[theme,0]);
+					dictionary.Add("Theme",		QuizLanguage.localisedTextArray[themeTextRow,0]);
 					dictionary.Add("Puzzle",	puzzleID +string.Empty);
 					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_CompletedPuzzle.ToString(), dictionary);
 					
 					Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-					dictionary2.Add("Theme", QuizLanguage.localisedTextArray[theme,0]);
+					dictionary2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow,0]);
 					switch(currentCategory)
 					{
 						case QuizData.Category.GEOGRAPHY_1:
@@ -555,8 +555,8 @@ public partial class QuizScript : MonoBehaviour
 						dailyTimerTime[slot] = dailyPuzzleTimer;
 						// The time is stored in hundredths of a second in the upper 32 bits. For
 						// 12.34 s the value is 1234 << 32.
-						int		timetoseconds = (int)(dailyTimerTime[slot] * 100f);
-						ulong lbScore = (ulong)timetoseconds << 32;
+						int		timeHundredths = (int)(dailyTimerTime[slot] * 100f);
+						ulong lbScore = (ulong)timeHundredths << 32;
 						ulong andmask = 0xFFFFFFFF00000000;
 						lbScore &= andmask;
 
@@ -626,7 +626,7 @@ public partial class QuizScript : MonoBehaviour
 			}
 
 			// check for all puzzles complete
-			if(!puzzlescompletedhowmany && !doingDailyPuzzles && !QuizScriptNetworking.DoingMultiplayerMatch())
+			if(!themeHasIncompletePuzzle && !doingDailyPuzzles && !QuizScriptNetworking.DoingMultiplayerMatch())
 			{
 				themeCompleted = true;
 
