@@ -806,11 +806,10 @@ public partial class QuizScript : MonoBehaviour
 							int tempDailyTextBase = GetDailyTextId(newPuzzle);
 
 							// 24 hours * 60 * 60
-							int newtime = PUSH_NOTIFICATION_TIME;
-							int hours = (counter+1)*newtime;
+							int delaySeconds = (counter+1)*PUSH_NOTIFICATION_TIME;
 							// The returned id is kept per day slot, so the array needs at least
 							// seven entries.
-							_fiveSecondNotificationId[counter] = EtceteraAndroid.scheduleNotification( hours,
+							_fiveSecondNotificationId[counter] = EtceteraAndroid.scheduleNotification( delaySeconds,
 		                                                                      "New Daily puzzle",
 		                                                                      QuizLanguage.localisedTextArray[tempDailyTextBase, (int)QuizLanguage.languageUsed],
 		                                                                      "New daily puzzle - "+
