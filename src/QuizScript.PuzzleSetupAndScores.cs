@@ -78,19 +78,19 @@ public partial class QuizScript
 
 		// Row in the localised text table for this category and theme, 20 rows per category from
 		// row 11. E.g. category 2, theme 3 gives row 54.
-		int temp = 11 + ((int)currentCategory)*20 + (int)currentTheme;
+		int themeTextRow = 11 + ((int)currentCategory)*20 + (int)currentTheme;
 
 		// Reported 1-based, so the first puzzle is logged as "1".
-		int tempp = currentPuzzle+1;
+		int puzzleNumber = currentPuzzle+1;
 
 		System.Collections.Generic.Dictionary<string, string> flurryパラメータ = new System.Collections.Generic.Dictionary<string, string>();
 		flurryパラメータ.Add("Category", currentCategory.ToString());
-		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[temp, 0]);
-		flurryパラメータ.Add("Puzzle", tempp.ToString());
+		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		flurryパラメータ.Add("Puzzle", puzzleNumber.ToString());
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Play_Puzzle.ToString(), flurryパラメータ);
 
 		System.Collections.Generic.Dictionary<string, string> flurryパラメータ2 = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[temp, 0]);
+		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
 		// A category with no case here logs only the PLAYED_Play_Puzzle event above.
 		switch (currentCategory)
 		{
@@ -281,20 +281,20 @@ public partial class QuizScript
 		// Any previous match is cleared first, whether or not this theme turns out to be playable.
 		QuizScriptNetworking.NetworkingClearTheMatch(false);
 
-		int temp = 11 + ((int)currentCategory)*20 + (int)currentTheme;
+		int themeTextRow = 11 + ((int)currentCategory)*20 + (int)currentTheme;
 
-		int tempp = currentPuzzle+1;
+		int puzzleNumber = currentPuzzle+1;
 
 		// These events are logged before the seed and unlock checks, so they are sent even when no
 		// match starts.
 		System.Collections.Generic.Dictionary<string, string> flurryパラメータ = new System.Collections.Generic.Dictionary<string, string>();
 		flurryパラメータ.Add("Category", currentCategory.ToString());
-		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[temp, 0]);
-		flurryパラメータ.Add("Puzzle", tempp.ToString());
+		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		flurryパラメータ.Add("Puzzle", puzzleNumber.ToString());
 		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Multi_Puzzle.ToString(), flurryパラメータ);
 
 		System.Collections.Generic.Dictionary<string, string> flurryパラメータ2 = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[temp, 0]);
+		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
 		switch (currentCategory)
 		{
             case QuizData.Category.GEOGRAPHY_1:
@@ -458,7 +458,7 @@ public partial class QuizScript
 		questionButtonInvisStyle.fontStyle = FontStyle.Bold;
 		questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 		questionButtonInvisStyle.padding.left = 0;
-		float temp4 = 0.02f;
+		float rowRaise = 0.02f;
 		GUI.color = colourNormal;
 		questionButtonInvisStyle.font = QuizLanguage.fontBariolBold;
 		switch (button)
@@ -468,34 +468,34 @@ public partial class QuizScript
 				// no numeral.
 				if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][0])
 					GUI.Label(new Rect(Screen.width * 0.18f-tempButtonWidth1/2+offsetsPosX[1], 
-				                          Screen.height * (0.2f-temp4) - tempButtonWidth1/2, 
+				                          Screen.height * (0.2f-rowRaise) - tempButtonWidth1/2, 
 				                          tempButtonWidth1, tempButtonWidth1), "I", questionButtonInvisStyle);
 				break;
 			case 2:
 				if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][1])
 					GUI.Label(new Rect(Screen.width * 0.18f-tempButtonWidth1/2+offsetsPosX[2],
-				                          Screen.height * (0.38f-temp4) - tempButtonWidth1/2, 
+				                          Screen.height * (0.38f-rowRaise) - tempButtonWidth1/2, 
 				                          tempButtonWidth1, tempButtonWidth1), "II", questionButtonInvisStyle);
 				break;
 				
 			case 3:
 				if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][2])
 					GUI.Label(new Rect(Screen.width * 0.18f-tempButtonWidth1/2+offsetsPosX[3], 
-				                          Screen.height * (0.56f-temp4) - tempButtonWidth1/2, 
+				                          Screen.height * (0.56f-rowRaise) - tempButtonWidth1/2, 
 					                          tempButtonWidth1, tempButtonWidth1), "III", questionButtonInvisStyle);
 				break;
 				
 			case 4:
 				if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][3])
 					GUI.Label(new Rect(Screen.width * 0.18f-tempButtonWidth1/2+offsetsPosX[4], 
-				                          Screen.height * (0.74f-temp4) - tempButtonWidth1/2, 
+				                          Screen.height * (0.74f-rowRaise) - tempButtonWidth1/2, 
 					                          tempButtonWidth1, tempButtonWidth1), "IV", questionButtonInvisStyle);
 				break;
 				
 			case 5:
 				if (!QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][4])
 					GUI.Label(new Rect(Screen.width * 0.18f-tempButtonWidth1/2+offsetsPosX[5], 
-				                          Screen.height * (0.92f-temp4)- tempButtonWidth1/2, 
+				                          Screen.height * (0.92f-rowRaise)- tempButtonWidth1/2, 
 					                          tempButtonWidth1, tempButtonWidth1), "V", questionButtonInvisStyle);
 				break;
 	
