@@ -295,10 +295,10 @@ public partial class QuizScript : MonoBehaviour {
 		int stepSizeEachCategory = 0;
 		
 		stepSizeEachTheme = 100;
-		stepSizeEachCategory = stepSizeEachTheme * TWEETCHANCEPERCENTAGE;
-		// Each theme advances 100 rows and each category advances 100 * TWEETCHANCEPERCENTAGE
+		stepSizeEachCategory = stepSizeEachTheme * QuizData.NUM_THEMES;
+		// Each theme advances 100 rows and each category advances 100 * NUM_THEMES (2000)
 		// rows. For theme 2 and category 3 the block starts at row 200 + 300 *
-		// TWEETCHANCEPERCENTAGE.
+		// NUM_THEMES.
 		startPoint = 0 + ((int)theme * stepSizeEachTheme) + ((int)cat * stepSizeEachCategory);
 		
 		int i = 0;
@@ -310,14 +310,14 @@ public partial class QuizScript : MonoBehaviour {
 		while (i < 10){
 			int random = UnityEngine.Random.Range(0, DO_REWARD_CHEST_NOAD_CHANCE);
 			// The pick is split into digits. The ones digit selects an entry in a group and the
-			// tens digit selects the group, spaced TWEETCHANCEPERCENTAGE rows apart. A pick of 23
-			// reads the question at startPoint + 3 + 2 * TWEETCHANCEPERCENTAGE.
+			// tens digit selects the group, spaced ROWS_PER_PUZZLE rows apart. A pick of 23
+			// reads the question at startPoint + 3 + 2 * ROWS_PER_PUZZLE.
 			int tensDigit = random / 10;
 			int onesDigit = random % 10;
 			if (randomChosen[random] == false){
-				immediatePuzzleQuestion[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + tensDigit * TWEETCHANCEPERCENTAGE, (int)languageToUse];
+				immediatePuzzleQuestion[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + tensDigit * QuizData.ROWS_PER_PUZZLE, (int)languageToUse];
 				// The answer sits 10 rows after its question in the same group.
-				immediatePuzzleAnswer[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + 10 + tensDigit * TWEETCHANCEPERCENTAGE, (int)languageToUse];
+				immediatePuzzleAnswer[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + 10 + tensDigit * QuizData.ROWS_PER_PUZZLE, (int)languageToUse];
 				i++;
 				randomChosen[random] = true;
 			}
@@ -343,7 +343,7 @@ public partial class QuizScript : MonoBehaviour {
 			DebugPrint("SETUP MULTIPLAYER PUZZLE - difficulty = " + QuizScriptNetworking.GetMultiDifficultySelected(), debugprintType.MULTIPLAYER);
 		}	
 		// SETUP DATA		
-		for (int i = 0; i < TWEETCHANCEPERCENTAGE; i++){
+		for (int i = 0; i < QuizData.MAX_FRAGMENTS; i++){
 			lettersSplits[i] = string.Empty;
 			templettersSplits[i] = string.Empty;	
 			templettersSelected[i] = false;	
@@ -371,24 +371,24 @@ public partial class QuizScript : MonoBehaviour {
 		if (!QuizScriptNetworking.DoingMultiplayerMatch()){
 			if (!doingDailyPuzzles){
 				stepSizeEachTheme = 100;
-				stepSizeEachCategory = stepSizeEachTheme * TWEETCHANCEPERCENTAGE;
-				startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*TWEETCHANCEPERCENTAGE;
+				stepSizeEachCategory = stepSizeEachTheme * QuizData.NUM_THEMES;
+				startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*QuizData.ROWS_PER_PUZZLE;
 			}			
 			else{
 				if (AmIUsingMultiplayerForDailys){
 					stepSizeEachTheme = 100;
-					stepSizeEachCategory = stepSizeEachTheme * TWEETCHANCEPERCENTAGE;
-					startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*TWEETCHANCEPERCENTAGE;
+					stepSizeEachCategory = stepSizeEachTheme * QuizData.NUM_THEMES;
+					startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*QuizData.ROWS_PER_PUZZLE;
 				}
 				else{
-					startPoint = 0 + activeDailyPuzzle*TWEETCHANCEPERCENTAGE;
+					startPoint = 0 + activeDailyPuzzle*QuizData.ROWS_PER_PUZZLE;
 				}
 			}
 		}
 		else{
 			stepSizeEachTheme = 100;
-			stepSizeEachCategory = stepSizeEachTheme * TWEETCHANCEPERCENTAGE;
-			startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*TWEETCHANCEPERCENTAGE;
+			stepSizeEachCategory = stepSizeEachTheme * QuizData.NUM_THEMES;
+			startPoint = 0 + ((int)currentTheme * stepSizeEachTheme) + ((int)currentCategory * stepSizeEachCategory) + currentPuzzle*QuizData.ROWS_PER_PUZZLE;
 		}			
 		
 		DebugPrint("A2 ", debugprintType.MULTIPLAYER);
@@ -495,8 +495,8 @@ public partial class QuizScript : MonoBehaviour {
 						DebugPrint("A3 - i = " + i + "j = " + j, debugprintType.MULTIPLAYER);
 						if (immediatePuzzleAnswerSplit[i,j] != 0) {
 							DebugPrint("immediatePuzzleAnswerSplit 1", debugprintType.MULTIPLAYER);
-							// Fragments past the TWEETCHANCEPERCENTAGE slots are dropped.
-							if (currentSplitIndex >= TWEETCHANCEPERCENTAGE){
+							// Fragments past the MAX_FRAGMENTS slots are dropped.
+							if (currentSplitIndex >= QuizData.MAX_FRAGMENTS){
 								DebugPrint("Current split index >= 20", debugprintType.MULTIPLAYER);
 								continue;
 							}
@@ -543,11 +543,11 @@ public partial class QuizScript : MonoBehaviour {
 		
 		// DO SORTING
 		int safeCheckCounter = 0;
-		// Empty slots are never picked, so when fewer than TWEETCHANCEPERCENTAGE fragments exist
+		// Empty slots are never picked, so when fewer than MAX_FRAGMENTS fragments exist
 		// the loop ends only at the 1000-try cap. The remaining lettersSplits entries stay empty.
-		for (int i = 0; i < TWEETCHANCEPERCENTAGE && safeCheckCounter < 1000; safeCheckCounter++){
+		for (int i = 0; i < QuizData.MAX_FRAGMENTS && safeCheckCounter < 1000; safeCheckCounter++){
 			// choose 20 random numbers from 0 to 19 - make sure no repeats, by chopping out anything that isn't ""
-			int randomNu = UnityEngine.Random.Range(0, TWEETCHANCEPERCENTAGE);
+			int randomNu = UnityEngine.Random.Range(0, QuizData.MAX_FRAGMENTS);
 			if (templettersSplits[randomNu] != string.Empty){
 				lettersSplits[i] = templettersSplits[randomNu];
 				lettersSelected[i] = templettersSelected[randomNu];
