@@ -302,13 +302,13 @@ public partial class QuizScript : MonoBehaviour {
 		startPoint = 0 + ((int)theme * stepSizeEachTheme) + ((int)cat * stepSizeEachCategory);
 		
 		int i = 0;
-		bool[] randomChosen = new bool[DO_REWARD_CHEST_NOAD_CHANCE];
+		bool[] randomChosen = new bool[QuizData.NUM_PUZZLES * QuizData.NUM_ANSWERS];
 		// Randomly select 10 questions (without repeats)
 		// Assign immediatePuzzleQuestion[]
 		// Assign immediatePuzzleAnswer[]
 		
 		while (i < 10){
-			int random = UnityEngine.Random.Range(0, DO_REWARD_CHEST_NOAD_CHANCE);
+			int random = UnityEngine.Random.Range(0, QuizData.NUM_PUZZLES * QuizData.NUM_ANSWERS);
 			// The pick is split into digits. The ones digit selects an entry in a group and the
 			// tens digit selects the group, spaced ROWS_PER_PUZZLE rows apart. A pick of 23
 			// reads the question at startPoint + 3 + 2 * ROWS_PER_PUZZLE.
