@@ -302,7 +302,7 @@ public partial class QuizScript : MonoBehaviour {
 
 
 		float wantedSizeX = Screen.width*0.47f * 1.25f;
-		float wantedSizeY3 = Screen.height*pageTransitionTime * 1.25f;
+		float wantedSizeY3 = Screen.height*0.15f * 1.25f;
 		GUI.Label(new Rect(Screen.width*0.83f - wantedSizeX/2, Screen.height*0.86f - wantedSizeY3/2 - tagsizeY, wantedSizeX, wantedSizeY3), uiPics[13]);
 	}
 
@@ -342,7 +342,7 @@ public partial class QuizScript : MonoBehaviour {
 			
 			GUI.color = colourNormal;
 			float wantedSize = Screen.width*0.5f;
-			float wantedSizeY2 = Screen.height*pageTransitionTime;
+			float wantedSizeY2 = Screen.height*0.15f;
 			GUI.color = colourNormal;
 			GUI.Label(new Rect(Screen.width* 0.32f - wantedSize/2,Screen.height*0.6f - wantedSizeY2/2, wantedSize,wantedSizeY2), uiPics[12]);
 			
