@@ -36,9 +36,9 @@ public partial class QuizScript : MonoBehaviour {
 		GUI.color = colourNormal;
 		int articleNum = 0;
 		if(!doingDailyPuzzles){																						//Grabbing appropriate text
-			// Non-daily text sits at 11 + category * TWEETCHANCEPERCENTAGE + theme; with a
-			// multiplier of 10, category 2 theme 3 gives 34.
-			articleNum = 11 + ((int) currentCategory * TWEETCHANCEPERCENTAGE + (int) currentTheme);
+			// Non-daily text sits at 11 + category * NUM_THEMES + theme; with 20 themes per
+			// category, category 2 theme 3 gives 54.
+			articleNum = 11 + ((int) currentCategory * QuizData.NUM_THEMES + (int) currentTheme);
 		}else{
 			articleNum = 0 + (activeDailyPuzzle * TWEETCHANCEPERCENTAGE);
 		}
@@ -138,8 +138,8 @@ public partial class QuizScript : MonoBehaviour {
 					EtceteraAndroid.shareWithNativeShareIntent ("iPhone "+ViralAddress_AskForHelp_TwitteriOS+"\nAndroid "+ViralAddress_AskForHelp_TwitterAndroid, "Know "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" ? - Help me figure out this word!", "Sharing a screenshot and text...", path);
 				} else {
 					// Same text index as used for the themed puzzle share: 11 plus category times
-					// TWEETCHANCEPERCENTAGE plus theme.
-					int baseTextId = (11 + ((int) currentCategory * TWEETCHANCEPERCENTAGE + (int) currentTheme));
+					// NUM_THEMES plus theme.
+					int baseTextId = (11 + ((int) currentCategory * QuizData.NUM_THEMES + (int) currentTheme));
 					EtceteraAndroid.shareWithNativeShareIntent ("iPhone "+ViralAddress_AskForHelp_TwitteriOS+"\nAndroid "+ViralAddress_AskForHelp_TwitterAndroid, "Know "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" ? - Help me figure out this word!", "Sharing a screenshot and text...", path);
 		
 				}
@@ -191,7 +191,7 @@ public partial class QuizScript : MonoBehaviour {
 				}));
 
 			}else{
-				int baseTextId = (11 + ((int) currentCategory * TWEETCHANCEPERCENTAGE + (int) currentTheme));
+				int baseTextId = (11 + ((int) currentCategory * QuizData.NUM_THEMES + (int) currentTheme));
 
 				StartCoroutine (saveScreenshotToSDCard (delegate(string path) {
 					EtceteraAndroid.shareWithNativeShareIntent ("TriviaCraft - download and play\niOS "+ViralAddress_Finishpuzzle_Link_TwitteriOS+"\nAndroid "+ViralAddress_Finishpuzzle_Link_TwitterAndroid, "I'm an expert on "+QuizLanguage.localisedTextArray[baseTextId,(int) QuizLanguage.languageUsed]+" - are you?", "Sharing a screenshot and text...", path);
