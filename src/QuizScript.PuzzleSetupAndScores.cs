@@ -83,46 +83,46 @@ public partial class QuizScript
 		// Reported 1-based, so the first puzzle is logged as "1".
 		int puzzleNumber = currentPuzzle+1;
 
-		System.Collections.Generic.Dictionary<string, string> flurryパラメータ = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ.Add("Category", currentCategory.ToString());
-		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
-		flurryパラメータ.Add("Puzzle", puzzleNumber.ToString());
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Play_Puzzle.ToString(), flurryパラメータ);
+		System.Collections.Generic.Dictionary<string, string> flurryParams = new System.Collections.Generic.Dictionary<string, string>();
+		flurryParams.Add("Category", currentCategory.ToString());
+		flurryParams.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		flurryParams.Add("Puzzle", puzzleNumber.ToString());
+		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Play_Puzzle.ToString(), flurryParams);
 
-		System.Collections.Generic.Dictionary<string, string> flurryパラメータ2 = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		System.Collections.Generic.Dictionary<string, string> flurryParams2 = new System.Collections.Generic.Dictionary<string, string>();
+		flurryParams2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
 		// A category with no case here logs only the PLAYED_Play_Puzzle event above.
 		switch (currentCategory)
 		{
             case QuizData.Category.GEOGRAPHY_1:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_1_Geography.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_1_Geography.ToString(), flurryParams2);
 				break;
             case QuizData.Category.GENERAL_KNOWLEDGE_2:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_2_Gen_Knowledge.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_2_Gen_Knowledge.ToString(), flurryParams2);
 				break;
             case QuizData.Category.LIFESTYLE_3:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_3_LifeStyle.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_3_LifeStyle.ToString(), flurryParams2);
 				break;
             case QuizData.Category.LITERATURE_4:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_4_Literature.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_4_Literature.ToString(), flurryParams2);
 				break;
             case QuizData.Category.MOVIES_5:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_5_Movies.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_5_Movies.ToString(), flurryParams2);
 				break;
             case QuizData.Category.MUSIC_6:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_6_Music.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_6_Music.ToString(), flurryParams2);
 				break;
             case QuizData.Category.SCIENCE_AND_NATURE_7:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_7_ScienceAndNature.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_7_ScienceAndNature.ToString(), flurryParams2);
 				break;
             case QuizData.Category.SPORTS_8:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_8_Sport.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_8_Sport.ToString(), flurryParams2);
 				break;
             case QuizData.Category.TOYS_AND_GAMES_9:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_9_ToysAndGames.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_9_ToysAndGames.ToString(), flurryParams2);
 				break;
             case QuizData.Category.TV_10:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_10_Television.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_CAT_10_Television.ToString(), flurryParams2);
 				break;
 		}
 		
@@ -287,45 +287,45 @@ public partial class QuizScript
 
 		// These events are logged before the seed and unlock checks, so they are sent even when no
 		// match starts.
-		System.Collections.Generic.Dictionary<string, string> flurryパラメータ = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ.Add("Category", currentCategory.ToString());
-		flurryパラメータ.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
-		flurryパラメータ.Add("Puzzle", puzzleNumber.ToString());
-		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Multi_Puzzle.ToString(), flurryパラメータ);
+		System.Collections.Generic.Dictionary<string, string> flurryParams = new System.Collections.Generic.Dictionary<string, string>();
+		flurryParams.Add("Category", currentCategory.ToString());
+		flurryParams.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		flurryParams.Add("Puzzle", puzzleNumber.ToString());
+		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_Multi_Puzzle.ToString(), flurryParams);
 
-		System.Collections.Generic.Dictionary<string, string> flurryパラメータ2 = new System.Collections.Generic.Dictionary<string, string>();
-		flurryパラメータ2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
+		System.Collections.Generic.Dictionary<string, string> flurryParams2 = new System.Collections.Generic.Dictionary<string, string>();
+		flurryParams2.Add("Theme", QuizLanguage.localisedTextArray[themeTextRow, 0]);
 		switch (currentCategory)
 		{
             case QuizData.Category.GEOGRAPHY_1:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_1_Geography.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_1_Geography.ToString(), flurryParams2);
 				break;
             case QuizData.Category.GENERAL_KNOWLEDGE_2:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_2_General_Knowledge.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_2_General_Knowledge.ToString(), flurryParams2);
 				break;
             case QuizData.Category.LIFESTYLE_3:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_3_Lifestyle.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_3_Lifestyle.ToString(), flurryParams2);
 				break;
             case QuizData.Category.LITERATURE_4:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_4_Literature.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_4_Literature.ToString(), flurryParams2);
 				break;
             case QuizData.Category.MOVIES_5:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_5_Movies.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_5_Movies.ToString(), flurryParams2);
 				break;
             case QuizData.Category.MUSIC_6:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_6_Music.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_6_Music.ToString(), flurryParams2);
 				break;
             case QuizData.Category.SCIENCE_AND_NATURE_7:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_7_ScienceAndNature.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_7_ScienceAndNature.ToString(), flurryParams2);
 				break;
             case QuizData.Category.SPORTS_8:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_8_Sports.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_8_Sports.ToString(), flurryParams2);
 				break;
             case QuizData.Category.TOYS_AND_GAMES_9:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_10_ToysAndGames.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_10_ToysAndGames.ToString(), flurryParams2);
 				break;
             case QuizData.Category.TV_10:
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_9_TV.ToString(), flurryパラメータ2);
+				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAYED_MULTI_CAT_9_TV.ToString(), flurryParams2);
 				break;
 		}
 		
