@@ -78,7 +78,7 @@ public partial class QuizScript
 
 		// Row in the localised text table for this category and theme, 20 rows per category from
 		// row 11. E.g. category 2, theme 3 gives row 54.
-		int themeTextRow = 11 + ((int)currentCategory)*20 + (int)currentTheme;
+		int themeTextRow = 11 + ((int)currentCategory)*QuizData.NUM_THEMES + (int)currentTheme;
 
 		// Reported 1-based, so the first puzzle is logged as "1".
 		int puzzleNumber = currentPuzzle+1;
@@ -281,7 +281,7 @@ public partial class QuizScript
 		// Any previous match is cleared first, whether or not this theme turns out to be playable.
 		QuizScriptNetworking.NetworkingClearTheMatch(false);
 
-		int themeTextRow = 11 + ((int)currentCategory)*20 + (int)currentTheme;
+		int themeTextRow = 11 + ((int)currentCategory)*QuizData.NUM_THEMES + (int)currentTheme;
 
 		int puzzleNumber = currentPuzzle+1;
 

@@ -490,7 +490,7 @@ public partial class QuizScript : MonoBehaviour
 
 					// Index into the localised text table: 11 plus 20 per category, plus the
 					// theme. Category 2, theme 3 gives 54.
-					int		categoryTextRow = 11 + (int)currentCategory*20;
+					int		categoryTextRow = 11 + (int)currentCategory*QuizData.NUM_THEMES;
 					int		themeTextRow = categoryTextRow + (int)currentTheme;
 					int		puzzleID = (currentPuzzle+1);
 
@@ -637,7 +637,7 @@ public partial class QuizScript : MonoBehaviour
 
 				// The theme id for the last action is category * 20 + theme, without the offset of
 				// 11 used for text lookups.
-				int theme = (int)currentCategory*20 + (int)currentTheme;
+				int theme = (int)currentCategory*QuizData.NUM_THEMES + (int)currentTheme;
 				double timeLast2 = GetCurrentTimeAsTimeStamp();
 				AddLastActionPlayer(QuizScript.LastActionType.Complete_Theme,theme,timeLast2,true,true);
 
@@ -689,7 +689,7 @@ public partial class QuizScript : MonoBehaviour
 					amountOfFlagsCompleted += 1;
 			}
 		}
-		float	maxFlags = 5 * 7;
+		float	maxFlags = QuizData.NUM_PUZZLES * QuizData.ANSWERS_USED;
 
 		float	temp = amountOfFlagsCompleted / maxFlags;
 		percentComplete = (int)(temp * 100);
