@@ -317,7 +317,7 @@ public partial class QuizScript : MonoBehaviour {
 			if (randomChosen[random] == false){
 				immediatePuzzleQuestion[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + tensDigit * QuizData.ROWS_PER_PUZZLE, (int)languageToUse];
 				// The answer sits 10 rows after its question in the same group.
-				immediatePuzzleAnswer[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + 10 + tensDigit * QuizData.ROWS_PER_PUZZLE, (int)languageToUse];
+				immediatePuzzleAnswer[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint + onesDigit + QuizData.NUM_ANSWERS + tensDigit * QuizData.ROWS_PER_PUZZLE, (int)languageToUse];
 				i++;
 				randomChosen[random] = true;
 			}
@@ -408,11 +408,11 @@ public partial class QuizScript : MonoBehaviour {
 					if (!doingDailyPuzzles){
 						questionUsed[questionUsedCounter] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint+i, (int)QuizLanguage.languageUsed];
 						questionUsedCounter++;
-						wordAnswerWithSpaces[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint+i+10, (int)QuizLanguage.languageUsed];
+						wordAnswerWithSpaces[i] = QuizLanguage.normalQuestionlocalisedTextArray[startPoint+i+QuizData.NUM_ANSWERS, (int)QuizLanguage.languageUsed];
 					}else{
 						questionUsed[questionUsedCounter] = QuizLanguage.dailyQuestionlocalisedTextArray[startPoint+i, (int)QuizLanguage.languageUsed];
 						questionUsedCounter++;
-						wordAnswerWithSpaces[i] = QuizLanguage.dailyQuestionlocalisedTextArray[startPoint+i+10, (int)QuizLanguage.languageUsed];
+						wordAnswerWithSpaces[i] = QuizLanguage.dailyQuestionlocalisedTextArray[startPoint+i+QuizData.NUM_ANSWERS, (int)QuizLanguage.languageUsed];
 					}
 					
 					// The tutorial overrides these answered flags before they are read below, so
