@@ -147,12 +147,12 @@ public partial class QuizScript : MonoBehaviour {
 	public static void ClearAllNotifications() {
 		// Cancel all notifications - FIVE_SECONDS_NOTIFICATION
 		Prime31.EtceteraAndroid.cancelAllNotifications();		
-		// The ids in _fiveSecondNotificationId are cancelled again individually after the blanket
+		// The ids in dailyReminderNotificationIds are cancelled again individually after the blanket
 		// cancel. Zero marks an empty entry and is skipped. A cancelled day no longer counts as
 		// sent, so SetupDailyNotifications schedules it again.
-		for (int i = 0; i < _fiveSecondNotificationId.Length; i++) {
-			if (_fiveSecondNotificationId[i] != 0) {
-				Prime31.EtceteraAndroid.cancelNotification(_fiveSecondNotificationId[i]);
+		for (int i = 0; i < dailyReminderNotificationIds.Length; i++) {
+			if (dailyReminderNotificationIds[i] != 0) {
+				Prime31.EtceteraAndroid.cancelNotification(dailyReminderNotificationIds[i]);
 			}
 			SetNotificationSent(i, 0);
 		}

@@ -809,7 +809,7 @@ public partial class QuizScript : MonoBehaviour
 							int delaySeconds = (counter+1)*PUSH_NOTIFICATION_TIME;
 							// The returned id is kept per day slot, so the array needs at least
 							// seven entries.
-							_fiveSecondNotificationId[counter] = EtceteraAndroid.scheduleNotification( delaySeconds,
+							dailyReminderNotificationIds[counter] = EtceteraAndroid.scheduleNotification( delaySeconds,
 		                                                                      "New Daily puzzle",
 		                                                                      QuizLanguage.localisedTextArray[tempDailyTextBase, (int)QuizLanguage.languageUsed],
 		                                                                      "New daily puzzle - "+

@@ -1619,7 +1619,7 @@ public partial class QuizScript : MonoBehaviour
 
 	// hack for google notifications
 
-	private static int[] _fiveSecondNotificationId = new int[7];
+	private static int[] dailyReminderNotificationIds = new int[7];
 	
 	// immediate puzzle
 	
