@@ -76,15 +76,14 @@ public partial class QuizScript : MonoBehaviour
     }
 
     /// <summary>
-    /// The panel height follows pageTransitionTime, so it grows and shrinks with page transitions.
     /// Outside the intro it sits a further 10% of the screen lower to clear the menu graphics.
     /// </summary>
     void DisplayMultiplayerChallengeStatus(bool intro)
     {
-        float panelHeight = Screen.height * pageTransitionTime;
+        float panelHeight = Screen.height * 0.15f;
         float challengePanelWidth = Screen.width * 0.67f;
         float rewardPanelWidth = Screen.width * 0.27f;
-        float labelHeight = Screen.height * pageTransitionTime; 
+        float labelHeight = Screen.height * 0.15f; 
         float challengeExtraYOffsetForMenuGraphics = 0;
         
         if (!HasAChallange())

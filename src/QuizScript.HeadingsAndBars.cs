@@ -82,17 +82,15 @@ public partial class QuizScript : MonoBehaviour
         }
 
         GUI.color = colourLevel4;
-        // The icon's x position follows pageTransitionTime as a fraction of screen width, so it
-        // moves with the page transition. The count label below uses the same rect so it stays on
-        // top of the icon.
-        GUI.DrawTexture(new Rect(Screen.width * (pageTransitionTime) - halfbadgeheight3 / 2 + offsetsPosX[8], Screen.height * 0.905f - halfbadgeheight3 / 2, halfbadgeheight3, halfbadgeheight3), uiPics[8]);        
+        // The count label below uses the same rect as the icon so it stays on top of it.
+        GUI.DrawTexture(new Rect(Screen.width * 0.15f - halfbadgeheight3 / 2 + offsetsPosX[8], Screen.height * 0.905f - halfbadgeheight3 / 2, halfbadgeheight3, halfbadgeheight3), uiPics[8]);        
 
         GUI.color = colourNormal;
         questionButtonInvisStyle.fontSize = fontSize2;
         questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 
         FadeText(8);
-        GUI.Label(new Rect(Screen.width * (pageTransitionTime) - halfbadgeheight3 / 2 + offsetsPosX[8], Screen.height * 0.905f - halfbadgeheight3 / 2, halfbadgeheight3, halfbadgeheight3), playerdata.badgeTokens + "", questionButtonInvisStyle);
+        GUI.Label(new Rect(Screen.width * 0.15f - halfbadgeheight3 / 2 + offsetsPosX[8], Screen.height * 0.905f - halfbadgeheight3 / 2, halfbadgeheight3, halfbadgeheight3), playerdata.badgeTokens + "", questionButtonInvisStyle);
 
         //News badge
         questionButtonInvisStyle.fontSize = fontSize3;
@@ -248,9 +246,8 @@ public partial class QuizScript : MonoBehaviour
                 questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
             }
 
-            // templength grows with pageTransitionTime. It sets both the left padding and the X
-            // icon size.
-            float templength = Screen.width * pageTransitionTime;
+            // templength sets both the left padding and the X icon size.
+            float templength = Screen.width * 0.15f;
 
             GUI.color = colourNormal;
             FadeText(0);

@@ -779,14 +779,13 @@ public partial class QuizScript : MonoBehaviour {
 		// retina screen
 		string retinaDir = string.Empty;
 		
-		// Art folder by screen width: 580 and up uses High, PARTICLE_WIDTH and up uses Med,
-		// anything smaller uses Lo. PARTICLE_WIDTH must be below 580 or the Med folder is never
-		// chosen.
+		// Art folder by screen width: 580 and up uses High, 480 and up uses Med,
+		// anything smaller uses Lo.
 		if (Screen.width >= 580.000)
 		{
 			retinaDir = "UIpics/High/";
 		}
-		else if (Screen.width >= PARTICLE_WIDTH)
+		else if (Screen.width >= 480)
 		{
 			retinaDir = "UIpics/Med/";
 		}

@@ -341,11 +341,11 @@ public partial class QuizScript : MonoBehaviour
 
 	/// <summary>
 	/// The choice for a locked puzzle (wantToUnlockPuzzle): its price in coins, or a video.
-	/// A puzzle costs DO_REWARD_CHEST_NOAD_CHANCE coins, the unit GetMultiUnlockCost charges.
+	/// A puzzle costs 50 coins, the unit GetMultiUnlockCost charges.
 	/// </summary>
 	private void DrawUnlockPuzzleChoice(bool drawUpdate)
 	{
-		int cost = DO_REWARD_CHEST_NOAD_CHANCE;
+		int cost = 50;
 		float panelWidth = Screen.width * 0.8f;
 		float panelHeight = Screen.height * 0.4f;
 		float picSize = Screen.height * 0.08f;

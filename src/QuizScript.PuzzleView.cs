@@ -122,7 +122,7 @@ public partial class QuizScript : MonoBehaviour
 			while (answerString.Length != 0 && passCount < 2) //only show 2 letters max 
 			{
 				passCount++;
-				for (int j=0; j < TWEETCHANCEPERCENTAGE && answerString.Length != 0; j++) 
+				for (int j=0; j < 20 && answerString.Length != 0; j++) 
 				{
 					int tempLettersIndex = UnityEngine.Random.Range (0, lettersTemp.Count);
 					int checkLength = lettersSplits[lettersTemp[tempLettersIndex]].Length;
@@ -861,7 +861,7 @@ public partial class QuizScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Cost is the number of locked puzzles times DO_REWARD_CHEST_NOAD_CHANCE. Three locked puzzles
+	/// Cost is the number of locked puzzles times 50 coins. Three locked puzzles
 	/// cost three times that value.
 	/// </summary>
 	private static int	GetMultiUnlockCost(QuizData.Category category, int theme)
@@ -875,7 +875,7 @@ public partial class QuizScript : MonoBehaviour
 				amounttoremove++;
 			}
 		}
-		amounttoremove *= DO_REWARD_CHEST_NOAD_CHANCE;
+		amounttoremove *= 50;
 
 		return amounttoremove;
 	}

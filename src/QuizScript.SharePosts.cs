@@ -40,11 +40,11 @@ public partial class QuizScript : MonoBehaviour {
 			// category, category 2 theme 3 gives 54.
 			articleNum = 11 + ((int) currentCategory * QuizData.NUM_THEMES + (int) currentTheme);
 		}else{
-			articleNum = 0 + (activeDailyPuzzle * TWEETCHANCEPERCENTAGE);
+			articleNum = 0 + (activeDailyPuzzle * 20);
 		}
 		
 		
-		float textScale = xSize / PARTICLE_WIDTH;													//Again, for device independence.
+		float textScale = xSize / 480f;													//Again, for device independence.
 		questionButtonInvisStyle.fontSize = (int) (fontSize4_smallest * textScale);
 
 

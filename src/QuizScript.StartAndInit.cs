@@ -50,19 +50,19 @@ void Start () {
 }
 
 /// <summary>
-/// Scales a value by nativeResolutionx / PARTICLE_WIDTH and truncates toward zero. For example,
-/// 1080 / 540 gives a scale of 2, so 10 returns 20. SetupFontSizes assigns nativeResolutionx from
+/// Scales a value by nativeResolutionx / 480 and truncates toward zero. For example,
+/// 960 / 480 gives a scale of 2, so 10 returns 20. SetupFontSizes assigns nativeResolutionx from
 /// Screen.width.
 /// </summary>
 private static int GetPaddingScalex(int amount)
 {
-	float paddingscale = nativeResolutionx / PARTICLE_WIDTH;
+	float paddingscale = nativeResolutionx / 480f;
 	return (int)(amount * paddingscale);
 }
 
 private static int GetPaddingScaley(int amount)
 {
-	float paddingscale = nativeResolutiony / PARTICLE_HEIGHT;
+	float paddingscale = nativeResolutiony / 800f;
 	return (int)(amount * paddingscale);
 }
 
@@ -283,7 +283,7 @@ private void SetupFontSizes()
 	// a scale of 2, an init of 20 becomes 40, and a second call makes it 80.
 	nativeResolutionx = Screen.width;
 	nativeResolutiony = Screen.height;
-	float paddingscaleX = nativeResolutionx/ PARTICLE_WIDTH;
+	float paddingscaleX = nativeResolutionx/ 480f;
 	fontSize1_largestInit = (int)(fontSize1_largestInit * paddingscaleX);
 	fontSize1_largest = fontSize1_largestInit;
 	fontSize2init = (int)(fontSize2init * paddingscaleX);
@@ -414,7 +414,7 @@ private void AwakeInit()
 		throw new System.Exception();
 	}
 	
-	int normalPuzzleCount = baseyResolution;
+	int normalPuzzleCount = 800;
 	// The limit here is twice the bit count. For example, a length of 2 allows 2 * 64 * 2 = 256.
 	// Exceeding it throws, just like the daily check.
 	if (normalPuzzleCount > (normalPuzzleUnlockedBitArray.Length*sizeof(long)*8 *2 ))

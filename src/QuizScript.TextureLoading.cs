@@ -25,14 +25,14 @@ public partial class QuizScript : MonoBehaviour {
             string iconDir = string.Empty;
 
             // Widths of 580 and up choose high art. This test comes first, so the medium branch
-            // covers only widths from PARTICLE_WIDTH up to 579, and anything narrower falls to
+            // covers only widths from 480 up to 579, and anything narrower falls to
             // low.
             if (Screen.width >= 580)
             {
                 nameAdd = "_128";
                 iconDir = "UI_Icons/High/";
             }
-            else if (Screen.width >= PARTICLE_WIDTH)
+            else if (Screen.width >= 480)
             {
                 nameAdd = "_64";
                 iconDir = "UI_Icons/Med/";
@@ -51,7 +51,7 @@ public partial class QuizScript : MonoBehaviour {
 
                         dir = "UIpics/High/";
                     }
-                    else if (Screen.width >= PARTICLE_WIDTH)
+                    else if (Screen.width >= 480)
                     {
                         dir = "UIpics/Med/";
                     }
@@ -80,7 +80,7 @@ public partial class QuizScript : MonoBehaviour {
                         nameAdd = "_128";
                         iconDir = "UI_Icons/High/";
                     }
-                    else if (Screen.width >= PARTICLE_WIDTH)
+                    else if (Screen.width >= 480)
                     {
                         nameAdd = "_64";
                         iconDir = "UI_Icons/Med/";
@@ -118,7 +118,7 @@ public partial class QuizScript : MonoBehaviour {
                         nameAdd = "_256";
                         iconDir = "UI_Icons/High/";
                     }
-                    else if (Screen.width >= PARTICLE_WIDTH)
+                    else if (Screen.width >= 480)
                     {
                         nameAdd = "_128";
                         iconDir = "UI_Icons/Med/";

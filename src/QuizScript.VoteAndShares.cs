@@ -400,12 +400,12 @@ public partial class QuizScript : MonoBehaviour {
 
 		int textPosition = 0;
 		if(!doingDailyPuzzles)
-			textPosition = (int)LocalisedTextContents.BADGE1_TWITTER_LINE1 + (int) currentCategory * TWEETCHANCEPERCENTAGE + (int) currentTheme;
+			textPosition = (int)LocalisedTextContents.BADGE1_TWITTER_LINE1 + (int) currentCategory * QuizData.NUM_THEMES + (int) currentTheme;
 		else
-			textPosition = (int)LocalisedTextContents.DAILYPUZZLE1_TWITTER + activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+			textPosition = (int)LocalisedTextContents.DAILYPUZZLE1_TWITTER + activeDailyPuzzle * 20;
 
 		
-		float fontSizeMultiplier = xSize / PARTICLE_WIDTH;//scale fonts with size
+		float fontSizeMultiplier = xSize / 480f;//scale fonts with size
 		
 		// This font size is overwritten on the next line by TwitterShareFontSize.
 		questionButtonInvisStyle.fontSize = (int)(fontSize4_smallest * fontSizeMultiplier);
