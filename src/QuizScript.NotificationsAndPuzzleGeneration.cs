@@ -197,7 +197,7 @@ public partial class QuizScript : MonoBehaviour {
 			Directory.CreateDirectory(longPath + "/../SaveData/");
 			// An earlier run's file is replaced.
 			FileStream fileStream = File.Open(fileLocation, FileMode.Create, FileAccess.ReadWrite);
-			sw2 = new StreamWriter(fileStream, System.Text.Encoding.UTF32);
+			seedFileWriter = new StreamWriter(fileStream, System.Text.Encoding.UTF32);
 			
 			genmultipuzzlestate = GenerateMultiPuzzleState.GENERATING;
 			generatingCategory = QuizData.Category.GEOGRAPHY_1;
@@ -243,7 +243,7 @@ public partial class QuizScript : MonoBehaviour {
 				}
 			}
 			// Each line is a C# statement meant to be pasted into the seed table.
-			sw2.Write("PuzzleSeeds[(int)QuizLanguage.Language." + generatingLanguage + ", (int)QuizData.Category." + generatingCategory + ", (int)QuizData.Theme." + generatingTheme + "] = new int[]{ " + finalSeeds + " };\n");
+			seedFileWriter.Write("PuzzleSeeds[(int)QuizLanguage.Language." + generatingLanguage + ", (int)QuizData.Category." + generatingCategory + ", (int)QuizData.Theme." + generatingTheme + "] = new int[]{ " + finalSeeds + " };\n");
 			print("PuzzleSeeds[(int)QuizLanguage.Language." + generatingLanguage + ", (int)QuizData.Category." + generatingCategory + ", (int)QuizData.Theme." + generatingTheme + "] = new int[]{ " + finalSeeds + " };");
 			generatingTheme = (QuizData.Theme)((int)generatingTheme+1);
 			bool finish = false;
@@ -270,7 +270,7 @@ public partial class QuizScript : MonoBehaviour {
 			break;
 		case GenerateMultiPuzzleState.FINISH:
 			// Closing flushes the UTF-32 writer, and state MAX stops further updates.
-			sw2.Close();
+			seedFileWriter.Close();
 			showDebugMenu = false;
 			genmultipuzzlestate = GenerateMultiPuzzleState.MAX;
 			break;

@@ -270,7 +270,7 @@ public partial class QuizScript : MonoBehaviour
         TapjoyPluginObject.AddComponent<Tapjoy.TapjoyComponent>();
     }
 
-    void CreateExceteraEventListenerObject()
+    void CreateEtceteraEventListenerObject()
     {
 
         // DontDestroyOnLoad is applied to this script's root object, and this runs on the very
@@ -332,7 +332,7 @@ public partial class QuizScript : MonoBehaviour
                         bootupTime = Time.realtimeSinceStartup;
                         // The Etcetera listener is created on the same first call, straight after
                         // the resolution is read.
-                        CreateExceteraEventListenerObject();
+                        CreateEtceteraEventListenerObject();
                     }
                     break;
                 case 2:
@@ -449,9 +449,9 @@ public partial class QuizScript : MonoBehaviour
                     if (doneStartLoop12 == false && HasTutorialBeenCompleted() == true)
                     {
                         doneStartLoop12 = true;
-                        DebugPrint((Time.realtimeSinceStartup - bootupTime) + "---> Start loop iterate = " + startLoopInteration + " TempGivePlayerBadges()", debugprintType.LOGIN);
+                        DebugPrint((Time.realtimeSinceStartup - bootupTime) + "---> Start loop iterate = " + startLoopInteration + " TimeLoadPuzzleAndPlayerData()", debugprintType.LOGIN);
                         bootupTime = Time.realtimeSinceStartup;
-                        TempGivePlayerBadges();
+                        TimeLoadPuzzleAndPlayerData();
                     }
                     break;
                 case 14:

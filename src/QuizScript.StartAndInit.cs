@@ -347,7 +347,7 @@ private void ResetPuzzlesCompletedByFriends()
 	}
 }
 
-private void TempGivePlayerBadges()
+private void TimeLoadPuzzleAndPlayerData()
 {
 	SetTimedItem("Quizscript Start\nLoadUnityPuzzleAndPlayerData");
 }

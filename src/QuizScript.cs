@@ -1657,7 +1657,7 @@ public partial class QuizScript : MonoBehaviour
 	/// Static, so an open writer here outlives the component. StreamWriter buffers its output, so
 	/// text reaches the file only after a Flush or Dispose.
 	/// </summary>
-	private static StreamWriter sw2;
+	private static StreamWriter seedFileWriter;
 
 	private static QuizData.Category generatingCategory;
 	
