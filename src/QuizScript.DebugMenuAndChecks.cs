@@ -23,7 +23,7 @@ public partial class QuizScript : MonoBehaviour {
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.color = colourNormal;
 			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.35f - width * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, width, height), timers[timerIndex].name, QuizScript.questionButtonInvisStyle);
-			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(0xa);
+			QuizScript.questionButtonInvisStyle.padding.left = GetPaddingScalex(10);
 			UnityEngine.GUI.color = colourLevel3;
 			UnityEngine.GUI.Label(new Rect(UnityEngine.Screen.width * 0.85f - timeWidth * 0.7f / 2f, UnityEngine.Screen.height * 0.1f - height / 2f + movement, timeWidth, height), string.Empty, menuQuestionbar11Style);
 			UnityEngine.GUI.color = colourNormal;
@@ -371,10 +371,10 @@ public partial class QuizScript : MonoBehaviour {
 				UnityEngine.GUI.color = colourNormal;
 				int titleTextId = 0;
 				if (!doingDailyPuzzles) {
-					// Text ids for categories and themes start at 0xb, with a row of
+					// Text ids for categories and themes start at 11, with a row of
 					// QuizData.NUM_THEMES entries per category. This must match the same formula
 					// in GetDailyPuzzleBaseTextId.
-					titleTextId = 0xb + (int)QuizScript.currentCategory * QuizData.NUM_THEMES + (int)QuizScript.currentTheme;
+					titleTextId = (int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)QuizScript.currentCategory * QuizData.NUM_THEMES + (int)QuizScript.currentTheme;
 				}
 				else {
 					titleTextId = 0 + activeDailyPuzzle * QuizData.ROWS_PER_PUZZLE;
@@ -425,16 +425,16 @@ public partial class QuizScript : MonoBehaviour {
 	/// <summary>
 	/// The daily text id is worked out from the day minus 199, clamped at 0. The last digit gives
 	/// the category and the tens digit gives the theme. For example, day 245 gives 46, which is
-	/// category 6 and theme 4, so the id is 0xb + 6 * QuizData.NUM_THEMES + 4.
+	/// category 6 and theme 4, so the id is 11 + 6 * QuizData.NUM_THEMES + 4.
 	/// </summary>
 	private static int GetDailyPuzzleBaseTextId(int puzzleStartDay) {
-		int dayOffset = puzzleStartDay - 199;
+		int dayOffset = puzzleStartDay - QuizData.FIRST_GENERATED_DAILY;
 		if (dayOffset < 0) {
 			dayOffset = 0;
 		}
 		QuizData.Category iCategory = (QuizData.Category)(dayOffset % 10);
 		QuizData.Theme iTheme = (QuizData.Theme)(dayOffset % 100 / 10);
-		return 0xb + (int)iCategory * QuizData.NUM_THEMES + (int)iTheme;
+		return (int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)iCategory * QuizData.NUM_THEMES + (int)iTheme;
 	}
 	private void DisplayVersionInfo() {
 		QuizScript.questionButtonInvisStyle.fontSize = 12;
