@@ -683,26 +683,26 @@ public partial class QuizScript : MonoBehaviour {
 			offsetsTargetPosX[15] = -Screen.width*2*mymult;
 			
 			// This gives a step of 0.01 per slot across 15 slots.
-			float cntr5 = 0.010000001f;
+			float leveldelay = 0.010000001f;
 			
 			
-			offsetsStartTime[1] = 1.0f*(cntr5);
-			offsetsStartTime[2] = 2.0f*(cntr5);
-			offsetsStartTime[3] = 3.0f*(cntr5);
-			offsetsStartTime[4] = 4.0f*(cntr5);
-			offsetsStartTime[5] = 5.0f*(cntr5);
+			offsetsStartTime[1] = 1.0f*(leveldelay);
+			offsetsStartTime[2] = 2.0f*(leveldelay);
+			offsetsStartTime[3] = 3.0f*(leveldelay);
+			offsetsStartTime[4] = 4.0f*(leveldelay);
+			offsetsStartTime[5] = 5.0f*(leveldelay);
 			
-			offsetsStartTime[6] = 6.0f*(cntr5);
-			offsetsStartTime[7] = 7.0f*(cntr5);
-			offsetsStartTime[8] = 8.0f*(cntr5);
-			offsetsStartTime[9] = 9.0f*(cntr5);
-			offsetsStartTime[10] = 10.0f*(cntr5);
+			offsetsStartTime[6] = 6.0f*(leveldelay);
+			offsetsStartTime[7] = 7.0f*(leveldelay);
+			offsetsStartTime[8] = 8.0f*(leveldelay);
+			offsetsStartTime[9] = 9.0f*(leveldelay);
+			offsetsStartTime[10] = 10.0f*(leveldelay);
 			
-			offsetsStartTime[11] = 11.0f*(cntr5);
-			offsetsStartTime[12] = 12.0f*(cntr5);
-			offsetsStartTime[13] = 13.0f*(cntr5);
-			offsetsStartTime[14] = 14.0f*(cntr5);
-			offsetsStartTime[15] = 15.0f*(cntr5);
+			offsetsStartTime[11] = 11.0f*(leveldelay);
+			offsetsStartTime[12] = 12.0f*(leveldelay);
+			offsetsStartTime[13] = 13.0f*(leveldelay);
+			offsetsStartTime[14] = 14.0f*(leveldelay);
+			offsetsStartTime[15] = 15.0f*(leveldelay);
 			break;
 		case NewQuizState.PLAY_DOPUZZLE:
 			switch(dopuzzlestate)
@@ -744,43 +744,43 @@ public partial class QuizScript : MonoBehaviour {
 					
 					// Here 0.15 s is divided across 28 slots, about 0.00536 s each, so slot 28
 					// starts at 0.15 s.
-					float cntr8 = 0.15f/28.0f;
+					float puzzledelay = 0.15f/28.0f;
 					
-					offsetsStartTime[1] = 1.0f*(cntr8);
-					offsetsStartTime[2] = 2.0f*(cntr8);
-					offsetsStartTime[3] = 3.0f*(cntr8);
-					offsetsStartTime[4] = 4.0f*(cntr8);
-					offsetsStartTime[5] = 5.0f*(cntr8);
+					offsetsStartTime[1] = 1.0f*(puzzledelay);
+					offsetsStartTime[2] = 2.0f*(puzzledelay);
+					offsetsStartTime[3] = 3.0f*(puzzledelay);
+					offsetsStartTime[4] = 4.0f*(puzzledelay);
+					offsetsStartTime[5] = 5.0f*(puzzledelay);
 					
-					offsetsStartTime[6] = 6.0f*(cntr8);
-					offsetsStartTime[7] = 7.0f*(cntr8);
-					offsetsStartTime[8] = 8.0f*(cntr8);
-					offsetsStartTime[9] = 9.0f*(cntr8);
-					offsetsStartTime[10] = 10.0f*(cntr8);
+					offsetsStartTime[6] = 6.0f*(puzzledelay);
+					offsetsStartTime[7] = 7.0f*(puzzledelay);
+					offsetsStartTime[8] = 8.0f*(puzzledelay);
+					offsetsStartTime[9] = 9.0f*(puzzledelay);
+					offsetsStartTime[10] = 10.0f*(puzzledelay);
 					
-					offsetsStartTime[11] = 11.0f*(cntr8);
-					offsetsStartTime[12] = 12.0f*(cntr8);
-					offsetsStartTime[13] = 13.0f*(cntr8);
-					offsetsStartTime[14] = 14.0f*(cntr8);
-					offsetsStartTime[15] = 15.0f*(cntr8);
-					
-					
-					offsetsStartTime[16] = 16.0f*(cntr8);
-					offsetsStartTime[17] = 17.0f*(cntr8);
-					offsetsStartTime[18] = 18.0f*(cntr8);
-					offsetsStartTime[19] = 19.0f*(cntr8);
-					offsetsStartTime[20] = 20.0f*(cntr8);
+					offsetsStartTime[11] = 11.0f*(puzzledelay);
+					offsetsStartTime[12] = 12.0f*(puzzledelay);
+					offsetsStartTime[13] = 13.0f*(puzzledelay);
+					offsetsStartTime[14] = 14.0f*(puzzledelay);
+					offsetsStartTime[15] = 15.0f*(puzzledelay);
 					
 					
-					offsetsStartTime[21] = 21.0f*(cntr8);
-					offsetsStartTime[22] = 22.0f*(cntr8);
-					offsetsStartTime[23] = 23.0f*(cntr8);
-					offsetsStartTime[24] = 24.0f*(cntr8);
-					offsetsStartTime[25] = 25.0f*(cntr8);
+					offsetsStartTime[16] = 16.0f*(puzzledelay);
+					offsetsStartTime[17] = 17.0f*(puzzledelay);
+					offsetsStartTime[18] = 18.0f*(puzzledelay);
+					offsetsStartTime[19] = 19.0f*(puzzledelay);
+					offsetsStartTime[20] = 20.0f*(puzzledelay);
 					
-					offsetsStartTime[26] = 26.0f*(cntr8);
-					offsetsStartTime[27] = 27.0f*(cntr8);
-					offsetsStartTime[28] = 28.0f*(cntr8);
+					
+					offsetsStartTime[21] = 21.0f*(puzzledelay);
+					offsetsStartTime[22] = 22.0f*(puzzledelay);
+					offsetsStartTime[23] = 23.0f*(puzzledelay);
+					offsetsStartTime[24] = 24.0f*(puzzledelay);
+					offsetsStartTime[25] = 25.0f*(puzzledelay);
+					
+					offsetsStartTime[26] = 26.0f*(puzzledelay);
+					offsetsStartTime[27] = 27.0f*(puzzledelay);
+					offsetsStartTime[28] = 28.0f*(puzzledelay);
 					
 					
 					break;
